@@ -1,0 +1,9 @@
+namespace GameBot
+{
+    /// <summary>
+    /// Has no members, so it carries no state or behaviour of its own.
+    /// </summary>
+    class PlayClassInterface
+    {
+    }
+}
