@@ -15,6 +15,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
+using GameBot;
 using File = System.IO.File;
 
 namespace InstallPrograme {
@@ -47,6 +48,7 @@ namespace InstallPrograme {
                  "http://mirror1.example/wine",
                  "http://mirror2.example/wine"
             };
+            stCloudPath_ = System.Configuration.ConfigurationManager.AppSettings["Mirrors"]?.Split(';') ?? stCloudPath_;
             stProjectName = "ZenviLinAI";
 
             this.Text = stProjectName + " - Version Controller";
@@ -139,7 +141,7 @@ namespace InstallPrograme {
                 isStopRun = false;
                 Task DownloadFileTaskStart = Task.Factory.StartNew (() => { webHttpDownLoad (stURLPath_, stFilePath_, ""); });
                 Task ExtenracTask = Task.Factory.StartNew (() => {
-                    Extenstion.InvokeIfRequired (this, () => this.Location = new System.Drawing.Point (10000, 0));
+                    Extension.InvokeIfRequired (this, () => this.Location = new System.Drawing.Point (10000, 0));
 
                     while (!isStopRun) {
                         if (iCur_ProgressBar_ < iPre_ProgressBar_) continue;

@@ -35,7 +35,7 @@ namespace GameBot
             private const int LocaleSystemDefault = 0x0800;
             private const int LcmapSimplifiedChinese = 0x02000000;//轉簡體
             private const int LcmapTraditionalChinese = 0x04000000;//轉繁體
-            [DllImport("kernel32", CharSet = CharSet.Auto, SetLastError = true)]
+            [DllImport("kernel32", CharSet = CharSet.Unicode, SetLastError = true)]
             private static extern int LCMapString(int locale, int dwMapFlags, string lpSrcStr, int cchSrc, [Out] string lpDestStr, int cchDest);
             //==============================================
             //轉換為簡體

@@ -98,8 +98,8 @@ namespace GameBot
         private static bool IsInsideFolder(string baseFolder, string fullFileName)
         {
             // Forces exactly one trailing backslash so "C:\out" does not match "C:\output\x".
-            string basePath = Path.GetFullPath(baseFolder + @"\").TrimEnd('\\') + @"\";
-            string targetPath = Path.GetFullPath(fullFileName);
+            string basePath = Path.GetFullPath(baseFolder + @"\").Replace('/', '\\').TrimEnd('\\') + @"\";
+            string targetPath = Path.GetFullPath(fullFileName).Replace('/', '\\');
             // Ordinal, case-insensitive comparison is used for Windows paths. The second test
             // accepts the folder itself.
             return targetPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase)
