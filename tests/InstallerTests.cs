@@ -13,8 +13,8 @@ using Xunit;
 public class InstallerTests : IDisposable
 {
     readonly string root = Path.Combine(Path.GetTempPath(), "inst-" + Guid.NewGuid().ToString("N"));
-    readonly string parent, app, home, display;
-    readonly Process xvfb;
+    readonly string parent, app, home;
+    readonly Desktop desktop = new Desktop();
     HttpListener mirror;
     Process installer;
 
@@ -30,41 +30,19 @@ public class InstallerTests : IDisposable
             File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
         string config = Path.Combine(app, "InstallPrograme.exe.config");
         File.WriteAllText(config, File.ReadAllText(config).Replace("<appSettings>", "<appSettings><add key=\"Mirrors\" value=\"http://localhost:8081/wine\" />"));
-        xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
-        display = ":" + xvfb.StandardOutput.ReadLine();
+        desktop.Home = home;
+        desktop.WorkDir = app;
     }
 
     public void Dispose()
     {
         if (installer != null && !installer.HasExited) installer.Kill();
         mirror?.Close();
-        xvfb.Kill();
+        desktop.Dispose();
         Directory.Delete(root, true);
     }
 
-    Process Start(string file, string args)
-    {
-        var psi = new ProcessStartInfo(file, args) { UseShellExecute = false, WorkingDirectory = app };
-        psi.EnvironmentVariables["DISPLAY"] = display;
-        psi.EnvironmentVariables["HOME"] = home;
-        psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-        return Process.Start(psi);
-    }
-
-    void RunInstaller() { installer = Start("mono", "--debug InstallPrograme.exe"); }
-
-    // Without a window manager a message box may lie under the form: raise it and click its OK until the installer exits.
-    bool ClickOKUntilExit()
-    {
-        bool clicked = false;
-        for (int i = 0; i < 120 && !installer.WaitForExit(500); i++)
-        {
-            var x = Start("xdotool", "search --name ^OK$ search --maxdepth 1 --onlyvisible --name ^$ windowraise %@ search --name ^OK$ mousemove --window %1 10 10 click 1");
-            x.WaitForExit();
-            clicked |= x.ExitCode == 0;
-        }
-        return clicked && installer.HasExited;
-    }
+    void RunInstaller() { installer = desktop.Start("mono", "--debug InstallPrograme.exe"); }
 
     void Serve(params string[] names)
     {
@@ -114,7 +92,7 @@ public class InstallerTests : IDisposable
     public void NoMirrorAnsweringShowsErrorAndExits()
     {
         RunInstaller();
-        Assert.True(ClickOKUntilExit());
+        Assert.True(desktop.ClickOKUntilExit(installer));
         Assert.Contains("Donwload failed", Log());
         Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.exe")));
     }
@@ -126,7 +104,7 @@ public class InstallerTests : IDisposable
         File.WriteAllText(other, "no manager here");
         Serve(other);
         RunInstaller();
-        Assert.True(ClickOKUntilExit());
+        Assert.True(desktop.ClickOKUntilExit(installer));
         Assert.True(File.Exists(Path.Combine(app, "readme.txt")));
         Assert.False(File.Exists(Path.Combine(app, "ZenviLin2.zip")));
         Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.exe")));

@@ -83,7 +83,6 @@ namespace GameBot
         /// </summary>
         public partial class AlwaysColorCodeTransformMidThree : iPlayClass
         {
-            private MainForm m_oMainFormObject;
 
             public AlwaysColorCodeTransformMidThree(MainForm p_oMainFormobject)
             {

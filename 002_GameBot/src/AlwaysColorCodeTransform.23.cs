@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using GameBot.PlayStrategy;
 
 namespace GameBot
 {
@@ -13,7 +12,7 @@ namespace GameBot
         /// <summary>
         /// 任选
         /// </summary>
-        public partial class AlwaysColorCodeTransformOptional : PlayStrategy.iPlayClass
+        public partial class AlwaysColorCodeTransformOptional : iPlayClass
         {
             /// <summary>
             /// 隐藏与本玩法无关的checkbox
@@ -152,7 +151,7 @@ namespace GameBot
         /// <summary>
         /// 任选直选复式
         /// </summary>
-        public class AlwaysColorCodeTransformOptionalDuplex : PlayStrategy.iPlayGameStrategy, PlayStrategy.iCodeTransformCellClick
+        public class AlwaysColorCodeTransformOptionalDuplex : iPlayGameStrategy, iCodeTransformCellClick
         {
             /// <summary>
             /// 主窗体
@@ -834,7 +833,7 @@ namespace GameBot
         /// <summary>
         /// 任选组选
         /// </summary>
-        public partial class AlwaysColorCodeTransformOptionalGroup : PlayStrategy.iPlayGameStrategy, PlayStrategy.iCodeTransformCellClick
+        public partial class AlwaysColorCodeTransformOptionalGroup : iPlayGameStrategy, iCodeTransformCellClick
         {
             /// <summary>
             /// 主窗体

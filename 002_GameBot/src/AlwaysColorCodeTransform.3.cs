@@ -10,12 +10,10 @@ using System.Drawing.Imaging;
 using ICSharpCode.SharpZipLib;
 using HtmlAgilityPack;
 using ICSharpCode.SharpZipLib.Zip;
-using GameBot.message;
 
 using System.Management;
 
 using GameBot;
-using GameBot.resources;
 using CefSharp;
 
 

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using HtmlAgilityPack;
-using JsonLib;
-using EI_WinExit;
 using GameBot;
 
 

@@ -4,7 +4,6 @@ namespace GameBot
     using System.Linq;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using GameBot.CCBankBetData;
 
     internal partial class AlwaysColorCodeTransform
     {

@@ -3,7 +3,6 @@ namespace GameBot
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using GameBot.CCBankBetData;
 
 
     internal partial class AlwaysColorCodeTransform

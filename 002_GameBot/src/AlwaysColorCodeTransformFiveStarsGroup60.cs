@@ -4,15 +4,9 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using HtmlAgilityPack;
-using GameBot.StartNewThreadingFunction.HttpRequestHelperCode;
 using System.Web;
-using gecko_bot.StartNewThreadingFunction.HttpRequestHelperCode;
 using CefSharp;
-using GameBot.HttpRequestHelperCode;
 using CefSharp.WinForms;
-using GameBot.SDKClassLibrary;
-using GameCase;
-using Tax;
 using System.Security.Policy;
 using LitJson;
 

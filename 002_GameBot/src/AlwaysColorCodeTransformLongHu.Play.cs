@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using LotteryUtility;
-using LotteryApplication;
 
 namespace GameBot
 {

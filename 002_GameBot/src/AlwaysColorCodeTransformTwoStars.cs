@@ -627,7 +627,7 @@ namespace GameBot
                     stBetNumber = BetNumber(nLnStrBetNumberForCheckBox);
                     // The bet count comes from the combinations built from the ticks, not from the
                     // displayed bet string.
-                    nLnLnStrBetNumberForCombinations = PlayCombinations(nLnStrBetNumberForCheckBox);
+                    nLnLnStrBetNumberForCombinations = (List<string[]>)PlayCombinations(nLnStrBetNumberForCheckBox);
                     iNoteCount = ComputeNoteCount(nLnLnStrBetNumberForCombinations);
                     switch (btnActionCode.Text)
                     {

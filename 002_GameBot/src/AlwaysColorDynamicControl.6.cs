@@ -10,16 +10,8 @@ namespace GameBot
     /// <summary>
     /// 动态控件
     /// </summary>
-    public class AlwaysColorDynamicControl
+    public partial class AlwaysColorDynamicControl
     {
-        /// <summary>
-        /// 程序功能主窗体对象
-        /// </summary>
-        private MainForm m_oMainFormObject;
-        /// <summary>
-        /// GameBot程序动态控件执行对象
-        /// </summary>
-        protected DynamicControlExec m_oDynamicControlExec;
 
         /// <summary>
         /// 是否全选该组 创建的 复选框组 值改变响应事件

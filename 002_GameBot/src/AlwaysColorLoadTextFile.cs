@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using GameBot.JScriptBot;
-using BaiduYunOCR;
 
 namespace GameBot
 {

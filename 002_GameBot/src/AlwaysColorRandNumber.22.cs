@@ -1,6 +1,5 @@
 using CefSharp;
 using CefSharp.WinForms;
-using ApiUtility;
 using System;
 using System.Collections.Generic;
 using System.Linq;

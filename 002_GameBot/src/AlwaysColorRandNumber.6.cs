@@ -4,7 +4,6 @@ using System.Drawing;
 
 using CefSharp;
 using CefSharp.WinForms;
-using LitJsonLib;
 using HtmlAgilityPack;
 
 namespace GameBot

@@ -1,4 +1,3 @@
-using GameBot.Model;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;

@@ -12,7 +12,7 @@ namespace GameBot
 		{
 		}
 		
-		public override object Exec(ushort p_usCmd, params object[] p_oVal)
+		public override dynamic Exec(ushort p_usCmd, params object[] p_oVal)
 		{
 			// Callers always get a non-null object back: the ToolTip command and any value outside
 			// the handled cases return this bare, unparented Control.

@@ -17,11 +17,11 @@ namespace GameBot
         }
 
         /// <summary>
-        /// Only eInitForm_Set.current is handled, and it needs at least one value in p_oVal.
+        /// Only eInitForm_Set.ChangeStateLabel is handled, and it needs at least one value in p_oVal.
         /// </summary>
         public void Set(eInitForm_Set p_eToolBoxName, params object[] p_oVal)
         {
-            if (p_eToolBoxName == eInitForm_Set.current)
+            if (p_eToolBoxName == eInitForm_Set.ChangeStateLabel)
             {
                 base.UpdateUI(this.labProcessState, eUpdateUI.SetLabel, p_oVal[0].ToString());
             }

@@ -355,6 +355,7 @@ namespace GameBot
     }
     public class LotteryMethodData
     {
+        public PlayMode gid { get; set; }
         public string gtitle { get; set; }
         public List<MethodDetail> realdata = new List<MethodDetail>();
     }

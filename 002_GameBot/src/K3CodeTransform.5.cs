@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Windows;
 using System.Drawing;
-using Dragon_Bones;
 using System.Management;
 using System.Management.Instrumentation;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
-using LitJsonLib;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -12,7 +11,6 @@ using System.Reflection;
 using CefSharp;
 using CefSharp.WinForms;
 
-using CefSharp.Internals;
 
 namespace GameBot
 {

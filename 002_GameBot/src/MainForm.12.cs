@@ -5,7 +5,6 @@ using System.Linq;
 using System.Management;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using BrowserUtil;
 using CefSharp;
 using CefSharp.WinForms;
 using HtmlAgilityPack;

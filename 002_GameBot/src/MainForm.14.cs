@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using LitJsonLib;
 using CefSharp;
 using CefSharp.WinForms;
 

@@ -2,17 +2,8 @@ namespace GameBot
 {
     using CefSharp;
     using CefSharp.WinForms;
-    using GameBot.Common;
-    using GameBot.Service;
-    using GameControlService;
-    using GameControlService.SQLServer;
-    using GameControlService.Untility;
-    using GameControlService.View.Game_SageGod;
     using HtmlAgilityPack;
     using ICSharpCode.SharpZipLib.Zip;
-    using LitJsonLib.Lib;
-    using LitJsonLib.Lib.EntityCore;
-    using LitJsonLib.Lib.Mirror;
     using Microsoft.CSharp.RuntimeBinder;
     using Microsoft.Win32;
     using System.Runtime.CompilerServices;
@@ -23,6 +14,5 @@ namespace GameBot
     public partial class MainForm : BaseForm
     {
         public static string s_stDelFileName = "";
-        public static int s_iProgramNumber = 0;
     }
 }

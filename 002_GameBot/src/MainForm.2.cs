@@ -1,5 +1,4 @@
 using CefSharp;
-using COMMON;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -11,7 +10,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.XPath;
-using PluginKind = System.Collections.Generic.KeyValuePair<string, GameBot.IPlugin>;
 namespace GameBot
 {
     public partial class MainForm : BaseForm
@@ -130,7 +128,7 @@ namespace GameBot
                     CookieVisitor();
                     // The handler has to be attached before VisitAllCookies, or cookies delivered
                     // during the visit are missed.
-                    visitor.SendCookie += new Action<Cookie>(visitor_SendCookie);
+                    visitor.SendCookie += new Action<CefSharp.Cookie>(visitor_SendCookie);
                     cookieManager.VisitAllCookies(visitor);
                     break;
 

@@ -8,12 +8,9 @@ using System.Net.NetworkInformation;
 using LitJson;
 using CefSharp;
 using HtmlAgilityPack;
-using 中文语音播报;
 using CefSharp.WinForms;
 using System.Windows.Forms.DataVisualization.Charting;
-using VIP.MainTrend;
 using GameBot.Properties;
-using GameBot.BetRuleInterface;
 
 namespace GameBot
 {

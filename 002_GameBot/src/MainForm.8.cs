@@ -5,14 +5,11 @@ using System.Windows.Forms;
 
 using Newtonsoft.Json;
 
-using MouseKeyboardActivityMonitor;
-using MouseKeyboardActivityMonitor.WinApi;
 
 using HtmlAgilityPack;
 using System.Management;
 using System.Runtime.InteropServices;
 
-using log4net;
 
 
 
@@ -20,9 +17,6 @@ using System.Web.Script.Serialization;
 
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
-using GameBot.Entity;
-using GameBot.Server;
-using GameBot.Client;
 
 using Microsoft.Win32;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -30,7 +24,6 @@ using System.Collections.Concurrent;
 using LitJson;
 
 using CefSharp.WinForms;
-using HelperLib.Web;
 using System.ServiceProcess;
 using System.Security.Principal;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;

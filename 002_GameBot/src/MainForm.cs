@@ -1,12 +1,7 @@
 using CefSharp.WinForms;
 using System.Windows.Forms;
 
-using GameBot.Control;
-using GameBot.Persistence;
-using GameBot.Modular;
 
-using GameBot.ConfigForm;
-using ZoraiProxy;
 
 namespace GameBot {
     public partial class MainForm : BaseForm {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CefSharp.WinForms;
 using System.Windows.Forms.DataVisualization.Charting;
-using GameBot.Property;
 using LitJson;
 namespace GameBot
 {

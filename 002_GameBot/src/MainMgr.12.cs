@@ -1,5 +1,4 @@
 using LazyProject;
-using LazyProject.Exec;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using LitJson;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SKYNET;
 using CefSharp;
 using CefSharp.WinForms;
 using System.Security.Cryptography;
 using HtmlAgilityPack;
-using Kernel32_Lib;
 
 namespace GameBot
 {

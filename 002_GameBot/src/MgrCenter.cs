@@ -1,14 +1,6 @@
 namespace GameBot
 {
     using CefSharp;
-    using GameBot.Common;
-    using GameBot.Service;
-    using GameControlService;
-    using GameControlService.Untility;
-    using GameControlService.View.Game_SageGod;
-    using LitJsonLib.Lib;
-    using LitJsonLib.Lib.EntityCore;
-    using LitJsonLib.Lib.Mirror;
     using Microsoft.CSharp.RuntimeBinder;
     using Microsoft.Win32;
     using System;
@@ -52,18 +44,18 @@ namespace GameBot
                 switch (MessageBox.Show((string)objArray[0], (string)objArray[1], (MessageBoxButtons) objArray[2]))
                 {
                     case DialogResult.Yes:
-                        GameControlService.Untility.Debug.Log("未安裝Microsoft Visual C++ 2015 Redistributable Package");
+                        Debug.Log("未安裝Microsoft Visual C++ 2015 Redistributable Package");
                         Process.Start("https://download.microsoft.com/download/9/3/F/93FCF1E7-E6A4-478B-96E7-D4B285925B00/vc_redist.x86.exe");
                         break;
 
                     case DialogResult.No:
-                       GameControlService.Untility.Debug.Log("checkVC2015 MessageBoxResult.No");
+                       Debug.Log("checkVC2015 MessageBoxResult.No");
                         break;
                 }
             }
             catch (Exception exception)
             {
-                GameControlService.Untility.Debug.Log(exception.Message);
+                Debug.Log(exception.Message);
             }
         }
 

@@ -14,6 +14,7 @@ namespace CefSharp.WinForms
     public class ChromiumWebBrowser : Control, IWebBrowser
     {
         readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+        readonly FlowLayoutPanel links = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
         readonly List<string> history = new List<string>();
         readonly Host host;
         readonly string initialAddress;
@@ -35,6 +36,7 @@ namespace CefSharp.WinForms
             initialAddress = address;
             host = new Host(this);
             Controls.Add(view);
+            Controls.Add(links);
         }
 
         public IBrowser GetBrowser()
@@ -126,6 +128,7 @@ namespace CefSharp.WinForms
                 else
                     history[position = entry] = now;
                 view.Text = ToText(page);
+                ShowLinks(page);
                 if (now != address)
                 {
                     address = now;
@@ -198,6 +201,29 @@ namespace CefSharp.WinForms
             if (m.Success)
                 try { encoding = Encoding.GetEncoding(m.Groups[1].Value); } catch (ArgumentException) { }
             return encoding.GetString(data);
+        }
+
+        // The page's <a href> links as LinkLabels above its text; a click loads the href against the current address.
+        void ShowLinks(string html)
+        {
+            links.SuspendLayout();
+            while (links.Controls.Count > 0)
+                links.Controls[0].Dispose();
+            foreach (Match m in Regex.Matches(html, @"<a\b[^>]*?\bhref\s*=\s*[""']([^""']*)[""'][^>]*>(.*?)</a\s*>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+            {
+                string text = ToText(m.Groups[2].Value), href = WebUtility.HtmlDecode(m.Groups[1].Value);
+                var link = new LinkLabel { Text = text == "" ? href : text, Tag = href, AutoSize = true };
+                link.LinkClicked += LinkClicked;
+                links.Controls.Add(link);
+            }
+            links.ResumeLayout();
+        }
+
+        void LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Uri target;
+            if (Uri.TryCreate(new Uri(address), (string)((Control)sender).Tag, out target))
+                Load(target.AbsoluteUri);
         }
 
         static string ToText(string html)
