@@ -91,6 +91,7 @@ namespace GameBot
                     break;
 
                 case eRecv_InitMgr.M2GetBrower:
+                    CefSharp.Cef.Initialize(new CefSharp.CefSettings());
                     m_ovInitForm.Set(eInitForm_Set.ChangeStateLabel, "取得浏览器资源成功");
                     break;
 

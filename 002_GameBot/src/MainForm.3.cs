@@ -100,6 +100,18 @@ namespace GameBot
                 this.m_oLHCControlState = new MarkSixControlStateChange(this);
                 this.m_oLHCLoadTextFile = new MarkSixLoadTextFile(this);
                 
+                // 主瀏覽器: the site's login page in the browser panel, with its handlers.
+                UserData.Instance.P_R_BROWSER = new ChromiumWebBrowser(UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL + "?app_comefrom=5");
+                UserData.Instance.P_R_BROWSER.Dock = DockStyle.Fill;
+                UserData.Instance.P_R_BROWSER.LifeSpanHandler = new CefLifeSpanHandler();
+                UserData.Instance.P_R_BROWSER.MenuHandler = new CustomMenuHandler();
+                UserData.Instance.P_R_BROWSER.AddressChanged += BrowserAddressChanged;
+                UserData.Instance.P_R_BROWSER.LoadingStateChanged += Browser_LoadingStateChanged;
+                UserData.Instance.P_R_BROWSER.FrameLoadEnd += WebBrowserFrameLoadEnded;
+                UserData.Instance.P_R_BROWSER.LoadError += BrowserLoadError;
+                UserData.Instance.P_R_BROWSER.ConsoleMessage += Browser_ConsoleMessage;
+                this.panelBrowser.Controls.Add(UserData.Instance.P_R_BROWSER);
+
                 // 載入走勢資料
                 TrendData.Instance.init();
             }

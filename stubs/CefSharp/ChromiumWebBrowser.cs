@@ -30,6 +30,7 @@ namespace CefSharp.WinForms
         public event EventHandler<ConsoleMessageEventArgs> ConsoleMessage;
 
         public ILifeSpanHandler LifeSpanHandler { get; set; }
+        public IContextMenuHandler MenuHandler { get; set; }
 
         public ChromiumWebBrowser(string address)
         {
