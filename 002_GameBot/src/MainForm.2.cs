@@ -395,6 +395,7 @@ namespace GameBot
                     break;
                 #endregion
 
+                case eMainForm_Set.AddBetResponseToList:
                 case eMainForm_Set.AddBetGrid:
                     //投注完成送出後，送回這個註單
                     string[] strArray = p_oVal as string[];

@@ -22,6 +22,7 @@ namespace GameBot{
 
             // An empty session ID means logged out. The reply is ignored, but the wait flag and
             // rebet count at the end are still cleared.
+            lock (m_nLAllBetProject)
             if (UserData.Instance.P_RW_ST_SESSION_ID != "")
             {
                 string responseJson = nAstVal[0].ToString();

@@ -13,6 +13,7 @@ namespace GameBot
         {
             // Runs on each timer tick and handles at most one plan, the one at m_iProjectIndex.
             // Without a session id no bet is tried and the user is told they are logged out.
+            lock (m_nLAllBetProject) // the reply's callback waits until this bet is recorded
             if (UserData.Instance.P_RW_ST_SESSION_ID != "")
             {
                 Debug.Log( "------------TimerActionAutoBet(m_isWaitBetResponse:" + m_isWaitBetResponse + ",m_isWaitNextIssueResponse:" + m_isWaitNextIssueResponse + ",m_isWaitOtherLotteryMethod:" + m_isWaitOtherLotteryMethod + ",m_isNowCheckWin:" + m_isNowCheckWin + ",m_isAutoRelogin:" + m_isAutoRelogin + ",m_isRequestCancelBet:" + m_isRequestCancelBet + ")" );

@@ -5,6 +5,7 @@
 #include <string.h>
 #include <strings.h>
 #include <stdint.h>
+#include <pthread.h>
 
 typedef struct { char **v; int n, cap; } Lines;
 
@@ -117,7 +118,7 @@ static int putlist(char **names, int count, char *buf, int size)
     return (int)pos;
 }
 
-int GetPrivateProfileString(const char *section, const char *key, const char *def, char *buf, int size, const char *path)
+static int getprofile(const char *section, const char *key, const char *def, char *buf, int size, const char *path)
 {
     Lines l; load(path, &l);
     char **names = malloc((l.n + 1) * sizeof(char *)); int count = 0, ret;
@@ -150,7 +151,7 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     return ret;
 }
 
-int WritePrivateProfileString(const char *section, const char *key, const char *val, const char *path)
+static int writeprofile(const char *section, const char *key, const char *val, const char *path)
 {
     if (!section || !path) return !section && !key && !val; /* Win32: all NULL only flushes the cache */
     Lines l; load(path, &l);
@@ -172,10 +173,10 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
     return ok;
 }
 
-int WritePrivateProfileSection(const char *section, const char *list, const char *path)
+static int writesection(const char *section, const char *list, const char *path)
 {
     if (!section || !path) return 0;
-    if (!list) return WritePrivateProfileString(section, NULL, NULL, path);
+    if (!list) return writeprofile(section, NULL, NULL, path);
     Lines l; load(path, &l);
     int end, at = findsec(&l, section, &end);
     if (at < 0) { char h[4096]; snprintf(h, sizeof h, "[%s]", section); add(&l, l.n, h); at = l.n - 1; end = l.n; }
@@ -184,6 +185,18 @@ int WritePrivateProfileSection(const char *section, const char *list, const char
     int ok = save(path, &l); release(&l);
     return ok;
 }
+
+/* As in Windows, one profile call at a time: the program reads and writes the same files from several threads. */
+static pthread_mutex_t mu = PTHREAD_MUTEX_INITIALIZER;
+
+int GetPrivateProfileString(const char *section, const char *key, const char *def, char *buf, int size, const char *path)
+{ pthread_mutex_lock(&mu); int r = getprofile(section, key, def, buf, size, path); pthread_mutex_unlock(&mu); return r; }
+
+int WritePrivateProfileString(const char *section, const char *key, const char *val, const char *path)
+{ pthread_mutex_lock(&mu); int r = writeprofile(section, key, val, path); pthread_mutex_unlock(&mu); return r; }
+
+int WritePrivateProfileSection(const char *section, const char *list, const char *path)
+{ pthread_mutex_lock(&mu); int r = writesection(section, list, path); pthread_mutex_unlock(&mu); return r; }
 
 /* The caller passes only LCMAP_SIMPLIFIED_CHINESE / LCMAP_TRADITIONAL_CHINESE; no conversion table is shipped, so the text is copied unchanged (its round trip is exact). */
 int LCMapStringW(int locale, int flags, const uint16_t *src, int cchSrc, uint16_t *dest, int cchDest)
