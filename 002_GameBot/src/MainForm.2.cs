@@ -546,6 +546,7 @@ namespace GameBot
                     UpdateUI(labLoginNickname, eUpdateUI.SetLabel, p_oVal[0].ToString());
                     double Amount2 = Convert.ToDouble(p_oVal[1].ToString());
                     UpdateUI(labAccountBalance, eUpdateUI.SetLabel, String.Format("{0:N4}", Amount2));
+                    InitSettingInfo(); // the account is known from here on: its Setting.ini is read back
                     break;
                 case eMainForm_Set.ClearLinkState:
                     for (int row = 0; row < dataUrlDomain.Rows.Count; row++)
