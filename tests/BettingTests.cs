@@ -146,6 +146,139 @@ public class BettingTests
         ui.Call("btn_RefreshCash_Click", null, EventArgs.Empty);
         GameBotFixture.WaitFor(() => Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE) == before ? "" : null, 10);
     }
+
+    static Dictionary<string, string> Record(string time, string issue, string betType, string win)
+    {
+        return new Dictionary<string, string>
+        {
+            ["Time"] = time, ["GameID"] = "重庆时时彩", ["Issue"] = issue, ["ProjectName"] = "统计", ["MethodType"] = "五星不定位", ["MethodName"] = "五星一码不定位",
+            ["TotalNum"] = "1", ["DoubleTimes"] = "1", ["RoundTimes"] = "1", ["TotalAmount"] = "2.0000", ["WinAmount"] = win, ["ProjectWinAmount"] = win,
+            ["MyCode"] = "1", ["PrizeCode"] = "23456", ["WinOrLose"] = "挂", ["BetType"] = betType, ["BetState"] = ((int)eBetState.Success).ToString(),
+        };
+    }
+
+    /// <summary>Bet records of 重庆时时彩 written as RecodeBet writes them: n for today, one for ten days ago, and the day's counts.</summary>
+    void Records(int n)
+    {
+        if (Directory.Exists(ui.Account + "betrecord/1")) Directory.Delete(ui.Account + "betrecord/1", true);
+        File.Delete(ui.Account + "betcountrecord/1.ini");
+        string dir = @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\1\", today = DateTime.Today.ToString("yyyy-MM-dd"), old = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd");
+        var exec = new ExtenFileExec();
+        for (int i = 0; i < n; i++)
+            exec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, dir, today, today + " 00:00:" + i.ToString("00.000").Replace(".", ""), Record(today + " 00:00:00", "20000101-" + i.ToString("000"), i % 2 == 0 ? "模拟" : "真实", "-2.0000"));
+        exec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, dir, old, old + " 12:00:00", Record(old + " 12:00:00", "20000101-999", "模拟", "-2.0000"));
+        var day = new[] { "BetAllTimes", "TotalBetAmount", "GetPrizeTimes", "NoPrizeTimes", "GetMaxAmount", "LoseMaxAmount", "FinalAmount", "ErrorTimes", "ExpiredTimes" }
+            .SelectMany(k => new[] { "Fake" + k, "Real" + k }).ToDictionary(k => k, k => k.EndsWith("BetAllTimes") || k.EndsWith("NoPrizeTimes") ? (n / 2).ToString() : "0");
+        exec.Exec((ushort)eExec_ExtenFile.SetIniFileContent, @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betcountrecord\", "1", today, day);
+    }
+
+    int GridRows(string grid) { return bot.Ui(() => ui.F<DataGridView>(grid).Rows.Count); }
+
+    [Fact]
+    public void StatisticsOfADayArePagedAndOldOrAllRecordsCanBeDeleted()
+    {
+        Plans(false, "统计");
+        Records(150);
+        string today = DateTime.Today.ToString("yyyy-MM-dd");
+        Assert.Equal(new[] { 100, 50 }, new[] { "_0", "_1" }.Select(f => File.ReadAllLines(ui.Account + "betrecord/1/" + today + f + ".ini").Count(l => l.StartsWith("["))));
+        ui.Tab("tpHistoryStatistics");
+        bot.Ui(() => { ui.F<ComboBox>("comboHistoryLottery").SelectedValue = "1"; ui.F<DateTimePicker>("dateTimePicker4").Value = DateTime.Today; });
+        using (var d = new Dialogs(bot.Main))
+        {
+            ui.Call("btnStartStatistic_Click", null, EventArgs.Empty);
+            Assert.Equal(new string[0], d.Take());
+            Assert.Equal(new[] { today + "_0", today + "_1" }, ui.F<List<string>>("m_nLstBetRecordFileByDate"));
+            Assert.Equal(100, GridRows("dgvBettingList"));
+            Assert.Equal("共有 2页投注资料", Text("labBetRecordTotalPageNum"));
+            var stat = bot.Ui(() => ui.F<DataGridView>("dgvStatisticsList").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray());
+            Assert.Single(stat);
+            Assert.StartsWith(today, stat[0]);
+            ui.Call("btnBetRecordNext_Click", null, EventArgs.Empty);
+            Assert.Equal(new object[] { "2", 50 }, new object[] { Text("cboBetRecordPageNum"), GridRows("dgvBettingList") });
+            ui.Call("btnBetRecordFirst_Click", null, EventArgs.Empty);
+            Assert.Equal(100, GridRows("dgvBettingList"));
+
+            bot.Ui(() => ui.F<NumericUpDown>("numContainRecrod").Value = 5);
+            ui.Call("btnContainRecrod_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { today + "_0.ini", today + "_1.ini" }, Directory.GetFiles(ui.Account + "betrecord/1").Select(Path.GetFileName).OrderBy(x => x));
+
+            ui.Call("btnClearAllRecord_Click", null, EventArgs.Empty);
+            Assert.False(Directory.Exists(ui.Account + "betrecord/1"));
+            Assert.False(File.Exists(ui.Account + "betcountrecord/1.ini"));
+            Assert.Equal(0, GridRows("dgvBettingList"));
+            ui.Call("btnStartStatistic_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "查无资料" }, d.Take());
+        }
+    }
+
+    [Fact]
+    public void ReloadedBetsAreListedUpToTheLogCountAndClearRecordResetsTheTotals()
+    {
+        Plans(false);
+        Records(12);
+        bot.Ui(() => ui.F<NumericUpDown>("numBetLogCount").Value = 30);
+        ui.Lottery("1", true);
+        Assert.Equal(13, GridRows("dataPlayBetList"));
+        Assert.Equal(new[] { "统计", "-2.0000", "挂" }, new[] { BetRows()[0][4], BetRows()[0][11], BetRows()[0][17] });
+        bot.Ui(() => ui.F<NumericUpDown>("numBetLogCount").Value = 10);
+        ui.Call("btnBetLogCount_Click", null, EventArgs.Empty);
+        Assert.Equal(10, GridRows("dataPlayBetList"));
+        bot.Ui(() => ui.F<NumericUpDown>("numBetLogCount").Value = 30);
+
+        Directory.CreateDirectory(ui.Account + "betcount");
+        File.WriteAllText(ui.Account + "betcount/1.ini", "[" + DateTime.Today.ToString("yyyy-MM-dd") + "]\r\nFakeBetAmount=8.0000\r\n");
+        using (var d = new Dialogs(bot.Main)) ui.Call("btnClearRecord_Click", null, EventArgs.Empty);
+        Assert.False(File.Exists(ui.Account + "betcount/1.ini"));
+        Assert.Equal(new[] { 0.0, 0.0 }, new[] { "labFakeBet", "labFakeWin" }.Select(l => Money(Text(l))));
+        Assert.Equal(0, GridRows("dataPlayBetList"));
+    }
+
+    [Fact]
+    public void SettingsAreWrittenToSettingIniAndReadBackAtSignIn()
+    {
+        Plans(false);
+        ui.Check("chkFailStop", true);
+        ui.Check("chkPauseStop", true);
+        ui.Check("chkRealBet", true);
+        string ini = File.ReadAllText(ui.Account + "Setting.ini");
+        Assert.Contains("FailStopBet=True", ini);
+        Assert.Contains("PauseStopBet=True", ini);
+        Assert.Contains("RealBet=True", ini);
+
+        bot.Ui(() => { ui.F<CheckBox>("chkFailStop").Checked = false; ui.F<CheckBox>("chkRealBet").Checked = false; ui.F<CheckBox>("chkFakeBet").Checked = true; });
+        bot.Main.Set(eMainForm_Set.ChangeUserNickNameAndBala, "tester(测试玩家)", "1000");
+        Assert.Equal(new[] { true, true, false }, bot.Ui(() => new[] { ui.F<CheckBox>("chkFailStop").Checked, ui.F<CheckBox>("chkRealBet").Checked, ui.F<CheckBox>("chkFakeBet").Checked }));
+        Assert.True(ui.M<bool>("m_isFailStop"));
+        Assert.False(ui.M<bool>("m_isFakeBet"));
+        ui.Check("chkFailStop", false);
+        ui.Check("chkPauseStop", false);
+        ui.Check("chkRealBet", false);
+    }
+
+    [Fact]
+    public void BetRecordsRollOverEveryHundredAndAreReadByDayWindowAndDeleted()
+    {
+        string dir = @".\resource\bets-ini\betrecord\1\", day = "2020-02-02";
+        if (Directory.Exists("resource/bets-ini")) Directory.Delete("resource/bets-ini", true);
+        var exec = new ExtenFileExec();
+        dynamic last = null;
+        for (int i = 0; i < 201; i++)
+            last = exec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, dir, day, day + " 10:" + (i / 60).ToString("00") + ":" + (i % 60).ToString("00"), new Dictionary<string, string> { ["Time"] = "t" + i, ["GameID"] = "重庆时时彩" });
+        Assert.Equal(day + "_2", (string)last.stFileName);
+        dynamic files = exec.Exec((ushort)eExec_ExtenFile.GetFolderContainFileName, eGetFolderContain.TodayFile, "ini", dir, day);
+        Assert.Equal(new[] { day + "_0", day + "_1", day + "_2" }, ((List<string>)files.AllFileName).OrderBy(x => x));
+        Assert.Equal(new[] { 100, 100, 1 }, new[] { "_0", "_1", "_2" }.Select(f => File.ReadAllLines("resource/bets-ini/betrecord/1/" + day + f + ".ini").Count(l => l.StartsWith("["))));
+
+        dynamic window = exec.Exec((ushort)eExec_ExtenFile.GetIniFileContentByRecord, dir, new[] { day, day, "10:00:30", "10:00:32" }, day + "_0");
+        var got = (Dictionary<string, Dictionary<string, string>>)window.AllFileName;
+        Assert.Equal(new[] { "t30", "t31", "t32" }, got.Values.Select(v => v["Time"]));
+        Assert.Equal("重庆时时彩", got.Values.First()["GameID"]);
+
+        exec.Exec((ushort)eExec_ExtenFile.DelIniFileSection, dir, day + "_0", day + " 10:00:31");
+        window = exec.Exec((ushort)eExec_ExtenFile.GetIniFileContentByRecord, dir, new[] { day, day, "10:00:30", "10:00:32" }, day + "_0");
+        Assert.Equal(new[] { "t30", "t32" }, ((Dictionary<string, Dictionary<string, string>>)window.AllFileName).Values.Select(v => v["Time"]));
+        Directory.Delete("resource/bets-ini", true);
+    }
 }
 
 /// <summary>Drives GameBot's main window the way a user does: its buttons' handlers, grid clicks, the lottery choice.</summary>

@@ -181,7 +181,7 @@ namespace GameBot
                                     try
                                     {
 
-                                        string[] splitFName = fName.Split('\\');//以【＼】切割字串
+                                        string[] splitFName = fName.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);//以【＼】切割字串
                                         // Index 5 of the backslash split is taken as the file
                                         // name, so the folder must sit at a fixed depth. The first
                                         // 10 characters must equal p_oVal[3]. Names too short for
@@ -200,7 +200,7 @@ namespace GameBot
                                 {
                                     try
                                     {
-                                        string[] splitFName = fName.Split('\\');//以【＼】切割字串
+                                        string[] splitFName = fName.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);//以【＼】切割字串
                                         // The length includes the extension.
                                         if (splitFName[5].Length > 14)
                                         {
@@ -636,7 +636,7 @@ namespace GameBot
                     {
                         try
                         {
-                            string[] splitFileName = fileName.Split('\\');
+                            string[] splitFileName = fileName.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
                             // Trimming with '.', 'i' and 'n' removes the ".ini" ending, so
                             // "uid_3.ini" splits into "uid" and "3". The file name must sit at
                             // index 5 of the backslash split; a name that fails to parse is

@@ -64,9 +64,9 @@ namespace GameBot
 
                             if (Convert.ToDateTime(orgName) <= Convert.ToDateTime(tmpsDate))
                             {
-                                if (File.Exists(@".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\" + this.comboHistoryLottery.SelectedValue.ToString() + @"\" + fileOperate))
+                                if (File.Exists(@".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\" + this.comboHistoryLottery.SelectedValue.ToString() + @"\" + fileOperate.Name))
                                 {
-                                    File.Delete(@".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\" + this.comboHistoryLottery.SelectedValue.ToString() + @"\" + fileOperate);
+                                    File.Delete(@".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\" + this.comboHistoryLottery.SelectedValue.ToString() + @"\" + fileOperate.Name);
                                 }
 
                                 // Several files can share a date, so each date is collected only
