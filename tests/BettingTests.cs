@@ -279,6 +279,103 @@ public class BettingTests
         Assert.Equal(new[] { "t30", "t32" }, ((Dictionary<string, Dictionary<string, string>>)window.AllFileName).Values.Select(v => v["Time"]));
         Directory.Delete("resource/bets-ini", true);
     }
+
+    void Limit(string box, string text, string value) { bot.Ui(() => { ui.F<TextBox>(text).Text = value; ui.F<CheckBox>(box).Checked = true; }); }
+
+    /// <summary>IssueCheckWin's rules after a round of a running auto-bet whose running totals are given.</summary>
+    void Round(bool fake, double changeCash, double realWin)
+    {
+        foreach (var kv in new Dictionary<string, object> { ["m_isRunAutoBet"] = true, ["m_isFakeBet"] = fake, ["m_dFakeRealChangeCash"] = changeCash, ["m_dOnTimeRealWin"] = realWin })
+            typeof(MainMgr).GetField(kv.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui.Mgr, kv.Value);
+        typeof(MainMgr).GetMethod("IssueCheckWin", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Mgr, new object[] { "1", false });
+    }
+
+    [Fact]
+    public void WinAndLoseLimitsSwitchBetweenSimulatedAndRealAndStopAutoBetUnlessNonStopIsOn()
+    {
+        Plans(false);
+        Limit("chkSetFakeLoseLimit", "txtFakeLoseLimit", "3");
+        Limit("chkSetRealWinLimit", "txtRealWinLimit", "5");
+        using (var d = new Dialogs(bot.Main))
+        {
+            Round(true, -2, 0);
+            Assert.True(ui.M<bool>("m_isFakeBet"));
+            Round(true, -3, 0);
+            Assert.False(ui.M<bool>("m_isFakeBet"));
+            Assert.Equal(new object[] { true, "真实投注", 0.0 }, new object[] { bot.Ui(() => ui.F<CheckBox>("chkRealBet").Checked), Text("labFakeOrReal"), ui.M<double>("m_dFakeRealChangeCash") });
+            Round(false, 6, 0);
+            Assert.True(ui.M<bool>("m_isFakeBet"));
+
+            typeof(MainMgr).GetField("m_dMoreThanOnTimeRealWin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui.Mgr, 10.0);
+            typeof(MainMgr).GetField("m_dLossThanOnTimeRealWin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui.Mgr, -10.0);
+            Round(true, 0, 9.9);
+            Round(true, 0, -9.9);
+            Assert.Empty(d.Take());
+            ui.Click("btnProfitNonStop");
+            ui.Click("btnLoseNonStop");
+            Round(true, 0, 10);
+            Round(true, 0, -10);
+            Assert.Empty(d.Take());
+            ui.Click("btnProfitNonStop");
+            Round(true, 0, 10);
+            Assert.Equal("达到盈利上限,关闭自动投注。", d.Next(5));
+            ui.Click("btnLoseNonStop");
+            Round(true, 0, -10);
+            Assert.Equal("达到亏损上限,关闭自动投注。", d.Next(5));
+        }
+        bot.Ui(() => { foreach (string b in new[] { "chkSetFakeLoseLimit", "chkSetRealWinLimit" }) ui.F<CheckBox>(b).Checked = false; });
+        ui.Check("chkRealBet", false);
+    }
+
+    static string[] Order(string type, string lottery, string code, string pick, string count, string bets, int mode = 1, double times = 1)
+    {
+        var d = BetData.Instance.P_RW_T_LOTTERY_DETAIL; string t = d.app_lotterytype, id = d.app_lotteryid;
+        d.app_lotterytype = type; d.app_lotteryid = lottery;
+        try
+        {
+            var plan = new RandomNumberProject { iProjectID = 1, stMethodCode = code, stMethodID = "9", stMethodType = "t", stSelectCode = pick, stRandomCount = count, iBetNum = bets, iBetMode = mode, iNowBetDouble = times, stBetUnit = "" };
+            var r = (IDictionary<string, object>)new ProjectBetExec().Exec((ushort)eExec_ProjectBet.GetBetProject, plan);
+            if (!(bool)r["isSuccess"]) return new[] { "failed" };
+            var orders = (r["stResult"] as string[] ?? new[] { (string)r["stResult"] }).Select(o => JsonSplit.DeCodeJSON<Dictionary<string, object>>(o));
+            return orders.Select(o => o["codes"] + " " + o["nums"] + " " + o["money"]).Concat(new[] { r["totalnum"] + " " + r["totalamount"] }).ToArray();
+        }
+        finally { d.app_lotterytype = t; d.app_lotteryid = id; }
+    }
+
+    [Fact]
+    public void BetOrdersAreBuiltPerLotteryType()
+    {
+        Assert.Equal(new[] { "3%267 2 4.0000", "2 4.0000" }, Order("0", "1", "WXBDW1", "3 7", "2", "2"));
+        Assert.Equal(new[] { "1%262|3||| 3 1.8000", "3 1.8000" }, Order("0", "1", "DWD", "1 2|3|||", "2|1|0|0|0", "3", 2, 3));
+        Assert.Equal(new[] { "1|2|3 1 2.0000", "1 2.0000" }, Order("1", "20", "QZX3", "1|2|3", "1|1|1", "1"));
+        Assert.Equal(new[] { "01%2602%2603 3 6.0000", "3 6.0000" }, Order("2", "5", "SDRX2", "01 02 03", "3", "3"));
+        Assert.Equal(new[] { "1%262|||| 2 4.0000", "2 4.0000" }, Order("3", "30", "LT106_OTF", "01 02||||", "2||||", "2"));
+        Assert.Equal(new[] { "10 27 54.0000", "27 54.0000" }, Order("4", "40", "K3HZ", "10", "1", "0"));
+        Assert.Equal(new[] { "01%2602 2 4.0000", "2 4.0000" }, Order("6", "60", "LHCTMZX", "01 02", "2", "2"));
+        Assert.Equal(new[] { "虎 1 4.0000", "龙 1 2.0000", "2 6.0000" }, Order("5", "75", "CLHD", "龙2 虎4", "2", "2"));
+        Assert.Equal(new[] { "failed" }, Order("0", "1", "ZX5", "", "", "0"));
+    }
+
+    static double Win(int type, string code, string pick, string draw, double prize, string window = "")
+    {
+        var d = BetData.Instance.P_RW_T_LOTTERY_DETAIL; string t = d.app_lotterytype;
+        d.app_lotterytype = type.ToString();
+        try { return ((dynamic)new CheckWinExec().Exec((ushort)type, code, pick, draw, prize, new[] { prize.ToString() }, false, "0", window, "", null)).GetWin; }
+        finally { d.app_lotterytype = t; }
+    }
+
+    [Fact]
+    public void WinsArePaidPerLotteryTypeAndLosingPicksGetNothing()
+    {
+        Assert.Equal(new[] { 6.6, 0 }, new[] { Win(0, "WXBDW1", "1", "12514", 6.6), Win(0, "WXBDW1", "3&7", "89454", 6.6) });
+        Assert.Equal(new[] { 18.0, 90, 0 }, new[] { Win(0, "DWD", "1&2|3|||", "12345", 18), Win(0, "DWD", "1|2|3|4|5", "12345", 18), Win(0, "DWD", "2|1|||", "12345", 18) });
+        Assert.Equal(new[] { 1800.0, 0 }, new[] { Win(0, "QZX3", "1|2|3", "12345", 1800, "前三"), Win(0, "QZX3", "1|2|4", "12345", 1800, "前三") });
+        Assert.Equal(new[] { 1800.0, 36, 0 }, new[] { Win(1, "QZX3", "3|8|1", "381", 1800), Win(1, "DWD", "3||1", "381", 18), Win(1, "DWD", "8||3", "381", 18) });
+        Assert.Equal(new[] { 11.0, 1700, 0 }, new[] { Win(2, "SDRX2", "01&02&03", "01 05 03 08 11", 11), Win(2, "SDZX3", "01|05|03", "01 05 03 08 11", 1700), Win(2, "SDZX3", "05|01|03", "01 05 03 08 11", 1700) });
+        Assert.Equal(new[] { 18.0, 18, 0 }, new[] { Win(3, "LT106_OTF", "01&02||||", "02,01,03,04,05,06,07,08,09,10", 18), Win(3, "LT106_OTF", "01&02|||||||||", "02,01,03,04,05,06,07,08,09,10", 18), Win(3, "LT106_OTF", "03||||", "02,01,03,04,05,06,07,08,09,10", 18) });
+        Assert.Equal(new[] { 18.0, 4.2, 0 }, new[] { Win(4, "K3HZ", "10", "136", 18), Win(4, "K3CYM", "1&2", "136", 4.2), Win(4, "K3CYM", "5", "136", 4.2) });
+        Assert.Equal(new[] { 48.0, 0 }, new[] { Win(6, "LHCTMZX", "01&02", "05 11 23 31 40 44 02", 48), Win(6, "LHCTMZX", "03", "05 11 23 31 40 44 02", 48) });
+    }
 }
 
 /// <summary>Drives GameBot's main window the way a user does: its buttons' handlers, grid clicks, the lottery choice.</summary>
