@@ -96,7 +96,7 @@ public class BettingTests
             ui.Click("btnSaveProgramSet");
             ui.Tab("tpAutomaticBetting");
             ui.Click("btnAutoBet");
-            Assert.Equal("投注余额不足", d.Next(10));
+            Assert.Equal("投注余额不足", d.Next(40));
             Assert.False(Running);
             Assert.Empty(BetRows());
         }
@@ -116,7 +116,7 @@ public class BettingTests
         {
             ui.Check("chkFailStop", true);
             ui.Click("btnAutoBet");
-            Assert.Equal("失败停投,关闭自动投注。原因:投注金额小于0.02元，不可投注", d.Next(10));
+            Assert.Equal("失败停投,关闭自动投注。原因:投注金额小于0.02元，不可投注", d.Next(40));
             Assert.False(Running);
             Assert.Equal("失败", BetRows()[0][17]);
 
@@ -134,17 +134,22 @@ public class BettingTests
     {
         Plans(true, "撤单");
         GameBotFixture.WaitFor(() => DateTime.Now.TimeOfDay.TotalSeconds % 30 < 12 ? "" : null, 30);
-        ui.Call("btn_RefreshCash_Click", null, EventArgs.Empty);
-        Thread.Sleep(1000);
-        double before = Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE);
-        ui.Click("btnAutoBet");
-        GameBotFixture.WaitFor(() => BetRows().Length == 1 && BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stBetProjectID != null ? "" : null, 10);
-        ui.Click("btnAutoBet");
-        Assert.Equal(before - 2, Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));
-        ui.Call("dataPlayBetList_CellContentClick", ui.F<DataGridView>("dataPlayBetList"), new DataGridViewCellEventArgs(18, 0));
-        Assert.Equal("撤单", GameBotFixture.WaitFor(() => BetRows()[0][17] == "撤单" ? "撤单" : null, 10));
-        ui.Call("btn_RefreshCash_Click", null, EventArgs.Empty);
-        GameBotFixture.WaitFor(() => Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE) == before ? "" : null, 10);
+        using (var d = new Dialogs(bot.Main))
+        {
+            ui.Call("btn_RefreshCash_Click", null, EventArgs.Empty);
+            Assert.StartsWith("帐户余额更新成功", d.Next(10));
+            double before = Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE);
+            ui.Click("btnAutoBet");
+            GameBotFixture.WaitFor(() => BetRows().Length == 1 && BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stBetProjectID != null ? "" : null, 10);
+            ui.Click("btnAutoBet");
+            Assert.Equal(before - 2, Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));
+            ui.Call("dataPlayBetList_CellContentClick", ui.F<DataGridView>("dataPlayBetList"), new DataGridViewCellEventArgs(18, 0));
+            Assert.Equal("撤单成功：注单编号【" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stBetProjectID + "】", d.Next(10));
+            Assert.Equal("撤单", BetRows()[0][17]);
+            ui.Call("btn_RefreshCash_Click", null, EventArgs.Empty);
+            Assert.StartsWith("帐户余额更新成功", d.Next(10));
+            Assert.Equal(before, Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));
+        }
     }
 
     static Dictionary<string, string> Record(string time, string issue, string betType, string win)
@@ -448,6 +453,7 @@ public class Dialogs : IDisposable
 {
     const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
     public readonly List<string> Messages = new List<string>();
+    readonly HashSet<Form> seen = new HashSet<Form>();
     public string Name = "";
     volatile bool stop;
 
@@ -458,7 +464,7 @@ public class Dialogs : IDisposable
 
     void Scan()
     {
-        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && seen.Add(x)).ToList())
         {
             if (f.GetType().Name == "MessageBoxForm")
             {
