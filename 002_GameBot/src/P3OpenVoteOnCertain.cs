@@ -172,7 +172,9 @@ namespace GameBot
                                 }
                             }
 
-                            dataGridView.CurrentCell.Value = key;
+                            // Mono raises CellValueChanged for an equal value too, so an unchanged text
+                            // is not written back (the handler would recurse).
+                            if (!key.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = key;
                         }
                         else
                         {
@@ -187,7 +189,7 @@ namespace GameBot
                                 }
                             }
 
-                            dataGridView.CurrentCell.Value = key;
+                            if (!key.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = key;
                             m_oMainFormObject.Alert("请输入0-9区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
                         }
                          

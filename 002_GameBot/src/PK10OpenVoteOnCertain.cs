@@ -176,8 +176,9 @@ namespace GameBot
                                     }
                                 }
                                  // The cleaned value is trimmed and de-duplicated, e.g. "03,
-                                 // 01,03" becomes "03,01".
-                                 dgv.CurrentCell.Value = stValue;
+                                 // 01,03" becomes "03,01". Mono raises CellValueChanged for an equal value
+                                 // too, so an unchanged text is not written back (the handler would recurse).
+                                 if (!stValue.Equals(dgv.CurrentCell.Value)) dgv.CurrentCell.Value = stValue;
                             }
                             else
                             {
@@ -192,7 +193,7 @@ namespace GameBot
                                         stValue += ",";
                                     }
                                 }
-                                dgv.CurrentCell.Value = stValue;
+                                if (!stValue.Equals(dgv.CurrentCell.Value)) dgv.CurrentCell.Value = stValue;
                                 m_oMainFormObject.Alert("请输入01-10区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
                             }
 
