@@ -803,6 +803,9 @@ namespace GameBot
             // is shown.
             if (m_oMainFormObject.comboProjectLottery.SelectedValue.ToString() == "77")
                 stTmpPlayDenomination = "万人牛牛";
+            // 开某投某 定位胆 plans are named by position (百, 冠军, ...); their method is the one SaveOpenVoteTextFile writes.
+            if (m_oMainFormObject.cboPlayClass.SelectedItem.ToString() == "开某投某" && stTmpPlayHeader == "定位胆")
+                stTmpPlayDenomination = Array.IndexOf(UserData.Instance.P_R_PK10_CHANGE_TYPE, m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()) < 0 ? "定位胆" : objComboPlayDenomination.SelectedIndex < 5 ? "冠军~第5名" : "第6~10名";
 
             // Method keys are header+type+denomination concatenated, for example "三星"+"直选"+"复式"
             // gives "三星直选复式".
