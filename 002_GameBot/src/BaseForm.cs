@@ -204,12 +204,14 @@ namespace GameBot
                     p_ctlControl.Controls.Clear();
                     p_ctlControl.Enabled = Convert.ToBoolean(p_oVal);
                     break;
-                // A List<LotteryData>: shows cnname, SelectedValue is the lotteryid.
+                // A List<LotteryData>: shows cnname, SelectedValue is the lotteryid. Bound as the first time (SelectedValue
+                // is the item while the binding moves the selection), so a lobby reloaded after sign-out asks for its data again.
                 case eUpdateUI.SetLotteryComboBoxSource:
                     ComboBox cboLottery = (ComboBox)p_ctlControl;
+                    cboLottery.ValueMember = "";
+                    cboLottery.DataSource = p_oVal;
                     cboLottery.DisplayMember = "cnname";
                     cboLottery.ValueMember = "lotteryid";
-                    cboLottery.DataSource = p_oVal;
                     break;
                 case eUpdateUI.SetRevertLottery:
                     ((ComboBox)p_ctlControl).SelectedValue = Convert.ToString(p_oVal);

@@ -521,6 +521,7 @@ namespace GameBot
             }
             if (m_isCheckAllow == false)
             {
+                m_isFinish = false;
                 Alert("请先完成登入动作，并等待资源读取。");
                 return;
             }
@@ -588,6 +589,7 @@ namespace GameBot
             }
             if (m_isCheckAllow == false)
             {
+                m_isFinish = false;
                 Alert("请先完成登入动作，并等待资源读取。");
                 return;
             }

@@ -79,6 +79,7 @@ namespace GameBot
                         // request is sent, whether or not the request succeeds.
                         m_ovMainForm.Set(eMainForm_Set.CloseTypeBtn, new object[] { "" }); //關閉盤面
                         m_isUpdateBetHistory = true;
+                        BetData.Instance.P_RW_WAIT_ADD_PREISSUE = false;
                         dynamic F2BetData_Result = m_oAPIExec.Exec
                           (
                             //執行HttpApi

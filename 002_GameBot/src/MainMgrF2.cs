@@ -93,6 +93,7 @@ namespace GameBot
                         UserData.Instance.P_RW_ST_AVAILABLE_BALANCE = vLoginStatus.app_availablebalance;                       
                         UserData.Instance.P_R_ST_NEWS_MESSAGE = vLoginStatus.app_news_title;
                         UserData.Instance.P_R_ST_NEWS_ID = vLoginStatus.app_news_id;
+                        m_ovMainForm.Set(eMainForm_Set.ResetNewsMessage);
                         UserData.Instance.P_RW_IS_TOPUSER = vLoginStatus.app_topuser;
 
                         //要推注組台的時候不得不增加的登入账号

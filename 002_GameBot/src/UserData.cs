@@ -151,7 +151,7 @@ namespace GameBot
             Color oLightTeal = Color.FromArgb(180, 217, 214);
             P_R_D_ST_ALLCOLOR["BlueColor"] = Color.Blue;
             P_R_D_ST_ALLCOLOR["RedColor"] = Color.Red;
-            P_R_D_ST_ALLCOLOR["Marqueelab"] = Color.White;
+            P_R_D_ST_ALLCOLOR["Marqueelab"] = oTeal;
             P_R_D_ST_ALLCOLOR["contextlab"] = Color.Black;
             P_R_D_ST_ALLCOLOR["prizelab"] = Color.White;
             P_R_D_ST_ALLCOLOR["btn"] = oTeal;
