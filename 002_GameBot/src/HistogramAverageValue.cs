@@ -96,10 +96,10 @@ namespace GameBot
                     numberOfAverage += Convert.ToInt32(arrResult[j]);
                 }
 
-                // Integer division truncates: 1,2,3,4,5 gives 15/5 = 3, and 1,2,4 gives 7/3 = 2.
+                // Rounded half up, as the legend says: 1,2,3,4,5 gives 15/5 = 3, and 7,8,5 gives 20/3 = 7.
                 // An empty code for types 0, 1 or 4 leaves arrResult empty, and this throws
                 // DivideByZeroException.
-                numberOfAverage = numberOfAverage / arrResult.Length;
+                numberOfAverage = (int)Math.Round((double)numberOfAverage / arrResult.Length, MidpointRounding.AwayFromZero);
 
                 // Each counter maps the average to a bucket index and ignores values with no
                 // bucket. Type 6 is the exception and throws outside its range.
