@@ -201,8 +201,9 @@ namespace GameBot
                                     }
                                 }
                                 // Writes back the normalised text. For example, " 03,01 ,03"
-                                // becomes "03,01".
-                                objSender.CurrentCell.Value = strResult;
+                                // becomes "03,01". Mono raises CellValueChanged again for an equal
+                                // string, so an unchanged value is not written back.
+                                if (!strResult.Equals(objSender.CurrentCell.Value)) objSender.CurrentCell.Value = strResult;
                             }
                             else
                             {
@@ -219,7 +220,7 @@ namespace GameBot
                                     }
                                 }
 
-                                objSender.CurrentCell.Value = strResult;
+                                if (!strResult.Equals(objSender.CurrentCell.Value)) objSender.CurrentCell.Value = strResult;
 
                                 m_oMainFormObject.Alert("请输入01-11区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
                             }
