@@ -147,6 +147,7 @@ public class FiveOfElevenTests
             try { GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "5" ? "" : null, 10); } catch (TimeoutException) { }
         }
         Assert.Equal("2", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
+        GameBotFixture.WaitFor(() => bot.Ui(() => Main<Label>("labLotteryDisplay").Text) == BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryname ? "" : null, 20);
         bot.Ui(() => Main<TabControl>("tctlFunctionSelect").SelectedIndex = 1);
         var plans = Main<DataGridView>("dgvProgramList");
         var editor = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", Any).GetValue(bot.Main);
