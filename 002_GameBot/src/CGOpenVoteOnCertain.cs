@@ -156,8 +156,8 @@ namespace GameBot
 						}
 						// Writing the cell raises CellValueChanged again. The merged text passes
 						// the check and merges to itself, so the second pass leaves the cell
-						// unchanged.
-						dataGridView.CurrentCell.Value = text;
+						// unchanged. An equal text is not written again: Mono raises the event even then.
+						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 					}
 					else
 					{
@@ -171,7 +171,7 @@ namespace GameBot
 								text += ",";
 							}
 						}
-						dataGridView.CurrentCell.Value = text;
+						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 						this.m_oMainFormObject.Alert("请输入第一个单字为\"庄\"或\"闲\"，接著相连投注金额，此投注金额需为偶数，此格式之间用『 , 』区隔，并请勿输入非该格式的资料。");
 					}
 				}
@@ -575,7 +575,7 @@ namespace GameBot
 							text = text.Substring(0, text.LastIndexOf(','));
 						}
 						// Raises CellValueChanged again, and the merged text merges to itself.
-						dataGridView.CurrentCell.Value = text;
+						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 					}
 					else
 					{
@@ -587,7 +587,7 @@ namespace GameBot
 								text += ",";
 							}
 						}
-						dataGridView.CurrentCell.Value = text;
+						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 						this.m_oMainFormObject.Alert("请输入第一个单字为\"红\"或\"黒\"或\"幸\"，接著相连投注金额，此投注金额需为偶数，此格式之间用『 , 』区隔，并请勿输入非该格式的资料。");
 					}
 				}
@@ -776,7 +776,7 @@ namespace GameBot
 							text = text.Substring(0, text.LastIndexOf(','));
 						}
 						// Raises CellValueChanged again, and the merged text merges to itself.
-						dataGridView.CurrentCell.Value = text;
+						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 					}
 					else
 					{
@@ -788,7 +788,7 @@ namespace GameBot
 								text += ",";
 							}
 						}
-						dataGridView.CurrentCell.Value = text;
+						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 						this.m_oMainFormObject.Alert("请输入第一个单字为\"龙\"或\"虎\"或\"和\"，接著相连金额，此投注金额需为偶数，此格式之间用『 , 』区隔，并请勿输入非该格式的资料。");
 					}
 				}

@@ -159,8 +159,9 @@ namespace GameBot
                                 }
                                 // Writes back the trimmed, de-duplicated form, keeping
                                 // first-occurrence order. For example, "05, 12,05" becomes
-                                // "05,12".
-                                dgv.CurrentCell.Value = stNewStringNumber;
+                                // "05,12". Mono raises CellValueChanged for an equal value too, so
+                                // an unchanged text is not written back (the handler would recurse).
+                                if (!stNewStringNumber.Equals(dgv.CurrentCell.Value)) dgv.CurrentCell.Value = stNewStringNumber;
                             }
                             else
                             {
@@ -176,7 +177,7 @@ namespace GameBot
                                 // Invalid input reverts to the snapshot taken in CellClick,
                                 // rejoined with commas. If no click has recorded one, the list is
                                 // empty and the cell is set to "".
-                                dgv.CurrentCell.Value = stNewStringNumber;
+                                if (!stNewStringNumber.Equals(dgv.CurrentCell.Value)) dgv.CurrentCell.Value = stNewStringNumber;
                                 this.m_oMainFormObject.Alert("请输入01-49区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
                             }
                         }
