@@ -195,8 +195,8 @@ namespace SiteStub
 颜色|颜色|全红=K3RED,全黑=K3BLACK
 二不同号|二不同号|单选=K3EBTHDX,复选=K3EBTHFX,胆拖=K3EBTHDT
 二同号|二同号|单式=K3ETTHDXDS,复式=K3ETHDXFS,复选=K3ETHFX",
-            ["75"] = "龙虎斗|龙虎斗|龙虎斗=CLHD",
-            ["76"] = "棋牌红黑|棋牌红黑|棋牌红黑=CHHDZ",
+            ["75"] = "龙虎斗|龙虎斗|万人龙虎=CLHD",
+            ["76"] = "棋牌红黑|棋牌红黑|万人红黑大战=CHHDZ",
             ["77"] = "万人牛牛|万人牛牛|万人牛牛=WRNN",
             ["6"] = @"特码直选|特码直选|特码直选=LHCTMZX
 特码生肖|特码生肖|特码生肖=LHCTMSX
