@@ -186,6 +186,8 @@ namespace GameBot
                 // that was checked therefore raises chkDareCode_CheckedChanged on the new
                 // instance. Boxes that are already unchecked raise nothing.
                 ClearContent();
+                // No dare box is ticked after the clear, so the shared dare count starts again.
+                s_iCurrentlyCount = 0;
                 // At this point m_I_PlayStrategy is never null, so PlayDenomination only hooks the
                 // strategy chosen above and never falls back to single play.
                 PlayDenomination();

@@ -100,6 +100,8 @@ namespace GameBot
                 // Clearing runs after the new dare handlers are attached. In 胆拖 mode, unchecking a
                 // previously checked dare box therefore raises the new handler's CheckedChanged.
                 ClearContent();
+                // No dare box is ticked after the clear, so the shared dare count starts again.
+                s_iCurrentlyCount = 0;
                 PlayDenomination();
             }
             /// <summary>

@@ -197,7 +197,9 @@ namespace GameBot
                                     }
                                 }
 
-                                oSender.CurrentCell.Value = stNewBetNumber;
+                                // Mono raises CellValueChanged for an unchanged value too, so only a
+                                // changed text is written back (otherwise the handler re-enters itself).
+                                if (!stNewBetNumber.Equals(oSender.CurrentCell.Value)) oSender.CurrentCell.Value = stNewBetNumber;
                             }
                             else
                             {
@@ -214,7 +216,7 @@ namespace GameBot
                                     }
                                 }
 
-                                oSender.CurrentCell.Value = stNewBetNumber;
+                                if (!stNewBetNumber.Equals(oSender.CurrentCell.Value)) oSender.CurrentCell.Value = stNewBetNumber;
 
                                 m_oMainFormObject.Alert("请输入0-5区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
                             }                            
