@@ -58,7 +58,7 @@ public class K3Tests
         GameBotFixture.WaitFor(() =>
         {
             if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype == "4" && bot.Main.m_isFinishLotteryChange) return "";
-            // The lobby's own first requests settle first (a choice made meanwhile is lost), as a user waits for the lobby.
+            // The lobby's own first requests settle first, as a user waits for the lobby (a choice made while they run can hang).
             quiet = bot.Main.m_isFinishLotteryChange && UserData.Instance.P_RW_I_REQUEST_API_COUNT == 0 && BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD.Count > 0 ? quiet + 1 : 0;
             if (quiet % 20 == 19) Run(() => Call(bot.Main, "btnK3_Click", null, EventArgs.Empty));
             return null;
