@@ -365,11 +365,6 @@ namespace GameBot
             // The play-type and play combos are rebuilt first, so the panel built in the switch
             // finds the new controls by name.
             AlwaysColorPlayTypeContent();
-            // These two entries are removed on every header change, after the lists have been
-            // rebuilt. Once the header has changed, the 牛牛 and 龙虎斗 cases below can only be reached
-            // if something adds those items back.
-            cboPlayHeader.Items.Remove("龙虎斗");
-            cboPlayHeader.Items.Remove("牛牛");
             // Case labels must match the header item text exactly. A header with no matching label
             // only gets the rebuilt lists.
             switch (cboPlayHeader.SelectedItem.ToString())
@@ -440,8 +435,6 @@ namespace GameBot
             // untouched.
             ComboBox cboPlayHeader = sender as ComboBox;
             AlwaysColorPlayTypeContent();
-            cboPlayHeader.Items.Remove("龙虎斗");
-            cboPlayHeader.Items.Remove("牛牛");
             switch (cboPlayHeader.SelectedItem.ToString())
             {
                 case "五星":
@@ -506,7 +499,7 @@ namespace GameBot
         /// <param name="e">EventArgs</param>
         private void AlwaysColorOpenVotePlayHeaderChanged(object sender, EventArgs e)
         {
-            // This variant keeps 龙虎斗 and 牛牛 in the header list and builds a panel only for 定位胆.
+            // This variant builds a panel only for 定位胆.
             // Any other header just gets the rebuilt play-type lists.
             ComboBox cboPlayHeader = sender as ComboBox;
             if (MainForm.m_I_PlayGameStrategy != null) { m_oMainFormObject.btnSaveProgramSet.Click -= new EventHandler(MainForm.m_I_PlayGameStrategy.Execute); }

@@ -259,7 +259,7 @@ namespace GameBot
                                     }
                                 }
 
-                                l_DataGridView.CurrentCell.Value = l_stValue;
+                                if (!l_stValue.Equals(l_DataGridView.CurrentCell.Value)) l_DataGridView.CurrentCell.Value = l_stValue;
                             }
                             else
                             {
@@ -276,7 +276,7 @@ namespace GameBot
                                         l_stValue += ",";
                                     }
                                 }
-                                l_DataGridView.CurrentCell.Value = l_stValue;
+                                if (!l_stValue.Equals(l_DataGridView.CurrentCell.Value)) l_DataGridView.CurrentCell.Value = l_stValue;
 
                                 m_oMainFormObject.Alert("请输入0-9区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
                             }

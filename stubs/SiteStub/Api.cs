@@ -110,6 +110,7 @@ namespace SiteStub
                 title = g.First().Title,
                 data = new
                 {
+                    gid = g.First().Gid,
                     gtitle = g.First().GTitle,
                     realdata = g.Select(m => new { app_methodid = m.Id, app_methodname = m.Name, app_methodcode = m.Code, app_prize = m.Prize.ToString("0.0000", Inv), app_levelprize = m.Levels }).ToList()
                 }

@@ -14,6 +14,7 @@ namespace SiteStub
     class Method
     {
         public string Title, GTitle, Name, Code, Id;
+        public int Gid;
         public double Prize;
         public string[] Levels;
     }
@@ -133,7 +134,7 @@ namespace SiteStub
             return string.Join(sep, got);
         }
 
-        // One line per menu entry: title|gtitle|name=code,... (names and codes the play screens, ProjectBetExec and CheckWinExec use).
+        // One line per menu entry: title|gtitle|name=code,...[|gid] (names and codes the play screens, ProjectBetExec and CheckWinExec use; gid 1 marks the group AlwaysColor's 任选二 looks up by gid).
         static readonly Dictionary<string, string> MenuText = new Dictionary<string, string>
         {
             ["0"] = @"五星|五星直选|复式=ZX5,五码组合=ZH5,直选和值=ZXHZ5
@@ -158,7 +159,7 @@ namespace SiteStub
 大小单双|大小单双|前二=QDXDS,后二=HDXDS,前三=QDXDS3,中三=ZDXDS3,后三=HDXDS3
 大小单双|大小个数|五星大小个数=WXDXGS,四星大小个数=SXDXGS,前三大小个数=QDXGS3,中三大小个数=ZDXGS3,后三大小个数=HDXGS3
 大小单双|单双个数|五星单双个数=WXDSGS,四星单双个数=SXDSGS,前三单双个数=QDSGS3,中三单双个数=ZDSGS3,后三单双个数=HDSGS3
-任选|任选二|任选二直选复式=SSCRX2ZXFS,任选二组选复式=SSCRX2ZUFS
+任选|任选二|任选二直选复式=SSCRX2ZXFS,任选二组选复式=SSCRX2ZUFS|1
 任选|任选三|任选三直选复式=SSCRX3ZXFS,组三=SSCRX3ZS,组六=SSCRX3ZL
 任选|任选四|任选四直选复式=SSCRX4ZXFS
 趣味|五星趣味|一帆风顺=BDW1,好事成双=HSCS,三星报喜=SXBX,四季发财=SJFC
@@ -262,7 +263,7 @@ K3EBTHDX K3EBTHFX K3EBTHDT:12.8 K3ETTHDXDS K3ETHDXFS:128 K3ETHFX:27 LHCTMZX LHCZ
                         string[] lv = CardLevels.TryGetValue(x[1], out levels) ? levels.Split(' ')
                             : Enumerable.Range(0, 10).Select(i => Math.Round(prize / Math.Pow(10, i), 4).ToString(CultureInfo.InvariantCulture)).ToArray();
                         if (CardLevels.ContainsKey(x[1])) prize = double.Parse(lv[0], CultureInfo.InvariantCulture);
-                        list.Add(new Method { Title = p[0], GTitle = p[1], Name = x[0], Code = x[1], Prize = prize, Levels = lv,
+                        list.Add(new Method { Title = p[0], GTitle = p[1], Name = x[0], Code = x[1], Prize = prize, Levels = lv, Gid = p.Length > 3 ? int.Parse(p[3]) : 0,
                             Id = ((int.Parse(l.Type) + 1) * 1000 + list.Count + 1).ToString() });
                     }
                 }
