@@ -145,7 +145,7 @@ namespace SiteStub
 前三|前三组选|组三=QZUS,组六=QZUL,组选和值=QZUHZ,包胆=ZU3BD
 前三|前三其它|和值尾数=QHZWS,特殊号=TSH3,和值大小单双=QHZDXDS3
 中三|中三直选|复式=ZZX3,直选和值=ZZXHZ,中三组合=ZH3,直选跨度=ZXKD
-中三|中三组选|组三=ZZUS,组六=ZZUL,组选和值=ZZUHZ,包胆=ZU3BD
+中三|中三组选|组三=ZZUS,组六=ZZUL,组选和值=ZZUHZ
 中三|中三其它|和值尾数=ZHZWS,特殊号=TSH3,和值大小单双=ZHZDXDS3
 后三|后三直选|复式=HZX3,直选和值=HZXHZ,后三组合=ZH3,直选跨度=ZXKD
 后三|后三组选|组三=HZUS,组六=HZUL,组选和值=HZUHZ,包胆=ZU3BD
