@@ -15,20 +15,28 @@ public class AlwaysColorTests
     static readonly string[] Rows = { "chkMillon", "chkThousand", "chkHundred", "chkTen", "chkDigits" };
     readonly GameBotFixture bot;
 
+    // The bot panel, a 时时彩 lottery chosen and its plans loaded, a plan clicked and open for editing.
     public AlwaysColorTests(GameBotFixture bot)
     {
         this.bot = bot;
         var main = bot.Main;
-        Alerts(() => Call(main, "btnBot_Click", Find<Button>("btnBot"), EventArgs.Empty));
-        Alerts(() => Call(main, "btnAlwaysColor_Click", Find<Button>("btnAlwaysColor"), EventArgs.Empty));
-        if (UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID != "1") bot.Ui(() => Find<ComboBox>("comboSelectLottery").SelectedValue = "1");
-        GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL?.app_lotteryid == "1" && Find<ComboBox>("comboSelectLottery").Enabled ? "" : null, 30);
+        if (!bot.Ui(() => Find<Panel>("panelBotContent").Visible)) Alerts(() => Call(main, "btnBot_Click", Find<Button>("btnBot"), EventArgs.Empty));
+        for (int i = 0; BetData.Instance.P_RW_T_LOTTERY_DETAIL?.app_lotterytype != "0" && i < 4; i++)
+        {
+            Alerts(() => Call(main, "btnAlwaysColor_Click", Find<Button>("btnAlwaysColor"), EventArgs.Empty));
+            try { GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL?.app_lotterytype == "0" ? "" : null, 10); } catch (TimeoutException) { }
+        }
+        GameBotFixture.WaitFor(() => bot.Ui(() => Find<Label>("labLotteryDisplay").Text) == BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryname ? "" : null, 20);
         bot.Ui(() => Find<TabControl>("tctlFunctionSelect").SelectedIndex = 1);
         if (!bot.Ui(() => Find<Panel>("pnlProgramToolStrip").Enabled)) Alerts(() => Find<Button>("btnQuitProgramSet").PerformClick());
-        if (bot.Ui(() => Find<DataGridView>("dgvProgramList").RowCount) == 0)
+        var plans = Find<DataGridView>("dgvProgramList");
+        if (bot.Ui(() => plans.RowCount) == 0)
             Alerts(() => Find<Button>("btnAddProgram").PerformClick(), f => { if (f is AskAddOrCopyForm) ((Button)f.GetType().GetField("btnOK", Any).GetValue(f)).PerformClick(); });
         else
+        {
+            Alerts(() => { main.GetType().GetField("m_iIsSelectedIndex", Any).SetValue(main, -1); plans.CurrentCell = plans.Rows[0].Cells[2]; Call(main, "dgvProgramList_CellClick", plans, new DataGridViewCellEventArgs(2, 0)); });
             Alerts(() => Find<Button>("btnEditProgram").PerformClick());
+        }
     }
 
     T Find<T>(string name) where T : Control { return bot.Main.Controls.Find(name, true).FirstOrDefault() as T; }
