@@ -175,8 +175,7 @@ public class LobbyTests
 
     void AssertIssueShown()
     {
-        GameBotFixture.WaitFor(() => Text("labBetTimeTitle").Contains(Detail.app_currentissue) ? "" : null, 20);
-        Assert.StartsWith(Detail.app_lotteryname + " 第 ", Text("labPreviousIssue"));
+        GameBotFixture.WaitFor(() => Text("labBetTimeTitle").Contains(Detail.app_currentissue) && Text("labPreviousIssue").StartsWith(Detail.app_lotteryname + " 第 ") ? "" : null, 20);
         Assert.True(bot.Ui(() => F<DataGridView>("dataPreviouslssue").Rows.Count) > 0);
     }
 
@@ -184,7 +183,7 @@ public class LobbyTests
     public void WhenTheCountdownEndsTheNextIssueAndTheDrawnNumbersAreShown()
     {
         Lobby();
-        string issue = Detail.app_currentissue;
+        string issue = GameBotFixture.WaitFor(() => Regex.Match(Text("labBetTimeTitle"), @"\d{8}-\d+").Value is string v && v != "" ? v : null, 15);
         GameBotFixture.WaitFor(() => !Text("labBetTimeTitle").Contains(issue) ? "" : null, 40);
         GameBotFixture.WaitFor(() => Text("labPreviousIssue").Contains(issue) ? "" : null, 15);
         string drawn = Regex.Match(Api("getissuecode", "app_lotteryid=" + Detail.app_lotteryid + "&app_lotteryissue[0]=" + issue), "\"code\":\"([^\"]+)\"").Groups[1].Value;
