@@ -269,13 +269,15 @@ public class UpdateTests : IDisposable
         return null;
     }
 
-    // Starts GameBot, answers 是 in the update dialog and waits until the update folder holds the unzipped Update.bat.
+    // Starts GameBot, answers 是 in the update dialog, sees the progress window show the size (4096 KB of data in the stand-in's
+    // zip) and waits until the update folder holds the unzipped Update.bat.
     string UpdateWithYes()
     {
         program = desktop.Start("mono", "--debug GameBot.exe");
         Assert.NotNull(Window("系统检测有新版本，是否现在更新."));
         Xdo("mousemove --window " + Window("是") + " 10 10 click 1");
         Assert.NotNull(Window("档案传输中"));
+        Assert.NotNull(Window("4.00 MB's"));
         string bat = Path.Combine(app, "update", "Update.bat");
         for (int i = 0; i < 60 && !(File.Exists(bat) && !File.Exists(Path.Combine(app, "update.zip"))); i++) Thread.Sleep(500);
         return File.ReadAllText(bat);

@@ -198,7 +198,8 @@ namespace SiteStub
             }
         }
 
-        // <x>client_update_<version with '_'>.zip holding Update.bat, only for the configured NewVersion; honours "Range: bytes=N-".
+        // <x>client_update_<version with '_'>.zip holding Update.bat and UpdateSizeKB of program data (so the download takes a
+        // while), only for the configured NewVersion; honours "Range: bytes=N-".
         public static void Zip(HttpListenerRequest req, HttpListenerResponse res, string file)
         {
             if (NewVersion == "" || !file.EndsWith("_update_" + NewVersion.Replace('.', '_') + ".zip"))
@@ -210,8 +211,13 @@ namespace SiteStub
             using (var ms = new MemoryStream())
             {
                 using (var archive = new ZipArchive(ms, ZipArchiveMode.Create, true))
-                using (var w = new StreamWriter(archive.CreateEntry("Update.bat").Open(), Encoding.ASCII))
-                    w.Write("@echo off\r\necho GameBot " + NewVersion + " update applied> update_done.txt\r\n");
+                {
+                    using (var w = new StreamWriter(archive.CreateEntry("Update.bat").Open(), Encoding.ASCII))
+                        w.Write("@echo off\r\necho GameBot " + NewVersion + " update applied> update_done.txt\r\n");
+                    byte[] data = new byte[(int)Settings.Double("UpdateSizeKB", 0) * 1024];
+                    new Random(1).NextBytes(data);
+                    using (Stream s = archive.CreateEntry("GameBot.dat", CompressionLevel.NoCompression).Open()) s.Write(data, 0, data.Length);
+                }
                 zip = ms.ToArray();
             }
             Match m = Regex.Match(req.Headers["Range"] ?? "", @"bytes=(\d+)-");
