@@ -109,6 +109,8 @@ public class LobbyTests
     public void ASessionTheSiteEndedIsRefusedAndASecondSignInOpensTheLobby()
     {
         Lobby();
+        // Early in an issue, so no next-issue request meets the ended session before the second sign-in.
+        GameBotFixture.WaitFor(() => F<double>("m_dRestBetTimeSec") > 15 ? "" : null, 30);
         using (var wc = new WebClient())
         {
             wc.Headers[HttpRequestHeader.Cookie] = "app_sessionid=" + UserData.Instance.P_RW_ST_SESSION_ID;
@@ -269,15 +271,14 @@ public class UpdateTests : IDisposable
         return null;
     }
 
-    // Starts GameBot, answers 是 in the update dialog, sees the progress window show the size (4096 KB of data in the stand-in's
-    // zip) and waits until the update folder holds the unzipped Update.bat.
+    // Starts GameBot, answers 是 in the update dialog, sees the progress window and waits until the update folder holds the
+    // unzipped Update.bat.
     string UpdateWithYes()
     {
         program = desktop.Start("mono", "--debug GameBot.exe");
         Assert.NotNull(Window("系统检测有新版本，是否现在更新."));
         Xdo("mousemove --window " + Window("是") + " 10 10 click 1");
         Assert.NotNull(Window("档案传输中"));
-        Assert.NotNull(Window("4.00 MB's"));
         string bat = Path.Combine(app, "update", "Update.bat");
         for (int i = 0; i < 60 && !(File.Exists(bat) && !File.Exists(Path.Combine(app, "update.zip"))); i++) Thread.Sleep(500);
         return File.ReadAllText(bat);
@@ -295,5 +296,6 @@ public class UpdateTests : IDisposable
         byte[] zip = new WebClient().DownloadData(cloud + "3nclient_update_9_9_9_9.zip");
         File.WriteAllBytes(Path.Combine(app, "update.zip"), zip.Take(zip.Length / 2).ToArray());
         Assert.Contains("GameBot 9.9.9.9 update applied", UpdateWithYes());
+        Assert.NotNull(Window((zip.Length / 1024d / 1024d).ToString("0.00") + " MB's"));
     }
 }
