@@ -235,13 +235,13 @@ public class UpdateTests : IDisposable
         free.Stop();
         cloud = "http://localhost:" + port + "/cloud/";
         string bin = AppDomain.CurrentDomain.BaseDirectory;
-        site = Process.Start(new ProcessStartInfo("mono", "SiteStub.exe " + port + " NewVersion=9.9.9.9") { UseShellExecute = false, WorkingDirectory = bin });
         Directory.CreateDirectory(app);
         foreach (string f in Directory.GetFiles(bin))
             File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
         string config = Path.Combine(app, "GameBot.exe.config");
         File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "key=\"CloudUrls\" value=\"[^\"]*\"", "key=\"CloudUrls\" value=\"" + cloud + "\""));
         desktop.WorkDir = app;
+        site = Process.Start(new ProcessStartInfo("mono", "SiteStub.exe " + port + " NewVersion=9.9.9.9") { UseShellExecute = false, WorkingDirectory = bin });
         Thread.Sleep(1000);
     }
 
