@@ -109,6 +109,8 @@ public class LobbyTests
     public void ASessionTheSiteEndedIsRefusedAndASecondSignInOpensTheLobby()
     {
         Lobby();
+        // Early in an issue, so no next-issue request meets the ended session before the second sign-in.
+        GameBotFixture.WaitFor(() => F<double>("m_dRestBetTimeSec") > 15 ? "" : null, 30);
         using (var wc = new WebClient())
         {
             wc.Headers[HttpRequestHeader.Cookie] = "app_sessionid=" + UserData.Instance.P_RW_ST_SESSION_ID;
@@ -175,8 +177,7 @@ public class LobbyTests
 
     void AssertIssueShown()
     {
-        GameBotFixture.WaitFor(() => Text("labBetTimeTitle").Contains(Detail.app_currentissue) ? "" : null, 20);
-        Assert.StartsWith(Detail.app_lotteryname + " 第 ", Text("labPreviousIssue"));
+        GameBotFixture.WaitFor(() => Text("labBetTimeTitle").Contains(Detail.app_currentissue) && Text("labPreviousIssue").StartsWith(Detail.app_lotteryname + " 第 ") ? "" : null, 20);
         Assert.True(bot.Ui(() => F<DataGridView>("dataPreviouslssue").Rows.Count) > 0);
     }
 
@@ -184,7 +185,7 @@ public class LobbyTests
     public void WhenTheCountdownEndsTheNextIssueAndTheDrawnNumbersAreShown()
     {
         Lobby();
-        string issue = Detail.app_currentissue;
+        string issue = GameBotFixture.WaitFor(() => Regex.Match(Text("labBetTimeTitle"), @"\d{8}-\d+").Value is string v && v != "" ? v : null, 15);
         GameBotFixture.WaitFor(() => !Text("labBetTimeTitle").Contains(issue) ? "" : null, 40);
         GameBotFixture.WaitFor(() => Text("labPreviousIssue").Contains(issue) ? "" : null, 15);
         string drawn = Regex.Match(Api("getissuecode", "app_lotteryid=" + Detail.app_lotteryid + "&app_lotteryissue[0]=" + issue), "\"code\":\"([^\"]+)\"").Groups[1].Value;
@@ -234,13 +235,13 @@ public class UpdateTests : IDisposable
         free.Stop();
         cloud = "http://localhost:" + port + "/cloud/";
         string bin = AppDomain.CurrentDomain.BaseDirectory;
-        site = Process.Start(new ProcessStartInfo("mono", "SiteStub.exe " + port + " NewVersion=9.9.9.9") { UseShellExecute = false, WorkingDirectory = bin });
         Directory.CreateDirectory(app);
         foreach (string f in Directory.GetFiles(bin))
             File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
         string config = Path.Combine(app, "GameBot.exe.config");
         File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "key=\"CloudUrls\" value=\"[^\"]*\"", "key=\"CloudUrls\" value=\"" + cloud + "\""));
         desktop.WorkDir = app;
+        site = Process.Start(new ProcessStartInfo("mono", "SiteStub.exe " + port + " NewVersion=9.9.9.9") { UseShellExecute = false, WorkingDirectory = bin });
         Thread.Sleep(1000);
     }
 
@@ -270,7 +271,8 @@ public class UpdateTests : IDisposable
         return null;
     }
 
-    // Starts GameBot, answers 是 in the update dialog and waits until the update folder holds the unzipped Update.bat.
+    // Starts GameBot, answers 是 in the update dialog, sees the progress window and waits until the update folder holds the
+    // unzipped Update.bat.
     string UpdateWithYes()
     {
         program = desktop.Start("mono", "--debug GameBot.exe");
@@ -294,5 +296,6 @@ public class UpdateTests : IDisposable
         byte[] zip = new WebClient().DownloadData(cloud + "3nclient_update_9_9_9_9.zip");
         File.WriteAllBytes(Path.Combine(app, "update.zip"), zip.Take(zip.Length / 2).ToArray());
         Assert.Contains("GameBot 9.9.9.9 update applied", UpdateWithYes());
+        Assert.NotNull(Window((zip.Length / 1024d / 1024d).ToString("0.00") + " MB's"));
     }
 }
