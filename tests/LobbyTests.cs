@@ -185,6 +185,8 @@ public class LobbyTests
     public void WhenTheCountdownEndsTheNextIssueAndTheDrawnNumbersAreShown()
     {
         Lobby();
+        Assert.Null(Press("btnAlwaysColor_Click"));
+        GameBotFixture.WaitFor(() => Detail.app_lotterytype == "0" && bot.Ui(() => F<Control>("comboSelectLottery").Enabled) ? "" : null, 20);
         string issue = GameBotFixture.WaitFor(() => Regex.Match(Text("labBetTimeTitle"), @"\d{8}-\d+").Value is string v && v != "" ? v : null, 15);
         GameBotFixture.WaitFor(() => !Text("labBetTimeTitle").Contains(issue) ? "" : null, 40);
         GameBotFixture.WaitFor(() => Text("labPreviousIssue").Contains(issue) ? "" : null, 15);
