@@ -396,29 +396,39 @@ namespace GameBot
 
         /// <summary>
         /// Reference figures of BetData.P_RW_RD_REFERENCE_DATA: the group named stMethod (and its child stMethodChild)
-        /// of the reply, one row per number array (its name, then its numbers). "Fun" comes from the smooth-sailing reply.
+        /// of the reply, one row per number array (its path, then its numbers). "Fun" also shows the smooth-sailing reply.
         /// </summary>
         private static void AddReferenceData(DataGridView p_dgv)
         {
             ReferenceDataStruct oReference = BetData.Instance.P_RW_RD_REFERENCE_DATA;
-            object oData = oReference.stMethod == "Fun" && BetData.Instance.P_RW_RD_SMOOTH_SAILING != null
-                ? BetData.Instance.P_RW_RD_SMOOTH_SAILING : oReference.data;
+            object oData = oReference.data;
             foreach (string stName in new string[] { oReference.stMethod, oReference.stMethodChild })
             {
                 FieldInfo oField = (oData == null || string.IsNullOrEmpty(stName)) ? null : oData.GetType().GetField(stName);
                 if (oField != null) oData = oField.GetValue(oData);
             }
             p_dgv.Rows.Clear();
-            if (oData == null)
+            if (oReference.stMethod == "Fun") AddReferenceRows(p_dgv, "", BetData.Instance.P_RW_RD_SMOOTH_SAILING);
+            AddReferenceRows(p_dgv, "", oData);
+        }
+
+        private static void AddReferenceRows(DataGridView p_dgv, string p_stPath, object p_oData)
+        {
+            if (p_oData == null)
             {
                 return;
             }
-            foreach (FieldInfo oField in oData.GetType().GetFields())
+            foreach (FieldInfo oField in p_oData.GetType().GetFields())
             {
-                int[] aiNumber = oField.GetValue(oData) as int[];
-                if (aiNumber == null) continue;
+                object oValue = oField.GetValue(p_oData);
+                int[] aiNumber = oValue as int[];
+                if (aiNumber == null)
+                {
+                    if (oValue != null && !(oValue is string) && !oField.FieldType.IsValueType) AddReferenceRows(p_dgv, p_stPath + oField.Name + " ", oValue);
+                    continue;
+                }
                 object[] aoRow = new object[Math.Min(aiNumber.Length + 1, p_dgv.Columns.Count)];
-                aoRow[0] = oField.Name;
+                aoRow[0] = p_stPath + oField.Name;
                 for (int i = 1; i < aoRow.Length; i++) aoRow[i] = aiNumber[i - 1];
                 p_dgv.Rows.Add(aoRow);
             }

@@ -132,11 +132,11 @@ namespace GameBot {
                         pnlKTrendDataPointPrompt.Size = new System.Drawing.Size(200, 65);
                         pnlHistogramDisplayItem.Enabled = true;
                         label28.Visible = false;
-                        labHistogramOddAndEvenState.Visible = true;
-                        label53.Visible = true;
-                        labHistogramBigAndSmallState.Visible = true;
-                        label61.Visible = true;
-                        labHistogramPrimeAndCompositeState.Visible = true;
+                        labHistogramOddAndEvenState.Visible = false;
+                        label53.Visible = false;
+                        labHistogramBigAndSmallState.Visible = false;
+                        label61.Visible = false;
+                        labHistogramPrimeAndCompositeState.Visible = false;
                         pnlHistogramDisplayItem.Width = 800;
                         // Clears the betting-plan selection. An index of -1 means no plan is
                         // selected.

@@ -369,7 +369,7 @@ namespace GameBot
                             }
 
                             // Only IDs 75, 76 and 77 relabel the columns and trend labels. Any
-                            // other ID keeps whatever layout the previous selection left. Trend
+                            // other ID shows the ratio histograms again and keeps the rest. Trend
                             // labels sit in 40-pixel slots: a label at x, its spacer at x+30, the
                             // next label at x+40 (60, 90, 100, 130 ...).
                             switch (UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID)
@@ -525,6 +525,14 @@ namespace GameBot
                                     UpdateUI(label84, eUpdateUI.SetVisible, false);
                                     UpdateUI(label82, eUpdateUI.SetVisible, false);
 
+                                    break;
+                                default:
+                                    UpdateUI(labHistogramOddAndEvenRatio, eUpdateUI.SetVisible, true);
+                                    UpdateUI(labHistogramBigAndSmallRatio, eUpdateUI.SetVisible, true);
+                                    UpdateUI(labHistogramPrimeAndCompositeRatio, eUpdateUI.SetVisible, true);
+                                    UpdateUI(label88, eUpdateUI.SetVisible, true);
+                                    UpdateUI(label84, eUpdateUI.SetVisible, true);
+                                    UpdateUI(label82, eUpdateUI.SetVisible, true);
                                     break;
                             }
 

@@ -113,6 +113,13 @@ namespace GameBot
             }
             BetData.Instance.P_RW_RD_REFERENCE_DATA.stMethod = stMethod;
             BetData.Instance.P_RW_RD_REFERENCE_DATA.iDataGridViewTable = cmbNumberTrend.SelectedIndex;
+            // 每個走勢選項一張表, 只有選中的那張在參考資料頁上; 欄位是該彩種的號碼 (大小單雙為其四項)
+            if (m_DataGridViewAll == null) m_DataGridViewAll = new DataGridView[6];
+            foreach (DataGridView dgv in m_DataGridViewAll) if (dgv != null) dgv.Dispose();
+            LotteryData oLottery = comboReferenceDataLottery.SelectedItem as LotteryData;
+            int iFirst = oLottery != null && (oLottery.lotterytype == "0" || oLottery.lotterytype == "1") ? 0 : 1;
+            string[] astText = new[] { "" }.Concat(stMethod == "Dxds" ? new[] { "大", "小", "单", "双" } : Enumerable.Range(iFirst, 13).Select(i => i.ToString())).ToArray();
+            m_DataGridViewAll[cmbNumberTrend.SelectedIndex] = CreateDataGridView(9F, 3, 72, "dgvReferenceData", 1017, 555, tpReferenceData, astText.Select((t, i) => "colReference" + i).ToArray(), astText);
         }
     }
 }

@@ -196,7 +196,7 @@ namespace GameBot
                     pnlKTrendDataPointPrompt.Size = new Size(200, 65);
                     #region 直方图部分
                     // The histogram item panel is disabled for PK10 and enabled for K3 and CG. The
-                    // width and state labels are the same for all three.
+                    // width is the same for all three; K3 and CG hide the state labels, which they cannot count.
                     pnlHistogramDisplayItem.Enabled = false;
                     label28.Visible = false;
                     labHistogramOddAndEvenState.Visible = true;
@@ -393,11 +393,11 @@ namespace GameBot
                     // Enabled here, unlike PK10.
                     pnlHistogramDisplayItem.Enabled = true;
                     label28.Visible = false;
-                    labHistogramOddAndEvenState.Visible = true;
-                    label53.Visible = true;
-                    labHistogramBigAndSmallState.Visible = true;
-                    label61.Visible = true;
-                    labHistogramPrimeAndCompositeState.Visible = true;
+                    labHistogramOddAndEvenState.Visible = false;
+                    label53.Visible = false;
+                    labHistogramBigAndSmallState.Visible = false;
+                    label61.Visible = false;
+                    labHistogramPrimeAndCompositeState.Visible = false;
                     pnlHistogramDisplayItem.Width = 800;
                     #endregion
                     #endregion
@@ -572,11 +572,11 @@ namespace GameBot
                     #region 直方图部分
                     pnlHistogramDisplayItem.Enabled = true;
                     label28.Visible = false;
-                    labHistogramOddAndEvenState.Visible = true;
-                    label53.Visible = true;
-                    labHistogramBigAndSmallState.Visible = true;
-                    label61.Visible = true;
-                    labHistogramPrimeAndCompositeState.Visible = true;
+                    labHistogramOddAndEvenState.Visible = false;
+                    label53.Visible = false;
+                    labHistogramBigAndSmallState.Visible = false;
+                    label61.Visible = false;
+                    labHistogramPrimeAndCompositeState.Visible = false;
                     pnlHistogramDisplayItem.Width = 800;
                     #endregion
                     #endregion
