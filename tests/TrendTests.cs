@@ -72,6 +72,7 @@ public class TrendTests
         {
             Choose(l[0], l[1]);
             Assert.True(bot.Ui(() => C<Panel>("pnlTrend").Visible));
+            Assert.Equal(bot.Ui(() => C<TabControl>("tctlTrend").SelectedTab.Name == "tabKLineMap"), bot.Ui(() => C<TabPage>("tabKLineMap").Visible));
             Tab("K线图");
             var offered = typeof(MainForm).GetFields(All).Where(f => f.Name.StartsWith("labKTrend") && typeof(MainForm).GetMethod(f.Name + "_Click", All) != null)
                 .Select(f => (Label)f.GetValue(bot.Main)).Where(lab => bot.Ui(() => lab.Visible)).ToList();
@@ -153,6 +154,9 @@ public class TrendTests
         Tab("基本走势图");
         var page = C<ChromiumWebBrowser>("m_ovBasicTrend");
         GameBotFixture.WaitFor(() => bot.Ui(() => page.Controls.OfType<TextBox>().First().Text.Contains("广东11选5 基本走势 (近30期)")) ? "" : null, 10);
+        BeforeIssue d = BetData.Instance.P_RW_ISSUE_INFO[BetData.Instance.P_RW_ISSUE_INFO.Count - 2];
+        Assert.Contains(d.issue + " " + d.code, bot.Ui(() => page.Controls.OfType<TextBox>().First().Text));
+        Assert.Equal(bot.Ui(() => C<Panel>("pnlBasicTrend").Height), bot.Ui(() => page.Controls.OfType<TextBox>().First().Height));
         Assert.False(bot.Ui(() => C<ComboBox>("cboRecentPeriods").Visible));
     }
 

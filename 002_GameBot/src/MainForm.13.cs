@@ -154,7 +154,7 @@ namespace GameBot {
                         Alert("网路较慢，请稍后切换。");
                     }
                 } else { Alert("请先登录"); }
-                tabKLineMap.Show();
+                if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();
             }
         }
         /// <summary>

@@ -101,7 +101,7 @@ namespace GameBot
         private void btnAlwaysColor_Click(object sender, EventArgs e)
         {
             // Paired with the Show at the end of the method. That Show runs on every path,
-            // including the two alerts, so the page is never left hidden.
+            // including the two alerts, so the page is never left hidden while its tab is selected.
             tabKLineMap.Hide();//走势图tap页隐藏
 
             // An empty session id counts as not logged in. Nothing is changed and only the alert
@@ -312,7 +312,7 @@ namespace GameBot
                 Alert("请先登录");
             }
 
-            tabKLineMap.Show();//走势图tap显示
+            if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();//走势图tap显示
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace GameBot
                     Alert("请先登录");
                 }
 
-                tabKLineMap.Show();//走势图tap显示
+                if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();//走势图tap显示
             }
         }
 
@@ -693,7 +693,7 @@ namespace GameBot
                     Alert("请先登录");
                 }
 
-                tabKLineMap.Show();//走势图tap显示
+                if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();//走势图tap显示
             }
         }
 

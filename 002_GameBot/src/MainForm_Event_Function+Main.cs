@@ -235,7 +235,7 @@ namespace GameBot
             else
                 Alert("请先登录");
             #endregion
-            tabKLineMap.Show();
+            if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();
         }
 
         // ######################################
@@ -425,7 +425,7 @@ namespace GameBot
             else
                 Alert("请先登录");
             #endregion
-            tabKLineMap.Show();
+            if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();
         }
         // ######################################
         // ####### 彩种事件：PC蛋蛋              #######
@@ -604,7 +604,7 @@ namespace GameBot
             else
                 Alert("请先登录");
             #endregion
-            tabKLineMap.Show();
+            if (tctlTrend.SelectedTab == tabKLineMap) tabKLineMap.Show();
         }
 
         #endregion

@@ -65,6 +65,13 @@ namespace CefSharp.WinForms
         {
         }
 
+        // A browser sized while hidden (e.g. on a tab not shown) lays its page out when it is shown.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) PerformLayout();
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -231,6 +238,7 @@ namespace CefSharp.WinForms
         {
             html = Regex.Replace(html, @"<(script|style)\b.*?</\1\s*>|<!--.*?-->", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             html = Regex.Replace(html, @"<(br|/p|/div|/tr|/li|/h\d|/title)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
+            html = Regex.Replace(html, @"</t[dh]\s*>", " ", RegexOptions.IgnoreCase);
             html = WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", ""));
             return Regex.Replace(html, @"[ \t\r]*\n\s*", "\r\n").Trim();
         }
