@@ -118,7 +118,7 @@ namespace GameBot
             foreach (DataGridView dgv in m_DataGridViewAll) if (dgv != null) dgv.Dispose();
             LotteryData oLottery = comboReferenceDataLottery.SelectedItem as LotteryData;
             int iFirst = oLottery != null && (oLottery.lotterytype == "0" || oLottery.lotterytype == "1") ? 0 : 1;
-            string[] astText = new[] { "" }.Concat(stMethod == "Dxds" ? new[] { "大", "小", "单", "双" } : Enumerable.Range(iFirst, 13).Select(i => i.ToString())).ToArray();
+            string[] astText = new[] { "" }.Concat(stMethod == "Dxds" ? new[] { "大", "小", "单", "双" } : Enumerable.Range(iFirst, iFirst == 0 ? 10 : 13).Select(i => i.ToString())).ToArray();
             m_DataGridViewAll[cmbNumberTrend.SelectedIndex] = CreateDataGridView(9F, 3, 72, "dgvReferenceData", 1017, 555, tpReferenceData, astText.Select((t, i) => "colReference" + i).ToArray(), astText);
         }
     }
