@@ -14,6 +14,7 @@ namespace SiteStub
     class Method
     {
         public string Title, GTitle, Name, Code, Id;
+        public int Gid;
         public double Prize;
         public string[] Levels;
     }
@@ -133,7 +134,7 @@ namespace SiteStub
             return string.Join(sep, got);
         }
 
-        // One line per menu entry: title|gtitle|name=code,... (names and codes the play screens, ProjectBetExec and CheckWinExec use).
+        // One line per menu entry: title|gtitle|name=code,...[|gid] (names and codes the play screens, ProjectBetExec and CheckWinExec use; gid 1 marks the group AlwaysColor's 任选二 looks up by gid).
         static readonly Dictionary<string, string> MenuText = new Dictionary<string, string>
         {
             ["0"] = @"五星|五星直选|复式=ZX5,五码组合=ZH5,直选和值=ZXHZ5
@@ -144,7 +145,7 @@ namespace SiteStub
 前三|前三组选|组三=QZUS,组六=QZUL,组选和值=QZUHZ,包胆=ZU3BD
 前三|前三其它|和值尾数=QHZWS,特殊号=TSH3,和值大小单双=QHZDXDS3
 中三|中三直选|复式=ZZX3,直选和值=ZZXHZ,中三组合=ZH3,直选跨度=ZXKD
-中三|中三组选|组三=ZZUS,组六=ZZUL,组选和值=ZZUHZ,包胆=ZU3BD
+中三|中三组选|组三=ZZUS,组六=ZZUL,组选和值=ZZUHZ
 中三|中三其它|和值尾数=ZHZWS,特殊号=TSH3,和值大小单双=ZHZDXDS3
 后三|后三直选|复式=HZX3,直选和值=HZXHZ,后三组合=ZH3,直选跨度=ZXKD
 后三|后三组选|组三=HZUS,组六=HZUL,组选和值=HZUHZ,包胆=ZU3BD
@@ -158,7 +159,7 @@ namespace SiteStub
 大小单双|大小单双|前二=QDXDS,后二=HDXDS,前三=QDXDS3,中三=ZDXDS3,后三=HDXDS3
 大小单双|大小个数|五星大小个数=WXDXGS,四星大小个数=SXDXGS,前三大小个数=QDXGS3,中三大小个数=ZDXGS3,后三大小个数=HDXGS3
 大小单双|单双个数|五星单双个数=WXDSGS,四星单双个数=SXDSGS,前三单双个数=QDSGS3,中三单双个数=ZDSGS3,后三单双个数=HDSGS3
-任选|任选二|任选二直选复式=SSCRX2ZXFS,任选二组选复式=SSCRX2ZUFS
+任选|任选二|任选二直选复式=SSCRX2ZXFS,任选二组选复式=SSCRX2ZUFS|1
 任选|任选三|任选三直选复式=SSCRX3ZXFS,组三=SSCRX3ZS,组六=SSCRX3ZL
 任选|任选四|任选四直选复式=SSCRX4ZXFS
 趣味|五星趣味|一帆风顺=BDW1,好事成双=HSCS,三星报喜=SXBX,四季发财=SJFC
@@ -195,8 +196,8 @@ namespace SiteStub
 颜色|颜色|全红=K3RED,全黑=K3BLACK
 二不同号|二不同号|单选=K3EBTHDX,复选=K3EBTHFX,胆拖=K3EBTHDT
 二同号|二同号|单式=K3ETTHDXDS,复式=K3ETHDXFS,复选=K3ETHFX",
-            ["75"] = "龙虎斗|龙虎斗|龙虎斗=CLHD",
-            ["76"] = "棋牌红黑|棋牌红黑|棋牌红黑=CHHDZ",
+            ["75"] = "龙虎斗|龙虎斗|万人龙虎=CLHD",
+            ["76"] = "棋牌红黑|棋牌红黑|万人红黑大战=CHHDZ",
             ["77"] = "万人牛牛|万人牛牛|万人牛牛=WRNN",
             ["6"] = @"特码直选|特码直选|特码直选=LHCTMZX
 特码生肖|特码生肖|特码生肖=LHCTMSX
@@ -262,7 +263,7 @@ K3EBTHDX K3EBTHFX K3EBTHDT:12.8 K3ETTHDXDS K3ETHDXFS:128 K3ETHFX:27 LHCTMZX LHCZ
                         string[] lv = CardLevels.TryGetValue(x[1], out levels) ? levels.Split(' ')
                             : Enumerable.Range(0, 10).Select(i => Math.Round(prize / Math.Pow(10, i), 4).ToString(CultureInfo.InvariantCulture)).ToArray();
                         if (CardLevels.ContainsKey(x[1])) prize = double.Parse(lv[0], CultureInfo.InvariantCulture);
-                        list.Add(new Method { Title = p[0], GTitle = p[1], Name = x[0], Code = x[1], Prize = prize, Levels = lv,
+                        list.Add(new Method { Title = p[0], GTitle = p[1], Name = x[0], Code = x[1], Prize = prize, Levels = lv, Gid = p.Length > 3 ? int.Parse(p[3]) : 0,
                             Id = ((int.Parse(l.Type) + 1) * 1000 + list.Count + 1).ToString() });
                     }
                 }
