@@ -217,12 +217,13 @@ public class BettingTests
     }
 
     [Fact]
-    public void ReloadedBetsAreListedUpToTheLogCountAndClearRecordResetsTheTotals()
+    public void ReloadingTheLotteryListsItsSavedPlansAndBetsUpToTheLogCountAndClearRecordResetsTheTotals()
     {
-        Plans(false);
+        Plans(false, "重载");
         Records(12);
         bot.Ui(() => ui.F<NumericUpDown>("numBetLogCount").Value = 30);
         ui.Lottery("1", true);
+        Assert.Equal(new[] { "重载" }, bot.Ui(() => ui.F<DataGridView>("dgvProgramList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray()));
         Assert.Equal(13, GridRows("dataPlayBetList"));
         Assert.Equal(new[] { "统计", "-2.0000", "挂" }, new[] { BetRows()[0][4], BetRows()[0][11], BetRows()[0][17] });
         bot.Ui(() => ui.F<NumericUpDown>("numBetLogCount").Value = 10);
@@ -426,16 +427,31 @@ public class Bets
     {
         if (!bot.Ui(() => F<Panel>("panelBotContent").Visible)) Call("btnBot_Click", null, EventArgs.Empty);
         GameBotFixture.WaitFor(() => F<bool>("m_isFinishGetGameList") ? "" : null, 30);
+        Ready();
+        if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype != "0")
+        {
+            Call("btnAlwaysColor_Click", F<Button>("btnAlwaysColor"), EventArgs.Empty);
+            GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype == "0" ? "" : null, 30);
+            Ready();
+        }
         if (!reload && BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == id) return;
         if (UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID == id) Choose(id == "1" ? "3" : "1");
         Choose(id);
     }
 
+    /// <summary>Waits until no request is out and the lottery combo is open again (the lottery's data has come back).</summary>
+    void Ready()
+    {
+        GameBotFixture.WaitFor(() => UserData.Instance.P_RW_I_REQUEST_API_COUNT == 0 && F<bool>("m_isFinishLotteryChange") && BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID
+            && bot.Ui(() => F<Control>("comboSelectLottery").Enabled) ? "" : null, 30);
+    }
+
     void Choose(string id)
     {
-        GameBotFixture.WaitFor(() => UserData.Instance.P_RW_I_REQUEST_API_COUNT == 0 && F<bool>("m_isFinishLotteryChange") ? "" : null, 30);
+        Ready();
         bot.Ui(() => F<ComboBox>("comboSelectLottery").SelectedValue = id);
-        GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == id && F<bool>("m_isFinishLotteryChange") ? "" : null, 30);
+        GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == id ? "" : null, 30);
+        Ready();
         Thread.Sleep(500);
     }
 

@@ -220,7 +220,7 @@ namespace GameBot
             }
             if (dgvCodeRotationNumberList.Rows.Count > 0)
             {
-                dgvCodeRotationNumberList.Rows[0].Cells[0].Selected = true;                
+                dgvCodeRotationNumberList.CurrentCell = dgvCodeRotationNumberList.Rows[0].Cells[0];                
                 // Setting Selected does not raise CellClick. The handler is called directly with
                 // row 0, column 0, so the fields that depend on the current combination show the
                 // first one.
