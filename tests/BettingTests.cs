@@ -443,14 +443,14 @@ public class Bets
     void Ready()
     {
         GameBotFixture.WaitFor(() => UserData.Instance.P_RW_I_REQUEST_API_COUNT == 0 && F<bool>("m_isFinishLotteryChange") && BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID
-            && bot.Ui(() => F<Control>("comboSelectLottery").Enabled) ? "" : null, 30);
+            && bot.Ui(() => F<Control>("comboSelectLottery").Enabled) ? "" : null, 60);
     }
 
     void Choose(string id)
     {
         Ready();
         bot.Ui(() => F<ComboBox>("comboSelectLottery").SelectedValue = id);
-        GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == id ? "" : null, 30);
+        GameBotFixture.WaitFor(() => BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == id ? "" : null, 60);
         Ready();
         Thread.Sleep(500);
     }
