@@ -34,9 +34,15 @@ public class BettingTests
     static double Money(string s) { return double.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
 
     [Fact]
-    public void AutoBetStartsAtItsTimeSendsOnePlanPerTickChecksTheDrawAndStopsAtItsTime()
+    public void AutoBetStartsAtItsTimeSendsOnePlanPerTickChecksTheDrawDoublesAfterALossAndStopsAtItsTime()
     {
         Plans(false, "甲", "乙");
+        ui.Tab("tpProgramSet");
+        ui.ClickPlanRow(0, 2);
+        ui.Click("btnEditProgram");
+        bot.Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Find<CheckBox>("chkIsTimesVote"), new object[] { EventArgs.Empty }));
+        ui.Click("btnSaveProgramSet");
+        ui.Tab("tpAutomaticBetting");
         DateTime start = DateTime.Now.AddMinutes(1), stop = start.AddMinutes(1);
         bot.Ui(() =>
         {
@@ -65,6 +71,8 @@ public class BettingTests
             }
             Assert.Equal(rows.Sum(r => Money(r[11])), Money(Text("labOnTimeFakeWin")));
             Assert.Equal("0.0000", Text("labRealBet"));
+            var next = GameBotFixture.WaitFor(() => BetRows().Count(r => r[3] != issue) >= 2 ? BetRows().Where(r => r[3] != issue).ToArray() : null, 45);
+            Assert.Equal(new[] { rows.Single(r => r[4] == "甲")[17] == "挂" ? "2" : "1", "1" }, new[] { next.Single(r => r[4] == "甲")[7], next.Single(r => r[4] == "乙")[7] });
 
             Assert.Equal("超过自动结束时间,关闭自动投注。", d.Next(75));
             Assert.False(Running);
