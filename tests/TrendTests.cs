@@ -48,10 +48,9 @@ public class TrendTests
         Press("btnTrend");
     }
 
-    // A lottery's draw history leaves this flag set (MainMgr.3.cs:193) and the next choice's reply spins on it (MainMgrF2.cs:741).
     static void Settle(Func<bool> done)
     {
-        GameBotFixture.WaitFor(() => { BetData.Instance.P_RW_WAIT_ADD_PREISSUE = false; return done() ? "" : null; }, 30);
+        GameBotFixture.WaitFor(() => done() ? "" : null, 30);
     }
 
     // The lobby's lottery lists come with the first press of the bot or trend button.
@@ -171,12 +170,14 @@ public class TrendTests
             C<DateTimePicker>("dateTimePicker3").Value = date;
             C<ComboBox>("cmbNumberTrend").SelectedIndex = choice;
         });
-        Click("btnReferenceData_Click", C<Button>("btnReferenceData"));
-        return GameBotFixture.WaitFor(() => bot.Ui(() =>
+        Func<List<string>> shown = () => bot.Ui(() =>
         {
             DataGridView g = C<TabPage>("tpReferenceData").Controls.OfType<DataGridView>().SingleOrDefault();
             return g == null || g.Rows.Count == 0 ? null : g.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Where(c => c.Value != null).Select(c => c.Value))).ToList();
-        }), 20);
+        });
+        List<string> before = shown() ?? new List<string>();
+        Click("btnReferenceData_Click", C<Button>("btnReferenceData"));
+        return GameBotFixture.WaitFor(() => { List<string> rows = shown(); return rows == null || rows.SequenceEqual(before) ? null : rows; }, 20);
     }
 
     // What the site answers for getbonuscode, as rows of the same shape.

@@ -739,7 +739,7 @@ namespace GameBot
 
 
                             //2016-10-12，檢查是否存在上一期獎號，並且與要下注的獎期判斷是不是跳過了
-                            while (BetData.Instance.P_RW_WAIT_ADD_PREISSUE) { }
+                            while (!BetData.Instance.P_RW_WAIT_ADD_PREISSUE) { }
                             //檢查是不是沒有請求到上一期的結果
                             if (vLotteryDetail.app_previouslist.Count > 0)
                             {
