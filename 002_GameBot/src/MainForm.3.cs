@@ -657,8 +657,10 @@ namespace GameBot
                 cboPlayTypes = this.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
                 cboPlayDenomination = this.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
-                cboPlayTypes.SelectedItem = stPlayTypes;
-                cboPlayDenomination.SelectedItem = stPlayDenomination;
+                // An item the new class lacks (开某投某's 冠军 or 百) keeps the selection, as on .NET; Mono would
+                // clear it and the class's layout would read a null item.
+                if (cboPlayTypes.Items.Contains(stPlayTypes)) cboPlayTypes.SelectedItem = stPlayTypes;
+                if (cboPlayDenomination.Items.Contains(stPlayDenomination)) cboPlayDenomination.SelectedItem = stPlayDenomination;
             }
             else
             {
