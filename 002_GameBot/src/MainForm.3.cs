@@ -402,7 +402,7 @@ namespace GameBot
             // Without a file, only the grid and the in-memory plan change.
             if (File.Exists(stProjectPath))
             {
-                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.GetEncoding("gb2312"));
+                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.UTF8);
                 // Stored in lower case as "true" or "false".
                 tempProjectDcit["isOpen"] = p_isAllSelect.ToString().ToLowerInvariant();
                 m_oFileReadAndWrite.WriteFile(stProjectPath, FileMode.OpenOrCreate, true, Encoding.UTF8, tempProjectDcit);
@@ -1107,7 +1107,7 @@ namespace GameBot
             // toggle.
             if (File.Exists(stProjectPath))
             {
-                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.GetEncoding("gb2312"));
+                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.UTF8);
                 // The key is added when the file lacks it, so such files gain it on their first
                 // toggle.
                 if (!tempProjectDcit.ContainsKey("isOpen"))

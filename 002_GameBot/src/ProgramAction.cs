@@ -440,9 +440,9 @@ namespace GameBot
 
                                     if (File.Exists(stProjectFileExtension))
                                     {
-                                        // The copy is read as GB2312 and written back as UTF-8,
+                                        // The copy is read and written back as UTF-8,
                                         // with only isOpen changed.
-                                        Dictionary<string, string> dstTextContent = m_oFileReadAndWrite.LoadFile(stProjectFileExtension, Encoding.GetEncoding("gb2312"));
+                                        Dictionary<string, string> dstTextContent = m_oFileReadAndWrite.LoadFile(stProjectFileExtension, Encoding.UTF8);
                                         dstTextContent["isOpen"] = oTmpProject.isOpen.ToString().ToLowerInvariant();
                                         m_oFileReadAndWrite.WriteFile(stProjectFileExtension, FileMode.Open, true, Encoding.UTF8, dstTextContent);
                                     }
