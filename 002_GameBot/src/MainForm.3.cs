@@ -402,7 +402,7 @@ namespace GameBot
             // Without a file, only the grid and the in-memory plan change.
             if (File.Exists(stProjectPath))
             {
-                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.GetEncoding("gb2312"));
+                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.UTF8);
                 // Stored in lower case as "true" or "false".
                 tempProjectDcit["isOpen"] = p_isAllSelect.ToString().ToLowerInvariant();
                 m_oFileReadAndWrite.WriteFile(stProjectPath, FileMode.OpenOrCreate, true, Encoding.UTF8, tempProjectDcit);
@@ -657,8 +657,10 @@ namespace GameBot
                 cboPlayTypes = this.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
                 cboPlayDenomination = this.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
-                cboPlayTypes.SelectedItem = stPlayTypes;
-                cboPlayDenomination.SelectedItem = stPlayDenomination;
+                // An item the new class lacks (开某投某's 冠军 or 百) keeps the selection, as on .NET; Mono would
+                // clear it and the class's layout would read a null item.
+                if (cboPlayTypes.Items.Contains(stPlayTypes)) cboPlayTypes.SelectedItem = stPlayTypes;
+                if (cboPlayDenomination.Items.Contains(stPlayDenomination)) cboPlayDenomination.SelectedItem = stPlayDenomination;
             }
             else
             {
@@ -1105,7 +1107,7 @@ namespace GameBot
             // toggle.
             if (File.Exists(stProjectPath))
             {
-                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.GetEncoding("gb2312"));
+                tempProjectDcit = m_oFileReadAndWrite.LoadFile(stProjectPath, Encoding.UTF8);
                 // The key is added when the file lacks it, so such files gain it on their first
                 // toggle.
                 if (!tempProjectDcit.ContainsKey("isOpen"))
