@@ -41,7 +41,7 @@ public class PlanTests
             ui.Click("btnSaveProgramSet");
             Assert.Empty(d.Messages);
             Assert.False(File.Exists(Path.Combine(dir, "方案甲.txt")));
-            Assert.Equal("重庆时时彩", new TextFileReadAndWrite().LoadFile(Path.Combine(dir, "改名方案.txt"), Encoding.GetEncoding("gb2312"))["stlottery"]);
+            Assert.Equal("重庆时时彩", new TextFileReadAndWrite().LoadFile(Path.Combine(dir, "改名方案.txt"), Encoding.UTF8)["stlottery"]);
             Assert.Equal(new[] { "✓改名方案", "✓方案乙" }, Rows());
 
             ui.ClickPlanRow(1, 0);
@@ -109,7 +109,7 @@ public class PlanTests
         Directory.CreateDirectory(dir);
         var plan = new Dictionary<string, string> { ["stlottery"] = "重庆时时彩", ["stMethodName"] = "五星一码不定位", ["stSelectCode"] = "1;3 7", ["isOpen"] = "True" };
         new TextFileReadAndWrite().WriteFile(dir + "方案.txt", FileMode.OpenOrCreate, true, Encoding.UTF8, plan);
-        Assert.Equal(plan, new TextFileReadAndWrite().LoadFile(dir + "方案.txt", Encoding.GetEncoding("gb2312")));
+        Assert.Equal(plan, new TextFileReadAndWrite().LoadFile(dir + "方案.txt", Encoding.UTF8));
         dynamic read = new ExtenFileExec().Exec((ushort)eExec_ExtenFile.GetTXTFileContext, dir, "方案");
         Assert.True(read.isResult);
         Assert.Equal("重庆时时彩", (string)read.stlottery);
