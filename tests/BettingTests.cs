@@ -151,9 +151,18 @@ public class BettingTests
             GameBotFixture.WaitFor(() => BetRows().Length == 1 && BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stBetProjectID != null ? "" : null, 10);
             ui.Click("btnAutoBet");
             Assert.Equal(before - 2, Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));
-            ui.Call("dataPlayBetList_CellContentClick", ui.F<DataGridView>("dataPlayBetList"), new DataGridViewCellEventArgs(18, 0));
+            var grid = ui.F<DataGridView>("dataPlayBetList");
+            var button = bot.Ui(() => (DataGridViewDisableButtonCell)grid.Rows[0].Cells[18]);
+            bot.Ui(() =>
+            {
+                // A mouse click on the row's button: down, up and click, as the window gets them.
+                var cell = grid.GetCellDisplayRectangle(18, 0, false);
+                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) typeof(DataGridView).GetMethod(e, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { at });
+            });
             Assert.Equal("撤单成功：注单编号【" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stBetProjectID + "】", d.Next(10));
             Assert.Equal("撤单", BetRows()[0][17]);
+            Assert.False(bot.Ui(() => button.Enabled));
             ui.Call("btn_RefreshCash_Click", null, EventArgs.Empty);
             Assert.StartsWith("帐户余额更新成功", d.Next(10));
             Assert.Equal(before, Money(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));

@@ -86,6 +86,7 @@ namespace GameBot
         private System.Windows.Forms.DataGridViewTextBoxColumn Column14;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column15;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column16;
+        private DataGridViewDisableButtonColumn Column71;
         private System.Windows.Forms.Panel pnlImotateBetting;
         private System.Windows.Forms.Panel panel8;
         private System.Windows.Forms.Label txtResetDouble;

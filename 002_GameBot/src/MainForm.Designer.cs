@@ -112,6 +112,7 @@ namespace GameBot
 			this.Column14 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Column15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Column16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.Column71 = new DataGridViewDisableButtonColumn();
 			this.pnlImotateBetting = new System.Windows.Forms.Panel();
 			this.panel8 = new System.Windows.Forms.Panel();
 			this.txtResetDouble = new System.Windows.Forms.Label();

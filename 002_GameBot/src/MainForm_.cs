@@ -396,7 +396,8 @@ namespace GameBot
             this.Column13,
             this.Column14,
             this.Column15,
-            this.Column16});
+            this.Column16,
+            this.Column71});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.ScrollBar;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 10F);
@@ -537,6 +538,10 @@ namespace GameBot
             this.Column16.ReadOnly = true;
             this.Column16.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Column16.Width = 43;
+            this.Column71.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.Column71.HeaderText = "撤单";
+            this.Column71.Name = "Column71";
+            this.Column71.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.pnlImotateBetting.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(242)))), ((int)(((byte)(238)))));
             this.pnlImotateBetting.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlImotateBetting.Controls.Add(this.panel8);
