@@ -118,6 +118,17 @@ public class FiveOfElevenTests
     }
 
     [Fact]
+    public void RandNumberSingleAndDoublePreviewShowsTheTickedBoxes()
+    {
+        Screen("随机出号", "趣味型", "定单双");
+        Tick("chkSingleAndDouble", 1, 3, 5);
+        bot.Ui(() => Get<NumericUpDown>("nudRandNumber1").Value = 3);
+        Assert.Empty(Act(() => Get<Button>("btnRefreshRandNumber").PerformClick()));
+        var ticked = new[] { 1, 3, 5 }.Select(n => bot.Ui(() => Get<CheckBox>("chkSingleAndDouble" + n).Text)).OrderBy(t => t);
+        Assert.Equal(ticked, bot.Ui(() => Get<RichTextBox>("rtfPreviewNumber").Text).Split('\n').OrderBy(t => t));
+    }
+
+    [Fact]
     public void OpenVoteScreenTidiesTypedNumbers()
     {
         Screen("开某投某", "定位胆", "第二位");

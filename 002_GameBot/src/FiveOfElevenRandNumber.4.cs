@@ -237,34 +237,34 @@ namespace GameBot
                     // value adds no line.
                     switch (p_nLiAddRandnumber[i])
                     {
-                        case 0://0單5雙
+                        case 0://5單0雙
                             {
-                                rtfPreviewNumber.Text += "0单5双" + "\n";
+                                rtfPreviewNumber.Text += "5单0双" + "\n";
                                 break;
                             }
-                        case 1://1單4雙
-                            {
-                                rtfPreviewNumber.Text += "1单4双" + "\n";
-                                break;
-                            }
-                        case 2://2單3雙
-                            {
-                                rtfPreviewNumber.Text += "2单3双" + "\n";
-                                break;
-                            }
-                        case 3://3單2雙
-                            {
-                                rtfPreviewNumber.Text += "3单2双" + "\n";
-                                break;
-                            }
-                        case 4://4單1雙
+                        case 1://4單1雙
                             {
                                 rtfPreviewNumber.Text += "4单1双" + "\n";
                                 break;
                             }
-                        case 5://5單0雙
+                        case 2://3單2雙
                             {
-                                rtfPreviewNumber.Text += "5单0双" + "\n";
+                                rtfPreviewNumber.Text += "3单2双" + "\n";
+                                break;
+                            }
+                        case 3://2單3雙
+                            {
+                                rtfPreviewNumber.Text += "2单3双" + "\n";
+                                break;
+                            }
+                        case 4://1單4雙
+                            {
+                                rtfPreviewNumber.Text += "1单4双" + "\n";
+                                break;
+                            }
+                        case 5://0單5雙
+                            {
+                                rtfPreviewNumber.Text += "0单5双" + "\n";
                                 break;
                             }
                     }
