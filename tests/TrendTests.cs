@@ -94,6 +94,10 @@ public class TrendTests
                 Assert.True(bot.Ui(() => C<Chart>("chartHistogram").Series[0].Points.Sum(p => p.YValues[0])) > 0, l[1] + " " + lab.Name);
             }
         }
+        // The PK10 family button pressed on 六合彩's open K-line page (its seventh label 特) names the seventh position 七 again.
+        Press("btnPK10");
+        Settle(() => bot.Main.m_isFinishLotteryChange);
+        Assert.Equal("七", bot.Ui(() => C<Label>("labKTrendSeventh").Text));
     }
 
     [Fact]

@@ -151,6 +151,7 @@ namespace GameBot
                     labKTrendThird.Text = "三";
                     labKTrendFourth.Text = "四";
                     labKTrendFifth.Text = "五";
+                    labKTrendSeventh.Text = "七";
                     #region 單號分析
                     Column21.HeaderText = "冠";
                     Column64.HeaderText = "亚";
