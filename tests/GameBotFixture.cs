@@ -22,6 +22,8 @@ public class GameBotFixture : IDisposable
     public GameBotFixture()
     {
         string bin = AppDomain.CurrentDomain.BaseDirectory;
+        string resource = Path.Combine(bin, "resource");
+        if (Directory.Exists(resource)) Directory.Delete(resource, true);
         Site = Process.Start(new ProcessStartInfo("mono", "SiteStub.exe " + Port + " DrawSeconds=30") { UseShellExecute = false, WorkingDirectory = bin });
         Thread.Sleep(1000);
         var program = new Thread(() => typeof(MgrCenter).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "force" } })) { IsBackground = true };
