@@ -8,9 +8,10 @@ public sealed class Desktop : IDisposable
     public readonly string Display;
     public string Home, WorkDir;
 
+    // -noreset: a program that connects while the server resets after its last client (an xdotool call) left can't open the display.
     public Desktop()
     {
-        xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+        xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -noreset") { UseShellExecute = false, RedirectStandardOutput = true });
         Display = ":" + xvfb.StandardOutput.ReadLine();
     }
 
