@@ -8,7 +8,8 @@ public sealed class Desktop : IDisposable
     public readonly string Display;
     public string Home, WorkDir;
 
-    // -noreset: a program that connects while the server resets after its last client (an xdotool call) left can't open the display.
+    // -noreset: Xvfb resets when its last client leaves (an xdotool call, or Mono's WinForms closing the first of its connections
+    // at start), and a program that connects during that reset can't open the display.
     public Desktop()
     {
         xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -noreset") { UseShellExecute = false, RedirectStandardOutput = true });
