@@ -301,10 +301,10 @@ namespace GameBot
                 chkSingleDoubleNumberAllSelect_.Visible = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    CheckBox chk = m_oMainFormObject.Controls.Find("chkSizeNumber" + i, true).FirstOrDefault() as CheckBox;
-                    chk.Visible = false;
-                    CheckBox chk2 = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber" + i, true).FirstOrDefault() as CheckBox;
-                    chk2.Visible = false;
+                    CheckBox chkSizeNumber = m_oMainFormObject.Controls.Find("chkSizeNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkSizeNumber.Visible = false;
+                    CheckBox chkSingleDoubleNumber = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkSingleDoubleNumber.Visible = false;
                 }
             }
 

@@ -803,10 +803,10 @@ namespace GameBot
             /// </summary>
             private void FourStarsDuplexLabel()
             {
-                Label Label1 = this.m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;
-                Label Label2 = this.m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;
-                Label Label3 = this.m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;
-                Label Label4 = this.m_oMainFormObject.Controls.Find("labTen", true).FirstOrDefault() as Label;
+                Label labMillion = this.m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;
+                Label labThousand = this.m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;
+                Label labHundred = this.m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;
+                Label labTen = this.m_oMainFormObject.Controls.Find("labTen", true).FirstOrDefault() as Label;
                 Label lablNumRegulation = this.m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;
                 Label labDoubleModeRule = this.m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;
                 Label labPlayName = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
@@ -815,20 +815,20 @@ namespace GameBot
                 lablNumRegulation.Location = new Point(labPlayName.Location.X + 4, labPlayName.Location.Y + 488);
                 labDoubleModeRule.Location = new Point(labPlayName.Location.X + 4, labPlayName.Location.Y + 518);
                 // Four digit rows 60 apart, at y values from 155 to 335.
-                Label1.Location = new Point(3, 155);
-                Label2.Location = new Point(3, 215);
-                Label3.Location = new Point(3, 275);
-                Label4.Location = new Point(3, 335);
+                labMillion.Location = new Point(3, 155);
+                labThousand.Location = new Point(3, 215);
+                labHundred.Location = new Point(3, 275);
+                labTen.Location = new Point(3, 335);
                 // Four-star play runs from thousands down to units, so the label named labMillion
                 // shows 千位 and each later label shows the next place down.
-                Label1.Text = "千位 :";
-                Label2.Text = "百位 :";
-                Label3.Text = "十位 :";
-                Label4.Text = "个位 :";
-                Label1.Visible = true;
-                Label2.Visible = true;
-                Label3.Visible = true;
-                Label4.Visible = true;
+                labMillion.Text = "千位 :";
+                labThousand.Text = "百位 :";
+                labHundred.Text = "十位 :";
+                labTen.Text = "个位 :";
+                labMillion.Visible = true;
+                labThousand.Visible = true;
+                labHundred.Visible = true;
+                labTen.Visible = true;
             }
         }
         #endregion

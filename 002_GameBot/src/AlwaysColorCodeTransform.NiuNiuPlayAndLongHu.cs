@@ -427,12 +427,12 @@ namespace GameBot
                 for (; ; )
                 {
                     //取出用p存储的选中数字元素，得一种结果
-                    List<string> list2 = new List<string>();
+                    List<string> combination = new List<string>();
                     for (int i = 0; i < selectCount; i++)
                     {
-                        list2.Add(p_nLnAstSelectedNumber[0][(p[i])]);
+                        combination.Add(p_nLnAstSelectedNumber[0][(p[i])]);
                     }
-                    list.Add(list2.ToArray());
+                    list.Add(combination.ToArray());
 
 
                     if (p[pos] < totalCount - 1)

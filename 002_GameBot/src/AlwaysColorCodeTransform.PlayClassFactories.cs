@@ -26,41 +26,41 @@ namespace GameBot
                 // Only row 0 is read; any further rows are ignored.
                 int n = p_nLnAstSelectedNumber[0].Length;
                 // Holds the chosen indices, which stay strictly increasing.
-                int[] numArray = new int[selectCount];
-                int index1 = selectCount - 1;
+                int[] indices = new int[selectCount];
+                int lastSlot = selectCount - 1;
                 // The first combination is indices 0..selectCount-1.
-                for (int index2 = 0; index2 < selectCount; ++index2)
-                    numArray[index2] = index2;
+                for (int slot = 0; slot < selectCount; ++slot)
+                    indices[slot] = slot;
                 do
                 {
                     // Indices are picked rather than values, so duplicate strings in the row
                     // produce repeated values in the output.
-                    List<string> stringList = new List<string>();
-                    for (int index2 = 0; index2 < selectCount; ++index2)
-                        stringList.Add(p_nLnAstSelectedNumber[0][numArray[index2]]);
-                    arrangeList.Add(stringList.ToArray());
+                    List<string> combination = new List<string>();
+                    for (int slot = 0; slot < selectCount; ++slot)
+                        combination.Add(p_nLnAstSelectedNumber[0][indices[slot]]);
+                    arrangeList.Add(combination.ToArray());
                     // The last index moves forward first until it reaches the final element.
-                    if (numArray[index1] < n - 1)
+                    if (indices[lastSlot] < n - 1)
                     {
-                        ++numArray[index1];
+                        ++indices[lastSlot];
                     }
                     else
                     {
                         // Walks left past the run of indices already packed against the end of the
                         // row.
-                        int index2 = index1;
-                        while (index2 > 0 && numArray[index2 - 1] == numArray[index2] - 1)
-                            --index2;
+                        int slot = lastSlot;
+                        while (slot > 0 && indices[slot - 1] == indices[slot] - 1)
+                            --slot;
                         // Reaching slot 0 means every index sits at its maximum
                         // (n-selectCount..n-1), so the last combination has been added.
-                        if (index2 == 0)
+                        if (slot == 0)
                             break;
                         // Advances the slot just before the packed run, then resets the later
                         // slots to follow it consecutively. For example, with n = 4, [0,3] becomes
                         // [1,2].
-                        ++numArray[index2 - 1];
-                        for (int index3 = index2; index3 < selectCount; ++index3)
-                            numArray[index3] = numArray[index3 - 1] + 1;
+                        ++indices[slot - 1];
+                        for (int laterSlot = slot; laterSlot < selectCount; ++laterSlot)
+                            indices[laterSlot] = indices[laterSlot - 1] + 1;
                     }
                 }
                 while (true);

@@ -139,18 +139,18 @@ namespace GameBot
             /// <param name="p_iYPoint">Y坐标</param>
             private void DuplexLabel(int p_iXPoint, int p_iYPoint)
             {
-                Label lab1 = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
-                Label lab2 = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
-                Label lab3 = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
+                Label labMillion = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
+                Label labThousand = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
+                Label labHundred = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
                 Label labInfo = m_oMainFormObject.Controls.Find("labCheckNumberinfo", true).FirstOrDefault() as Label;//提示信息
                 Label labChangeNumberRule = m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;//改号规则
                 Label labDoubleMode = m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;//胆拖模式
-                lab1.Text = "万位 :";
-                lab2.Text = "千位 :";
-                lab3.Text = "百位 :";
-                lab1.Visible = true;
-                lab2.Visible = true;
-                lab3.Visible = true;
+                labMillion.Text = "万位 :";
+                labThousand.Text = "千位 :";
+                labHundred.Text = "百位 :";
+                labMillion.Visible = true;
+                labThousand.Visible = true;
+                labHundred.Visible = true;
                 labInfo.Visible = false;
                 // The rule and mode labels are 30 pixels apart, the same gap MoveComboBox uses
                 // between its two boxes, so each label stays level with its box.
@@ -165,16 +165,16 @@ namespace GameBot
             /// <param name="p_iYPoint">Y坐标</param>
             private void GroupDuplexLabel(int p_iXPoint, int p_iYPoint)
             {
-                Label lab1 = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
-                Label lab2 = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
-                Label lab3 = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
+                Label labMillion = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
+                Label labThousand = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
+                Label labHundred = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
                 Label labChangeNumberRule = m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;//改号规则
                 Label labDoubleMode = m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;//胆拖模式
                 // Unlike the other label helpers, this one leaves the prompt label and the digit
                 // label texts as they were.
-                lab1.Visible = false;
-                lab2.Visible = false;
-                lab3.Visible = false;
+                labMillion.Visible = false;
+                labThousand.Visible = false;
+                labHundred.Visible = false;
                 labChangeNumberRule.Location = new Point(p_iXPoint, p_iYPoint);
                 labDoubleMode.Location = new Point(p_iXPoint, p_iYPoint + 30);
             }
@@ -186,15 +186,15 @@ namespace GameBot
             /// <param name="p_iYPoint">Y坐标</param>
             private void AddesValueLabel(int p_iXPoint, int p_iYPoint)
             {
-                Label lab1 = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
-                Label lab2 = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
-                Label lab3 = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
+                Label labMillion = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
+                Label labThousand = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
+                Label labHundred = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
                 Label labInfo = m_oMainFormObject.Controls.Find("labCheckNumberinfo", true).FirstOrDefault() as Label;//提示信息
                 Label labChangeNumberRule = m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;//改号规则
                 Label labDoubleMode = m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;//胆拖模式
-                lab1.Visible = false;
-                lab2.Visible = false;
-                lab3.Visible = false;
+                labMillion.Visible = false;
+                labThousand.Visible = false;
+                labHundred.Visible = false;
                 labInfo.Visible = false;
                 // The hint text is replaced even though the label stays hidden here; it appears
                 // only if something else makes the label visible.
@@ -208,22 +208,22 @@ namespace GameBot
             /// </summary>
             private void ShowAndModifyLabel()
             {
-                Label lab1 = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
-                Label lab2 = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
-                Label lab3 = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
-                Label lab4 = m_oMainFormObject.Controls.Find("labTen", true).FirstOrDefault() as Label;//十位
-                Label lab5 = m_oMainFormObject.Controls.Find("labDigits", true).FirstOrDefault() as Label;//个位
+                Label labMillion = m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault() as Label;//万位
+                Label labThousand = m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault() as Label;//千位
+                Label labHundred = m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault() as Label;//百位
+                Label labTen = m_oMainFormObject.Controls.Find("labTen", true).FirstOrDefault() as Label;//十位
+                Label labDigits = m_oMainFormObject.Controls.Find("labDigits", true).FirstOrDefault() as Label;//个位
                 Label labTimeVoteSelect = m_oMainFormObject.Controls.Find("labTimeVoteSelect", true).FirstOrDefault() as Label;//倍投模式
                 Label labTimesVoteInfo = m_oMainFormObject.Controls.Find("labTimesVoteInfo", true).FirstOrDefault() as Label;//倍投模式说明1
                 Label labTimesVoteInfo2 = m_oMainFormObject.Controls.Find("labTimesVoteInfo2", true).FirstOrDefault() as Label;//倍投模式说明2
                 Label labFreeDoublePrompt = m_oMainFormObject.Controls.Find("labFreeDoublePrompt", true).FirstOrDefault() as Label;//自由混选玩法提示
                 Label labPlayName = m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;//玩法名称
                 //万位标签坐标改变
-                lab1.Location = new Point(3, 155);
+                labMillion.Location = new Point(3, 155);
                 //千位标签坐标改变
-                lab2.Location = new Point(3, 215);
+                labThousand.Location = new Point(3, 215);
                 //百位标签坐标改变
-                lab3.Location = new Point(3, 275);
+                labHundred.Location = new Point(3, 275);
                 // These labels follow labPlayName, while the digit labels above use fixed points
                 // 60 pixels apart. Moving labPlayName moves only these.
                 labTimeVoteSelect.Location = new Point(labPlayName.Location.X + 375, labPlayName.Location.Y + 363);
@@ -235,9 +235,9 @@ namespace GameBot
                 // Only the hundreds label is made visible here. The ten-thousands and thousands
                 // labels keep their current visibility, while the tens and units labels are
                 // hidden.
-                lab3.Visible = true;
-                lab4.Visible = false;
-                lab5.Visible = false;
+                labHundred.Visible = true;
+                labTen.Visible = false;
+                labDigits.Visible = false;
             }
 
             /// <summary>
@@ -338,16 +338,16 @@ namespace GameBot
             /// <param name="p_iYPoint">按钮Y坐标</param>
             private void MoveButton(int p_iYPoint)
             {
-                Button butData = m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
-                Button butData1 = m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
-                Button butData2 = m_oMainFormObject.Controls.Find("btnDeleteCodeRotationNumber", true).FirstOrDefault() as Button;
-                Button butData3 = m_oMainFormObject.Controls.Find("btnClearCodeRotationNumber", true).FirstOrDefault() as Button;
+                Button btnAddCodeRotationNumber = m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
+                Button btnEditCodeRotationNumber = m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
+                Button btnDeleteCodeRotationNumber = m_oMainFormObject.Controls.Find("btnDeleteCodeRotationNumber", true).FirstOrDefault() as Button;
+                Button btnClearCodeRotationNumber = m_oMainFormObject.Controls.Find("btnClearCodeRotationNumber", true).FirstOrDefault() as Button;
                 // Only Y changes; each button keeps its own X, so their horizontal spacing is
                 // unchanged.
-                butData.Location = new Point(butData.Location.X, p_iYPoint);
-                butData1.Location = new Point(butData1.Location.X, p_iYPoint);
-                butData2.Location = new Point(butData2.Location.X, p_iYPoint);
-                butData3.Location = new Point(butData3.Location.X, p_iYPoint);
+                btnAddCodeRotationNumber.Location = new Point(btnAddCodeRotationNumber.Location.X, p_iYPoint);
+                btnEditCodeRotationNumber.Location = new Point(btnEditCodeRotationNumber.Location.X, p_iYPoint);
+                btnDeleteCodeRotationNumber.Location = new Point(btnDeleteCodeRotationNumber.Location.X, p_iYPoint);
+                btnClearCodeRotationNumber.Location = new Point(btnClearCodeRotationNumber.Location.X, p_iYPoint);
             }
 
             /// <summary>
@@ -357,12 +357,12 @@ namespace GameBot
             /// <param name="p_iYPoint">下拉框Y坐标</param>
             private void MoveComboBox(int p_iXPoint, int p_iYPoint)
             {
-                ComboBox cboData = m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
-                ComboBox cboData1 = m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+                ComboBox cboBetChangeNumberRule = m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
+                ComboBox cboBetDoubleMode = m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
                 // Both boxes are shifted 2 pixels right of the given X and stacked 30 pixels
                 // apart.
-                cboData.Location = new Point(p_iXPoint + 2, p_iYPoint);
-                cboData1.Location = new Point(p_iXPoint + 2, p_iYPoint + 30);
+                cboBetChangeNumberRule.Location = new Point(p_iXPoint + 2, p_iYPoint);
+                cboBetDoubleMode.Location = new Point(p_iXPoint + 2, p_iYPoint + 30);
             }
 
             /// <summary>
@@ -370,16 +370,16 @@ namespace GameBot
             /// </summary>
             private void MoveNumericUpDown()
             {
-                NumericUpDown nudData = m_oMainFormObject.Controls.Find("nudTimeVote", true).FirstOrDefault() as NumericUpDown;
-                NumericUpDown nudData1 = m_oMainFormObject.Controls.Find("nudTimeVoteAdditional", true).FirstOrDefault() as NumericUpDown;
-                NumericUpDown nudData2 = m_oMainFormObject.Controls.Find("nudLimitMaxMultiple", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudTimeVote = m_oMainFormObject.Controls.Find("nudTimeVote", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudTimeVoteAdditional = m_oMainFormObject.Controls.Find("nudTimeVoteAdditional", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudLimitMaxMultiple = m_oMainFormObject.Controls.Find("nudLimitMaxMultiple", true).FirstOrDefault() as NumericUpDown;
                 Label labPlayName = m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;//玩法名称
                 // With labPlayName at (0, 0), nudTimeVote sits at (320, 362),
                 // nudTimeVoteAdditional at (415, 362) and nudLimitMaxMultiple at (368, 393). The
                 // label placed at (375, 363) in ShowAndModifyLabel falls between the first two.
-                nudData.Location = new Point(labPlayName.Location.X + 320, labPlayName.Location.Y + 362);
-                nudData1.Location = new Point(labPlayName.Location.X + 415, labPlayName.Location.Y + 362);
-                nudData2.Location = new Point(labPlayName.Location.X + 368, labPlayName.Location.Y + 393);
+                nudTimeVote.Location = new Point(labPlayName.Location.X + 320, labPlayName.Location.Y + 362);
+                nudTimeVoteAdditional.Location = new Point(labPlayName.Location.X + 415, labPlayName.Location.Y + 362);
+                nudLimitMaxMultiple.Location = new Point(labPlayName.Location.X + 368, labPlayName.Location.Y + 393);
             }
 
             /// <summary>

@@ -117,13 +117,13 @@ namespace GameBot
             #region private void MoveNumericUpDown()
             private void MoveNumericUpDown()
             {
-                NumericUpDown numericUpDown = this.m_oMainFormObject.Controls.Find("nudTimeVote", true).FirstOrDefault() as NumericUpDown;
-                NumericUpDown numericUpDown2 = this.m_oMainFormObject.Controls.Find("nudTimeVoteAdditional", true).FirstOrDefault() as NumericUpDown;
-                NumericUpDown numericUpDown3 = this.m_oMainFormObject.Controls.Find("nudLimitMaxMultiple", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudTimeVote = this.m_oMainFormObject.Controls.Find("nudTimeVote", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudTimeVoteAdditional = this.m_oMainFormObject.Controls.Find("nudTimeVoteAdditional", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudLimitMaxMultiple = this.m_oMainFormObject.Controls.Find("nudLimitMaxMultiple", true).FirstOrDefault() as NumericUpDown;
                 Label labPlayName = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
-                numericUpDown.Location = new Point(labPlayName.Location.X + 320, labPlayName.Location.Y + 362);
-                numericUpDown2.Location = new Point(labPlayName.Location.X + 415, labPlayName.Location.Y + 362);
-                numericUpDown3.Location = new Point(labPlayName.Location.X + 368, labPlayName.Location.Y + 393);
+                nudTimeVote.Location = new Point(labPlayName.Location.X + 320, labPlayName.Location.Y + 362);
+                nudTimeVoteAdditional.Location = new Point(labPlayName.Location.X + 415, labPlayName.Location.Y + 362);
+                nudLimitMaxMultiple.Location = new Point(labPlayName.Location.X + 368, labPlayName.Location.Y + 393);
             }
             #endregion
 

@@ -20,13 +20,13 @@ namespace GameBot
                 // the next assignment throws NullReferenceException.
                 ComboBox cbo = m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
 
-                ComboBox c = m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+                ComboBox cboDoubleMode = m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
                 DataGridView dgv = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // SelectedIndex = 0 needs each combo box to hold at least one item, otherwise it
                 // throws ArgumentOutOfRangeException.
                 cbo.SelectedIndex = 0;
-                c.SelectedIndex = 0;
+                cboDoubleMode.SelectedIndex = 0;
                 dgv.Rows.Clear();
 
                 // Each of the five columns has an "AllSelect" box plus ten digit boxes. All of

@@ -458,7 +458,7 @@ namespace GameBot
             private List<String[]> SaveCheckedState()
             {
                 List<String[]> nLnAstNumber = new List<String[]>();
-                List<String> nLnAstNumber1 = new List<String>();
+                List<String> nLstCheckedNumber = new List<String>();
 
                 for (int j = 0; j <= 9; j++)
                 {
@@ -466,10 +466,10 @@ namespace GameBot
 
                     if (chkMillon.Checked)
                     {
-                        nLnAstNumber1.Add(j.ToString());
+                        nLstCheckedNumber.Add(j.ToString());
                     }
                 }
-                nLnAstNumber.Add(nLnAstNumber1.ToArray());
+                nLnAstNumber.Add(nLstCheckedNumber.ToArray());
 
                 return nLnAstNumber;
             }

@@ -77,10 +77,10 @@ namespace GameBot
             {
                 List<string[]> l_nLnAstRtn = new List<string[]>();
                 List<int[]> l_nLnArrays = new List<int[]>();
-                int[] l_nLnArray1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                int[] l_nLnArray2 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                l_nLnArrays.Add(l_nLnArray1);
-                l_nLnArrays.Add(l_nLnArray2);
+                int[] l_nLnFirstBallDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                int[] l_nLnSecondBallDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                l_nLnArrays.Add(l_nLnFirstBallDigits);
+                l_nLnArrays.Add(l_nLnSecondBallDigits);
                 for (int jj = 0; jj < p_nLnAstSelectedNumber[0].Length; jj++)
                 {
                     List<int[]> l_nLnStructSeq = new List<int[]>();

@@ -186,11 +186,11 @@ namespace GameBot
                 List<string> l_nLnAstRtn = new List<string>();
                 List<int[]> l_nLnArrays = new List<int[]>();
                 string l_stResult = "";
-                int[] l_iTemp1;
-                int[] l_nLnArray1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                int[] l_nLnArray2 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                l_nLnArrays.Add(l_nLnArray1);
-                l_nLnArrays.Add(l_nLnArray2);
+                int[] l_iPair;
+                int[] l_nLnFirstBallDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                int[] l_nLnSecondBallDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                l_nLnArrays.Add(l_nLnFirstBallDigits);
+                l_nLnArrays.Add(l_nLnSecondBallDigits);
                 for (int jj = 0; jj < p_nLnAstSelectedNumber[0].Length; jj++)
                 {
                     List<int[]> l_nLnStructSeq = new List<int[]>();
@@ -200,16 +200,16 @@ namespace GameBot
 
                     foreach (IEnumerable<int> combo in l_oQuery)
                     {
-                        l_iTemp1 = combo.ToArray();
+                        l_iPair = combo.ToArray();
 
                         // Sorting turns a pair and its mirror into the same string. For example
                         // 2,1 and 1,2 both become "1  2".
-                        Array.Sort(l_iTemp1);
+                        Array.Sort(l_iPair);
 
                         //排除兩球號碼相同的值，因為兩丸不可能選擇一樣的
-                        if (l_iTemp1[0] != l_iTemp1[1])
+                        if (l_iPair[0] != l_iPair[1])
                         {
-                            l_stResult = string.Join("  ", l_iTemp1);
+                            l_stResult = string.Join("  ", l_iPair);
                             l_nLnAstRtn.Add(l_stResult);
                         }
                     }

@@ -77,8 +77,8 @@ namespace GameBot
              ComboBox cboControlObject;
 
              List<string> lstTitleList = new List<string>();
-             string[] chrArray = new string[] { " " };
-             string[] chrArray1 = new string[] { " " };
+             string[] playHeaderItems = new string[] { " " };
+             string[] changeNumberRuleItems = new string[] { " " };
              for (int intLoopi = 0; intLoopi < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Count; intLoopi++)
              {
                  lstTitleList.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[intLoopi].title);
@@ -92,10 +92,10 @@ namespace GameBot
                  case "开某投某":
                      // 开某投某 offers only the 定位胆 title. If app_menu has no such title the array is
                      // empty and the header list has no items.
-                     chrArray = lstTitleList.Where(val => val == "定位胆").ToArray();
+                     playHeaderItems = lstTitleList.Where(val => val == "定位胆").ToArray();
                      break;
                  default:
-                     chrArray = lstTitleList.ToArray();
+                     playHeaderItems = lstTitleList.ToArray();
                      break;
              }
 
@@ -132,19 +132,19 @@ namespace GameBot
              switch (m_oMainFormObject.m_stIsSelectClass)
              {
                  case "开某投某":
-                     chrArray1 = new string[] { "一直正投", "一直反投" };
+                     changeNumberRuleItems = new string[] { "一直正投", "一直反投" };
                      break;
                  default:
-                     chrArray1 = new string[] { "每注换号", "挂后换号", "中后换号", "从不换号" };
+                     changeNumberRuleItems = new string[] { "每注换号", "挂后换号", "中后换号", "从不换号" };
                      break;
              }
 
              // Placed from labPlayName's position at (0,2), giving (72,305). This is the only
              // combo here created with its items and with 0 instead of -1 after the style.
-             m_oDynamicControlExec.Exec((ushort)eExec_DynamicControl.ComboBox, new object[] { 10f, labPlayName.Location.X + 70 + 2, labPlayName.Location.Y + 303, "cboBetChangeNumberRule", 118, 27, 20, ComboBoxStyle.DropDownList, 0, m_oMainFormObject.pnlProgramDetail, chrArray1 });
+             m_oDynamicControlExec.Exec((ushort)eExec_DynamicControl.ComboBox, new object[] { 10f, labPlayName.Location.X + 70 + 2, labPlayName.Location.Y + 303, "cboBetChangeNumberRule", 118, 27, 20, ComboBoxStyle.DropDownList, 0, m_oMainFormObject.pnlProgramDetail, changeNumberRuleItems });
              // The header combo gets its items now. cboPlayTypes and cboPlayDenomination below are
              // created without items.
-             cboControlObject = m_oDynamicControlExec.Exec((ushort)eExec_DynamicControl.ComboBox, new object[] { 10f, labPlayName.Location.X + 320, labPlayName.Location.Y + 50, "cboPlayHeader", 110, 27, 18, ComboBoxStyle.DropDownList, -1, m_oMainFormObject.pnlProgramDetail, chrArray }) as ComboBox; //玩法标题下拉菜单
+             cboControlObject = m_oDynamicControlExec.Exec((ushort)eExec_DynamicControl.ComboBox, new object[] { 10f, labPlayName.Location.X + 320, labPlayName.Location.Y + 50, "cboPlayHeader", 110, 27, 18, ComboBoxStyle.DropDownList, -1, m_oMainFormObject.pnlProgramDetail, playHeaderItems }) as ComboBox; //玩法标题下拉菜单
              // The header handler depends on the strategy. Any other strategy name attaches no
              // handler, so changing the header then does nothing.
              switch (m_oMainFormObject.m_stIsSelectClass)

@@ -370,56 +370,56 @@ namespace GameBot
             switch (cboPlayHeader.SelectedItem.ToString())
             {
                 case "五星":                    
-                    iProducePlayClass iProducePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformFiveStarsPlayClass();
-                    iPlayClass iPlayClassObject = iProducePlayClassObject.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceFiveStarsPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformFiveStarsPlayClass();
+                    iPlayClass iFiveStarsPlayClassObject = iProduceFiveStarsPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "四星":
-                    iProducePlayClass iProducePlayClassObject2 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformFourStarsPlayClass();
-                    iPlayClass iPlayClassObject2 = iProducePlayClassObject2.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceFourStarsPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformFourStarsPlayClass();
+                    iPlayClass iFourStarsPlayClassObject = iProduceFourStarsPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "后三":
-                    iProducePlayClass iProducePlayClassObject3 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheLastThreePlayClass();
-                    iPlayClass iPlayClassObject3 = iProducePlayClassObject3.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTheLastThreePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheLastThreePlayClass();
+                    iPlayClass iTheLastThreePlayClassObject = iProduceTheLastThreePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "前三":
-                    iProducePlayClass iProducePlayClassObject4 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheFirstThreePlayClass();
-                    iPlayClass iPlayClassObject4 = iProducePlayClassObject4.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTheFirstThreePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheFirstThreePlayClass();
+                    iPlayClass iTheFirstThreePlayClassObject = iProduceTheFirstThreePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "中三":
-                    iProducePlayClass iProducePlayClassObject5 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformMidThreePlayClass();
-                    iPlayClass iPlayClassObject5 = iProducePlayClassObject5.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceMidThreePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformMidThreePlayClass();
+                    iPlayClass iMidThreePlayClassObject = iProduceMidThreePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "二星":
-                    iProducePlayClass iProducePlayClassObject6 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTwoStarsPlayClass();
-                    iPlayClass iPlayClassObject6 = iProducePlayClassObject6.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTwoStarsPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTwoStarsPlayClass();
+                    iPlayClass iTwoStarsPlayClassObject = iProduceTwoStarsPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "定位胆":
-                    iProducePlayClass iProducePlayClassObject7 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformPositioningBilePlayClass();
-                    iPlayClass iPlayClassObject7 = iProducePlayClassObject7.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProducePositioningBilePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformPositioningBilePlayClass();
+                    iPlayClass iPositioningBilePlayClassObject = iProducePositioningBilePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "不定位":
-                    iProducePlayClass iProducePlayClassObject8 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformNotPositioningPlayClass();
-                    iPlayClass iPlayClassObject8 = iProducePlayClassObject8.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceNotPositioningPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformNotPositioningPlayClass();
+                    iPlayClass iNotPositioningPlayClassObject = iProduceNotPositioningPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "大小单双":
-                    iProducePlayClass iProducePlayClassObject9 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformSizeOrSingleOrDoublePlayClass();
-                    iPlayClass iPlayClassObject9 = iProducePlayClassObject9.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceSizeOrSingleOrDoublePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformSizeOrSingleOrDoublePlayClass();
+                    iPlayClass iSizeOrSingleOrDoublePlayClassObject = iProduceSizeOrSingleOrDoublePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "任选":
-                    iProducePlayClass iProducePlayClassObject10 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformOptionalPlayClass();
-                    iPlayClass iPlayClassObject10 = iProducePlayClassObject10.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceOptionalPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformOptionalPlayClass();
+                    iPlayClass iOptionalPlayClassObject = iProduceOptionalPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "趣味":
-                    iProducePlayClass iProducePlayClassObject11 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTastePlayClass();
-                    iPlayClass iPlayClassObject11 = iProducePlayClassObject11.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTastePlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformTastePlayClass();
+                    iPlayClass iTastePlayClassObject = iProduceTastePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "牛牛":
-                    iProducePlayClass iProducePlayClassObject12 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformNiuNiuPlayClass();
-                    iPlayClass iPlayClassObject12 = iProducePlayClassObject12.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceNiuNiuPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformNiuNiuPlayClass();
+                    iPlayClass iNiuNiuPlayClassObject = iProduceNiuNiuPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "龙虎斗":
-                    iProducePlayClass iProducePlayClassObject13 = new AlwaysColorCodeTransform.AlwaysColorCodeTransformLongHuPlayClass();
-                    iPlayClass iPlayClassObject13 = iProducePlayClassObject13.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceLongHuPlayClassObject = new AlwaysColorCodeTransform.AlwaysColorCodeTransformLongHuPlayClass();
+                    iPlayClass iLongHuPlayClassObject = iProduceLongHuPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
             }
         }
@@ -438,56 +438,56 @@ namespace GameBot
             switch (cboPlayHeader.SelectedItem.ToString())
             {
                 case "五星":
-                    iProducePlayClass iProducePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberFiveStarsPlayClass();
-                    iPlayClass iPlayClassObject = iProducePlayClassObject.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceFiveStarsPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberFiveStarsPlayClass();
+                    iPlayClass iFiveStarsPlayClassObject = iProduceFiveStarsPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "四星":
-                    iProducePlayClass iProducePlayClassObject2 = new AlwaysColorRandNumber.AlwaysColorRandNumberFourStarsPlayClass();
-                    iPlayClass iPlayClassObject2 = iProducePlayClassObject2.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceFourStarsPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberFourStarsPlayClass();
+                    iPlayClass iFourStarsPlayClassObject = iProduceFourStarsPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "后三":
-                    iProducePlayClass iProducePlayClassObject3 = new AlwaysColorRandNumber.AlwaysColorRandNumberTheLastThreePlayClass();
-                    iPlayClass iPlayClassObject3 = iProducePlayClassObject3.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTheLastThreePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberTheLastThreePlayClass();
+                    iPlayClass iTheLastThreePlayClassObject = iProduceTheLastThreePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "前三":
-                    iProducePlayClass iProducePlayClassObject4 = new AlwaysColorRandNumber.AlwaysColorRandNumberTheFirstThreePlayClass();
-                    iPlayClass iPlayClassObject4 = iProducePlayClassObject4.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTheFirstThreePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberTheFirstThreePlayClass();
+                    iPlayClass iTheFirstThreePlayClassObject = iProduceTheFirstThreePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "中三":
-                    iProducePlayClass iProducePlayClassObject5 = new AlwaysColorRandNumber.AlwaysColorRandNumberMidThreePlayClass();
-                    iPlayClass iPlayClassObject5 = iProducePlayClassObject5.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceMidThreePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberMidThreePlayClass();
+                    iPlayClass iMidThreePlayClassObject = iProduceMidThreePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "二星":
-                    iProducePlayClass iProducePlayClassObject6 = new AlwaysColorRandNumber.AlwaysColorRandNumberTwoStarsPlayClass();
-                    iPlayClass iPlayClassObject6 = iProducePlayClassObject6.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTwoStarsPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberTwoStarsPlayClass();
+                    iPlayClass iTwoStarsPlayClassObject = iProduceTwoStarsPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "定位胆":
-                    iProducePlayClass iProducePlayClassObject7 = new AlwaysColorRandNumber.AlwaysColorRandNumberPositioningBilePlayClass();
-                    iPlayClass iPlayClassObject7 = iProducePlayClassObject7.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProducePositioningBilePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberPositioningBilePlayClass();
+                    iPlayClass iPositioningBilePlayClassObject = iProducePositioningBilePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "不定位":
-                    iProducePlayClass iProducePlayClassObject8 = new AlwaysColorRandNumber.AlwaysColorRandNumberNotPositioningPlayClass();
-                    iPlayClass iPlayClassObject8 = iProducePlayClassObject8.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceNotPositioningPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberNotPositioningPlayClass();
+                    iPlayClass iNotPositioningPlayClassObject = iProduceNotPositioningPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "大小单双":
-                    iProducePlayClass iProducePlayClassObject9 = new AlwaysColorRandNumber.AlwaysColorRandNumberSizeOrSingleOrDoublePlayClass();
-                    iPlayClass iPlayClassObject9 = iProducePlayClassObject9.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceSizeOrSingleOrDoublePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberSizeOrSingleOrDoublePlayClass();
+                    iPlayClass iSizeOrSingleOrDoublePlayClassObject = iProduceSizeOrSingleOrDoublePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "任选":
-                    iProducePlayClass iProducePlayClassObject10 = new AlwaysColorRandNumber.AlwaysColorRandNumberOptionalPlayClass();
-                    iPlayClass iPlayClassObject10 = iProducePlayClassObject10.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceOptionalPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberOptionalPlayClass();
+                    iPlayClass iOptionalPlayClassObject = iProduceOptionalPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "趣味":
-                    iProducePlayClass iProducePlayClassObject11 = new AlwaysColorRandNumber.AlwaysColorRandNumberTastePlayClass();
-                    iPlayClass iPlayClassObject11 = iProducePlayClassObject11.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceTastePlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberTastePlayClass();
+                    iPlayClass iTastePlayClassObject = iProduceTastePlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "牛牛":
-                    iProducePlayClass iProducePlayClassObject12 = new AlwaysColorRandNumber.AlwaysColorRandNumberNiuNiuPlayClass();
-                    iPlayClass iPlayClassObject12 = iProducePlayClassObject12.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceNiuNiuPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberNiuNiuPlayClass();
+                    iPlayClass iNiuNiuPlayClassObject = iProduceNiuNiuPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
                 case "龙虎斗":
-                    iProducePlayClass iProducePlayClassObject13 = new AlwaysColorRandNumber.AlwaysColorRandNumberLongHuPlayClass();
-                    iPlayClass iPlayClassObject13 = iProducePlayClassObject13.ProducePlayClass(m_oMainFormObject);
+                    iProducePlayClass iProduceLongHuPlayClassObject = new AlwaysColorRandNumber.AlwaysColorRandNumberLongHuPlayClass();
+                    iPlayClass iLongHuPlayClassObject = iProduceLongHuPlayClassObject.ProducePlayClass(m_oMainFormObject);
                     break;
             }
         }
