@@ -176,7 +176,7 @@ namespace GameBot
                         l_stBetnumber = BetNumber(l_nLnAstCheckedState);
                         // The button caption picks the action. Any caption other than "添加" or "修改"
                         // passes validation and then does nothing.
-                        switch (l_oButton.Text.ToString())
+                        switch (l_oButton.Text)
                         {
                             case "添加":
                                 // The 30-row limit applies only to adding. Editing replaces a row
@@ -530,7 +530,7 @@ namespace GameBot
                         }
 
                         l_stBetnumber = BetNumber(l_nLnAstCheckedState);
-                        switch (l_oButton.Text.ToString())
+                        switch (l_oButton.Text)
                         {
                             case "添加":
                                 // The 30-row limit applies only to adding. Editing replaces a row
@@ -876,7 +876,7 @@ namespace GameBot
                 // returns for the ticked digits with 4, not the number of digits ticked.
                 l_nLnAstPlaywayList = PlayCombinations(l_nLnAstCheckedState, 4);
 
-                switch (l_oButton.Text.ToString())
+                switch (l_oButton.Text)
                 {
                     case "添加":
                         if (l_oDataGridView.RowCount < 30)

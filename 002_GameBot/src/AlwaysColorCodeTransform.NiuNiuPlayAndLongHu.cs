@@ -355,7 +355,7 @@ namespace GameBot
                     {
                         // The box Text is stored as the bet token, and the CellClick switch maps
                         // it back.
-                        ListCheckText.Add(chkSave.Text.ToString());
+                        ListCheckText.Add(chkSave.Text);
                     }
                 }
                 // The single array is wrapped in a list because callers index it as [0].

@@ -279,7 +279,7 @@ namespace GameBot
                     CheckBox ckb = m_oMainFormObject.Controls.Find("chkSumSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                     if (ckb.Checked)
                     {
-                        list.Add(ckb.Text.ToString());
+                        list.Add(ckb.Text);
                     }
                 }
                 p_nLnAstSelectedNumber.Add(list.ToArray());
@@ -536,7 +536,7 @@ namespace GameBot
                     CheckBox ckb = m_oMainFormObject.Controls.Find("chkStud" + i, true).FirstOrDefault() as CheckBox;
                     if (ckb.Checked)
                     {
-                        list.Add(ckb.Text.ToString());
+                        list.Add(ckb.Text);
                     }
                 }
                 p_nLnAstSelectedNumber.Add(list.ToArray());
@@ -788,7 +788,7 @@ namespace GameBot
                     CheckBox ckb = m_oMainFormObject.Controls.Find("chkBaccarat" + i, true).FirstOrDefault() as CheckBox;
                     if (ckb.Checked)
                     {
-                        list.Add(ckb.Text.ToString());
+                        list.Add(ckb.Text);
                     }
                 }
                 p_nLnAstSelectedNumber.Add(list.ToArray());

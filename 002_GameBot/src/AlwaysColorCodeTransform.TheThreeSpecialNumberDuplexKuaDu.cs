@@ -203,7 +203,7 @@ namespace GameBot
                     // dgvCodeRotationNumberList_CellClick maps that text back to checkbox 0, 1 or
                     // 2, so the three captions must stay exactly equal to the strings matched
                     // there.
-                    if (Cb.Checked) nLnAstGroup.Add(Cb.Text.ToString());
+                    if (Cb.Checked) nLnAstGroup.Add(Cb.Text);
                 }
                 // The single group is returned inside a list, so the shape matches what BetNumber
                 // and the reload code index with Constant.ZERO.

@@ -466,8 +466,7 @@ namespace GameBot
                     aAll.Add(t);
                 }
 
-                object obj=aAll;
-                return obj;
+                return aAll;
             }
             #endregion
 

@@ -372,7 +372,7 @@ namespace GameBot
                     chkBox = this.m_oMainFormObject.Controls.Find("chkLongHu" + i, true).FirstOrDefault() as CheckBox;
                     if (chkBox.Checked)
                     {
-                        nLsSelectedNumber.Add(chkBox.Text.ToString());
+                        nLsSelectedNumber.Add(chkBox.Text);
                     }
                 }
 

@@ -677,7 +677,7 @@ namespace GameBot
                     // The box's Text is saved, not its number, so the cell-click handler has to
                     // map the text back to a box.
                     if (checkbox.Checked)
-                        stSizeOrSingleOrDoubleCollection.Add(checkbox.Text.ToString());
+                        stSizeOrSingleOrDoubleCollection.Add(checkbox.Text);
                 }
 
                 p_nLnAstSelectedNumber.Add(stSizeOrSingleOrDoubleCollection.ToArray());
