@@ -19,29 +19,29 @@ namespace GameBot
                 // Every lookup searches nested containers and takes the first match. A missing
                 // name gives null, and the next property access throws; a control of another type
                 // fails the cast. Each name must match the designer name exactly as written.
-                Label tempLable = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
-                Label tempLable1 = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
-                Label tempLable2 = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
+                Label labMillionObj = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
+                Label labThousandObj = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
+                Label labHundredObj = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
                 Button tempButton = (Button)m_oMainFormObject.Controls.Find("btnRefreshRandNumber", true).FirstOrDefault();
                 RichTextBox tempRtb = (RichTextBox)m_oMainFormObject.Controls.Find("rtfPreviewNumber", true).FirstOrDefault();
-                Label tempLable3 = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
-                Label tempLable4 = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
+                Label labNoteNumberCountObj = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
+                Label labPreviewNumberObj = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
 
                 // The gap of 145 px (360 - 215) lifts the count label, preview label, preview box
                 // and refresh button into the space the hidden position rows leave. For example,
                 // the preview box moves from y 270 to 125 and the button from y 240 to 95.
                 int moveX = 360 - 215;
                 
-                tempLable3.Location = new System.Drawing.Point(8, 215 - moveX);
-                tempLable4.Location = new System.Drawing.Point(8, 245 - moveX);
+                labNoteNumberCountObj.Location = new System.Drawing.Point(8, 215 - moveX);
+                labPreviewNumberObj.Location = new System.Drawing.Point(8, 245 - moveX);
                 tempRtb.Location = new System.Drawing.Point(8, 270 - moveX);
                 tempButton.Location = new System.Drawing.Point(215, 240 - moveX);
 
                 // The per-position labels are hidden because this mode picks from one row of
                 // options rather than one row per digit position.
-                tempLable.Visible = false;
-                tempLable1.Visible = false;
-                tempLable2.Visible = false;
+                labMillionObj.Visible = false;
+                labThousandObj.Visible = false;
+                labHundredObj.Visible = false;
 
                 CheckBox tempChk;
                 tempChk = (CheckBox)m_oMainFormObject.Controls.Find("chkMillonAllSelect", true).FirstOrDefault();
@@ -122,28 +122,28 @@ namespace GameBot
             {
                 // Lays out the special-number mode: one row at y 35 with a spinner and three
                 // special-number boxes, and the preview area lifted into the freed space.
-                Label tempLable = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
-                Label tempLable1 = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
-                Label tempLable2 = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
+                Label labMillionObj = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
+                Label labThousandObj = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
+                Label labHundredObj = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
                 Button tempButton = (Button)m_oMainFormObject.Controls.Find("btnRefreshRandNumber", true).FirstOrDefault();
                 RichTextBox tempRtb = (RichTextBox)m_oMainFormObject.Controls.Find("rtfPreviewNumber", true).FirstOrDefault();
-                Label tempLable3 = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
-                Label tempLable4 = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
+                Label labNoteNumberCountObj = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
+                Label labPreviewNumberObj = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
 
                 // The same 145 px lift as the size/odd/even layout, so both single-row modes put
                 // the preview area at the same height.
                 int moveX = 360 - 215;
                 
-                tempLable3.Location = new System.Drawing.Point(8, 215 - moveX);
-                tempLable4.Location = new System.Drawing.Point(8, 245 - moveX);
+                labNoteNumberCountObj.Location = new System.Drawing.Point(8, 215 - moveX);
+                labPreviewNumberObj.Location = new System.Drawing.Point(8, 245 - moveX);
                 tempRtb.Location = new System.Drawing.Point(8, 270 - moveX);
                 tempButton.Location = new System.Drawing.Point(215, 240 - moveX);
 
                 // The per-position labels are hidden because this mode picks from special-number
                 // options rather than digit rows.
-                tempLable.Visible = false;
-                tempLable1.Visible = false;
-                tempLable2.Visible = false;
+                labMillionObj.Visible = false;
+                labThousandObj.Visible = false;
+                labHundredObj.Visible = false;
 
                 CheckBox tempChk;
                 tempChk = (CheckBox)m_oMainFormObject.Controls.Find("chkMillonAllSelect", true).FirstOrDefault();
@@ -221,31 +221,31 @@ namespace GameBot
             {
                 // Lays out the three-row mode: digit rows 0 to 9 for three positions, each with
                 // its own select-all and spinner, and the preview area at full height.
-                Label tempLable = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
-                Label tempLable1 = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
-                Label tempLable2 = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
+                Label labMillionObj = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
+                Label labThousandObj = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
+                Label labHundredObj = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
                 Button tempButton = (Button)m_oMainFormObject.Controls.Find("btnRefreshRandNumber", true).FirstOrDefault();
                 RichTextBox tempRtb = (RichTextBox)m_oMainFormObject.Controls.Find("rtfPreviewNumber", true).FirstOrDefault();
-                Label tempLable3 = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
-                Label tempLable4 = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
+                Label labNoteNumberCountObj = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
+                Label labPreviewNumberObj = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
 
                 // These are the unshifted full-height positions that the single-row layouts
                 // subtract their lift from. They leave room for three position rows above the
                 // preview area.
-                tempLable3.Location = new System.Drawing.Point(8, 215);
-                tempLable4.Location = new System.Drawing.Point(8, 245);
+                labNoteNumberCountObj.Location = new System.Drawing.Point(8, 215);
+                labPreviewNumberObj.Location = new System.Drawing.Point(8, 245);
                 tempRtb.Location = new System.Drawing.Point(8, 270);
                 tempButton.Location = new System.Drawing.Point(215, 240);
 
                 // In this mode the three row labels name the thousands, hundreds and tens
                 // positions. The labels are reused under their own control names.
-                tempLable.Text = "千位 :";
-                tempLable1.Text = "百位 :";
-                tempLable2.Text = "十位 :";
+                labMillionObj.Text = "千位 :";
+                labThousandObj.Text = "百位 :";
+                labHundredObj.Text = "十位 :";
 
-                tempLable.Visible = true;
-                tempLable1.Visible = true;
-                tempLable2.Visible = true;
+                labMillionObj.Visible = true;
+                labThousandObj.Visible = true;
+                labHundredObj.Visible = true;
 
                 CheckBox tempChk;
                 tempChk = (CheckBox)m_oMainFormObject.Controls.Find("chkMillonAllSelect", true).FirstOrDefault();
@@ -332,25 +332,25 @@ namespace GameBot
             {
                 // Lays out the one-row mode: only the first digit row with its select-all and a
                 // single spinner, and the preview area moved up under it.
-                Label tempLable = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
-                Label tempLable1 = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
-                Label tempLable2 = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
+                Label labMillionObj = (Label)m_oMainFormObject.Controls.Find("labMillion", true).FirstOrDefault();
+                Label labThousandObj = (Label)m_oMainFormObject.Controls.Find("labThousand", true).FirstOrDefault();
+                Label labHundredObj = (Label)m_oMainFormObject.Controls.Find("labHundred", true).FirstOrDefault();
                 Button tempButton = (Button)m_oMainFormObject.Controls.Find("btnRefreshRandNumber", true).FirstOrDefault();
                 RichTextBox tempRtb = (RichTextBox)m_oMainFormObject.Controls.Find("rtfPreviewNumber", true).FirstOrDefault();
-                Label tempLable3 = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
-                Label tempLable4 = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
+                Label labNoteNumberCountObj = (Label)m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault();
+                Label labPreviewNumberObj = (Label)m_oMainFormObject.Controls.Find("labPreviewNumber", true).FirstOrDefault();
 
                 // The row labels stay hidden even though the first number row is shown, so that
                 // row appears without a position caption.
-                tempLable.Visible = false;
-                tempLable1.Visible = false;
-                tempLable2.Visible = false;
+                labMillionObj.Visible = false;
+                labThousandObj.Visible = false;
+                labHundredObj.Visible = false;
 
                 // There is only one number row here, so the preview area sits at y 95 to 145
                 // instead of 215 to 270. These values are set directly rather than through a lift
                 // variable.
-                tempLable3.Location = new System.Drawing.Point(8, 95);
-                tempLable4.Location = new System.Drawing.Point(8, 120);
+                labNoteNumberCountObj.Location = new System.Drawing.Point(8, 95);
+                labPreviewNumberObj.Location = new System.Drawing.Point(8, 120);
                 tempRtb.Location = new System.Drawing.Point(8, 145);
                 tempButton.Location = new System.Drawing.Point(215, 115);
                 

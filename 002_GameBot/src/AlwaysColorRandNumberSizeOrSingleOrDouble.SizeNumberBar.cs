@@ -152,13 +152,13 @@ namespace GameBot
                     specificNumber.Visible = false;
                 }
                 //大小个数全选
-                var boXuanSizeAllSelect4 = (CheckBox)(m_oMainFormObject.Controls.Find("chkSizeNumberAllSelect", true).FirstOrDefault());
+                var boXuanSizeNumberAllSelect = (CheckBox)(m_oMainFormObject.Controls.Find("chkSizeNumberAllSelect", true).FirstOrDefault());
                 // Only the big/small count select-all stays visible. The odd/even count select-all
                 // and its boxes are hidden next.
-                boXuanSizeAllSelect4.Visible = true;
+                boXuanSizeNumberAllSelect.Visible = true;
                 //单双个数全选
-                var boXuanSizeAllSelect5 = (CheckBox)(m_oMainFormObject.Controls.Find("chkSingleDoubleNumberAllSelect", true).FirstOrDefault());
-                boXuanSizeAllSelect5.Visible = false;
+                var boXuanSingleDoubleNumberAllSelect = (CheckBox)(m_oMainFormObject.Controls.Find("chkSingleDoubleNumberAllSelect", true).FirstOrDefault());
+                boXuanSingleDoubleNumberAllSelect.Visible = false;
 
                 for (int i = 0; i < 6; i++)
                 {
