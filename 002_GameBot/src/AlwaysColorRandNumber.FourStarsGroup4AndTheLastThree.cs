@@ -647,27 +647,27 @@ namespace GameBot
                 }
                 else
                 {
-                    // stt stays 0 when no gtitle contains the selected type, so the first menu's
+                    // iMenuIndex_ stays 0 when no gtitle contains the selected type, so the first menu's
                     // methods are listed.
-                    int stt = 0;
+                    int iMenuIndex_ = 0;
                     for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Count; i++)
                     {
                         if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[i].data.gtitle.IndexOf(cboPlayTypes_.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                         {
-                            stt = i;
+                            iMenuIndex_ = i;
                             break;
                         }
                     }
-                    for (int j = 0; j < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[stt].data.realdata.Count; j++)
+                    for (int j = 0; j < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[iMenuIndex_].data.realdata.Count; j++)
                     {
-                        strs_nLstPlayInfo.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[stt].data.realdata[j].app_methodname);
+                        strs_nLstPlayInfo.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[iMenuIndex_].data.realdata[j].app_methodname);
                     }
                 }
-                string[] arry = strs_nLstPlayInfo.ToArray();
+                string[] nArrPlayDenomination_ = strs_nLstPlayInfo.ToArray();
 
 
                 cboPlayDenomination_.Items.Clear();
-                cboPlayDenomination_.Items.AddRange(arry);
+                cboPlayDenomination_.Items.AddRange(nArrPlayDenomination_);
 
                 cboPlayDenomination_.SelectedIndexChanged -= new EventHandler(StartLayout);
                 cboPlayDenomination_.SelectedIndexChanged += new EventHandler(StartLayout);

@@ -220,9 +220,9 @@ namespace GameBot
                         }
                     }
                 }
-                string[] emp3 = lstPlayDenomination.ToArray();
+                string[] arrPlayDenomination = lstPlayDenomination.ToArray();
                 cboPlayDenomination_.Items.Clear();
-                cboPlayDenomination_.Items.AddRange(emp3);
+                cboPlayDenomination_.Items.AddRange(arrPlayDenomination);
                 // These sub-types are stripped after loading, so they never reach the switch in
                 // StartLayout.
                 cboPlayDenomination_.Items.Remove("百家乐");

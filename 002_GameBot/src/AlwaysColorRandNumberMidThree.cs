@@ -92,19 +92,19 @@ namespace GameBot
                 {
                     // The first menu whose gtitle contains the play type, ignoring case, wins. If
                     // none matches, menu 0 is used.
-                    int muen_ = 0;
+                    int menuIndex_ = 0;
                     for (int i_1 = 0; i_1 < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Count; i_1++)
                     {
                         if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[i_1].data.gtitle.IndexOf(cboPlayTypes_.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                         {
-                            muen_ = i_1;
+                            menuIndex_ = i_1;
                             break;
                         }
                     }
 
-                    for (int i_1 = 0; i_1 < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[muen_].data.realdata.Count; i_1++)
+                    for (int i_1 = 0; i_1 < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[menuIndex_].data.realdata.Count; i_1++)
                     {
-                        list_.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[muen_].data.realdata[i_1].app_methodname);
+                        list_.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[menuIndex_].data.realdata[i_1].app_methodname);
                     }
                 }
                 // Items are replaced wholesale. SelectedIndex = 0 below needs at least one method,

@@ -373,7 +373,7 @@ namespace GameBot
                 ComboBox cboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
                 ComboBox cboPlayTypes = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
                 ComboBox cboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
-                List<string> tempt = new List<string>();
+                List<string> lstMethodName = new List<string>();
 
                 List<LotteryMenuData> clsLotteryMenuDatas = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.FindAll(x => x.title.Contains(cboPlayHeader.SelectedItem.ToString()));
 
@@ -384,12 +384,12 @@ namespace GameBot
                     .Find(x => x.data.gtitle.ToString() == cboPlayTypes.SelectedItem.ToString())
                     .data.realdata.Count; i++)
                 {
-                    tempt.Add(clsLotteryMenuDatas
+                    lstMethodName.Add(clsLotteryMenuDatas
                          .Find(x => x.data.gtitle.ToString() == cboPlayTypes.SelectedItem.ToString())
                          .data.realdata[i].app_methodname
                          );
                 }
-                string[] strArr = tempt.ToArray();
+                string[] strArr = lstMethodName.ToArray();
 
                 // Clearing the items resets SelectedIndex to -1, so setting it to 0 below always
                 // raises SelectedIndexChanged and lays out the first method. realdata must hold at
