@@ -24,27 +24,27 @@ namespace GameBot
                 List<NumericUpDown> numericUpDownList = new List<NumericUpDown>();
                 List<string> nLstTmpRandnubmer_ = new List<string>();
                 int nTemRandomNumber = 0;
-                for (int nTmpN1 = 1; nTmpN1 <= p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 1; nGroup <= p_nLnAstCheckedState.Count; nGroup++)
                 {
                     // The i-th group pairs with nudRandNumber(i+1). If that control is missing,
                     // the cast yields null and the first read of Value throws.
-                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nTmpN1, true).FirstOrDefault() as NumericUpDown);
+                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nGroup, true).FirstOrDefault() as NumericUpDown);
                 }
-                for (int nTmpN1 = 0; nTmpN1 < p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 0; nGroup < p_nLnAstCheckedState.Count; nGroup++)
                 {
                     // Draws Value items from this group, one entry removed per pass. Value must
                     // not exceed the group length, because r.Next(0, 0) returns 0 and indexing an
                     // empty array throws. CheckSelectCount enforces this before the call.
-                    for (int i = 0; i < numericUpDownList[nTmpN1].Value; i++)
+                    for (int i = 0; i < numericUpDownList[nGroup].Value; i++)
                     {
-                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nTmpN1].Length);
-                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nTmpN1][nTemRandomNumber]);
+                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nGroup].Length);
+                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nGroup][nTemRandomNumber]);
                         // Rebuilding the array without the drawn text makes the draw without
                         // replacement. Every entry equal to that text is dropped, so checked texts
                         // must be distinct or later passes have fewer choices than the count
                         // allows. ToArray runs the filter at once, so the lambda reads this pass's
                         // value.
-                        p_nLnAstCheckedState[nTmpN1] = p_nLnAstCheckedState[nTmpN1].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
+                        p_nLnAstCheckedState[nGroup] = p_nLnAstCheckedState[nGroup].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
                     }
                     // ToArray copies the buffer before Clear, so the buffer can be reused for the
                     // next group.
@@ -243,9 +243,9 @@ namespace GameBot
                 sControlName = "chkSumSizeOrSingleOrDouble";
                 // Scans boxes 1 through 8 in control order. Checked texts serve both as bet
                 // strings and as identity when drawing.
-                for (int nTmpN = 1; nTmpN < 9; nTmpN++)
+                for (int nBox = 1; nBox < 9; nBox++)
                 {
-                    chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nTmpN, true).FirstOrDefault() as CheckBox;
+                    chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nBox, true).FirstOrDefault() as CheckBox;
                     if (chkBingoNumber.Checked)
                     {
                         LstTmpCheckedState.Add(chkBingoNumber.Text.ToString());
@@ -311,21 +311,21 @@ namespace GameBot
                 List<NumericUpDown> numericUpDownList = new List<NumericUpDown>();
                 List<string> nLstTmpRandnubmer_ = new List<string>();
                 int nTemRandomNumber = 0;
-                for (int nTmpN1 = 1; nTmpN1 <= p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 1; nGroup <= p_nLnAstCheckedState.Count; nGroup++)
                 {
-                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nTmpN1, true).FirstOrDefault() as NumericUpDown);
+                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nGroup, true).FirstOrDefault() as NumericUpDown);
                 }
-                for (int nTmpN1 = 0; nTmpN1 < p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 0; nGroup < p_nLnAstCheckedState.Count; nGroup++)
                 {
-                    for (int i = 0; i < numericUpDownList[nTmpN1].Value; i++)
+                    for (int i = 0; i < numericUpDownList[nGroup].Value; i++)
                     {
                         // r.Next's upper bound is exclusive, so the index stays inside the
                         // current, already reduced array.
-                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nTmpN1].Length);
-                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nTmpN1][nTemRandomNumber]);
+                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nGroup].Length);
+                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nGroup][nTemRandomNumber]);
                         // As above, each draw removes every entry with the same text and writes
                         // the shorter array back into the caller's list.
-                        p_nLnAstCheckedState[nTmpN1] = p_nLnAstCheckedState[nTmpN1].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
+                        p_nLnAstCheckedState[nGroup] = p_nLnAstCheckedState[nGroup].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
                     }
                     returnList.Add(nLstTmpRandnubmer_.ToArray());
                     nLstTmpRandnubmer_.Clear();
@@ -497,9 +497,9 @@ namespace GameBot
 
                 sControlName = "chkStud";
                 // Scans chkStud1 through chkStud5. Checked texts are kept in control order.
-                for (int nTmpN = 1; nTmpN < 6; nTmpN++)
+                for (int nBox = 1; nBox < 6; nBox++)
                 {
-                    chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nTmpN, true).FirstOrDefault() as CheckBox;
+                    chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nBox, true).FirstOrDefault() as CheckBox;
                     if (chkBingoNumber.Checked)
                     {
                         LstTmpCheckedState.Add(chkBingoNumber.Text.ToString());
@@ -560,19 +560,19 @@ namespace GameBot
                 List<NumericUpDown> numericUpDownList = new List<NumericUpDown>();
                 List<string> nLstTmpRandnubmer_ = new List<string>();
                 int nTemRandomNumber = 0;
-                for (int nTmpN1 = 1; nTmpN1 <= p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 1; nGroup <= p_nLnAstCheckedState.Count; nGroup++)
                 {
-                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nTmpN1, true).FirstOrDefault() as NumericUpDown);
+                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nGroup, true).FirstOrDefault() as NumericUpDown);
                 }
-                for (int nTmpN1 = 0; nTmpN1 < p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 0; nGroup < p_nLnAstCheckedState.Count; nGroup++)
                 {
-                    for (int i = 0; i < numericUpDownList[nTmpN1].Value; i++)
+                    for (int i = 0; i < numericUpDownList[nGroup].Value; i++)
                     {
-                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nTmpN1].Length);
-                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nTmpN1][nTemRandomNumber]);
+                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nGroup].Length);
+                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nGroup][nTemRandomNumber]);
                         // Drops every entry with the drawn text and writes the shorter array back
                         // into the caller's list.
-                        p_nLnAstCheckedState[nTmpN1] = p_nLnAstCheckedState[nTmpN1].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
+                        p_nLnAstCheckedState[nGroup] = p_nLnAstCheckedState[nGroup].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
                     }
                     returnList.Add(nLstTmpRandnubmer_.ToArray());
                     nLstTmpRandnubmer_.Clear();
@@ -736,9 +736,9 @@ namespace GameBot
                 sControlName = "chkBaccarat";
                 // Scans chkBaccarat1 through chkBaccarat5. Checked texts are kept in control
                 // order.
-                for (int nTmpN = 1; nTmpN < 6; nTmpN++)
+                for (int nBox = 1; nBox < 6; nBox++)
                 {
-                    chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nTmpN, true).FirstOrDefault() as CheckBox;
+                    chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nBox, true).FirstOrDefault() as CheckBox;
                     if (chkBingoNumber.Checked)
                     {
                         LstTmpCheckedState.Add(chkBingoNumber.Text.ToString());
@@ -799,19 +799,19 @@ namespace GameBot
                 List<NumericUpDown> numericUpDownList = new List<NumericUpDown>();
                 List<string> nLstTmpRandnubmer_ = new List<string>();
                 int nTemRandomNumber = 0;
-                for (int nTmpN1 = 1; nTmpN1 <= p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 1; nGroup <= p_nLnAstCheckedState.Count; nGroup++)
                 {
-                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nTmpN1, true).FirstOrDefault() as NumericUpDown);
+                    numericUpDownList.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + nGroup, true).FirstOrDefault() as NumericUpDown);
                 }
-                for (int nTmpN1 = 0; nTmpN1 < p_nLnAstCheckedState.Count; nTmpN1++)
+                for (int nGroup = 0; nGroup < p_nLnAstCheckedState.Count; nGroup++)
                 {
-                    for (int i = 0; i < numericUpDownList[nTmpN1].Value; i++)
+                    for (int i = 0; i < numericUpDownList[nGroup].Value; i++)
                     {
-                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nTmpN1].Length);
-                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nTmpN1][nTemRandomNumber]);
+                        nTemRandomNumber = r.Next(0, p_nLnAstCheckedState[nGroup].Length);
+                        nLstTmpRandnubmer_.Add(p_nLnAstCheckedState[nGroup][nTemRandomNumber]);
                         // Drops every entry with the drawn text and writes the shorter array back
                         // into the caller's list.
-                        p_nLnAstCheckedState[nTmpN1] = p_nLnAstCheckedState[nTmpN1].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
+                        p_nLnAstCheckedState[nGroup] = p_nLnAstCheckedState[nGroup].Where(val => val != nLstTmpRandnubmer_[i]).ToArray();
                     }
                     returnList.Add(nLstTmpRandnubmer_.ToArray());
                     nLstTmpRandnubmer_.Clear();

@@ -210,10 +210,10 @@ namespace GameBot
             {
                 List<string[]> lLstCombinations = new List<string[]>();
                 List<int[]> lLstArray = new List<int[]>();
-                int[] lArray1 = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                int[] lArray2 = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                lLstArray.Add(lArray1);
-                lLstArray.Add(lArray2);
+                int[] lArrFirstDigits = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                int[] lArrSecondDigits = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                lLstArray.Add(lArrFirstDigits);
+                lLstArray.Add(lArrSecondDigits);
 
                 for (int lNIndex = 0; lNIndex < p_stInputNo.Count(); lNIndex++)
                 {
@@ -452,11 +452,11 @@ namespace GameBot
                 List<string> lALstTmpCombinations = new List<string>();
                 List<int[]> lLstArray = new List<int[]>();
                 string lANoteNumber = "";
-                int[] lAArray;
-                int[] lArray1 = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                int[] lArray2 = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                lLstArray.Add(lArray1);
-                lLstArray.Add(lArray2);
+                int[] lAPair;
+                int[] lArrFirstDigits = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                int[] lArrSecondDigits = new int[10] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                lLstArray.Add(lArrFirstDigits);
+                lLstArray.Add(lArrSecondDigits);
 
                 for (int lNIndex = 0; lNIndex < p_stInputNo.Count(); lNIndex++)
                 {
@@ -472,14 +472,14 @@ namespace GameBot
                                              select combo);
                     foreach (var item in lXAllCombinations)
                     {
-                        lAArray = item.ToArray();
+                        lAPair = item.ToArray();
                         // Sorting puts each pair in ascending order, so a mirrored pair gives the
                         // same string and Distinct can remove it.
-                        Array.Sort(lAArray);
+                        Array.Sort(lAPair);
                         // Pairs of equal digits are not bets in this play and are skipped.
-                        if (lAArray[0] != lAArray[1])
+                        if (lAPair[0] != lAPair[1])
                         {
-                            lANoteNumber = (string.Join("  ", lAArray));
+                            lANoteNumber = (string.Join("  ", lAPair));
                             lALstTmpCombinations.Add(lANoteNumber);
                         }
                     }
@@ -710,21 +710,21 @@ namespace GameBot
                 // would index past the row. Row 0 holds the spinner's Value picks, and Value never
                 // drops below Minimum.
                 int lNLenofInputno = p_nLnAstRandNumber[0].Length; // 選取個數
-                int[] lNArr = new int[lNMinuimRandNum];
-                int lNidx2 = lNMinuimRandNum - 1;
+                int[] lNIndexes = new int[lNMinuimRandNum];
+                int lNLastIndex = lNMinuimRandNum - 1;
                 string lStTmpNumber = "";
 
                 // Starts from the first combination 0, 1, ..., k - 1.
                 for (int i = 0; i < lNMinuimRandNum; i++)
                 {
-                    lNArr[i] = i;
+                    lNIndexes[i] = i;
                 }
 
                 while (true)
                 {
                     for (int i = 0; i < lNMinuimRandNum; i++)
                     {
-                        lStTmpNumber += p_nLnAstRandNumber[0][lNArr[i]];
+                        lStTmpNumber += p_nLnAstRandNumber[0][lNIndexes[i]];
                         if (i != lNMinuimRandNum - 1)
                         {
                             lStTmpNumber += " ";
@@ -735,9 +735,9 @@ namespace GameBot
                     lStTmpNumber = "";
 
                     // Advances the last index while it is still below n - 1.
-                    if (lNArr[lNidx2] < lNLenofInputno - 1)
+                    if (lNIndexes[lNLastIndex] < lNLenofInputno - 1)
                     {
-                        lNArr[lNidx2]++;
+                        lNIndexes[lNLastIndex]++;
                     }
                     else
                     {
@@ -745,8 +745,8 @@ namespace GameBot
                         // their highest. If the run reaches position 0, every combination has been
                         // emitted. With n = k this happens right after the single first
                         // combination.
-                        int i = lNidx2;
-                        while (i > 0 && lNArr[i - 1] == lNArr[i] - 1)
+                        int i = lNLastIndex;
+                        while (i > 0 && lNIndexes[i - 1] == lNIndexes[i] - 1)
                         {
                             i--;
                         }
@@ -758,11 +758,11 @@ namespace GameBot
 
                         // Bumps the index left of the run and refills the rest consecutively. For
                         // example, with n = 4, 0 3 becomes 1 2.
-                        lNArr[i - 1]++;
+                        lNIndexes[i - 1]++;
 
                         for (int j = i; j < lNMinuimRandNum; j++)
                         {
-                            lNArr[j] = lNArr[j - 1] + 1;
+                            lNIndexes[j] = lNIndexes[j - 1] + 1;
                         }
                     }
                 }
