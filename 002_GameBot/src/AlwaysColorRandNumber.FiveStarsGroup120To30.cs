@@ -415,7 +415,7 @@ namespace GameBot
 				//選號。
 				List<string[]> nLnAstRandNumber_ = new List<string[]>();
 				List<string[]> nLnAstTmpRandNumber_ = new List<string[]>();
-				List<string[]> nLnAstTmpRandNumber2_ = new List<string[]>();
+				List<string[]> nLnAstTmpCheckedCombinations_ = new List<string[]>();
 
 				//取得出所有排列組合。
 				List<string> nLstCombinations_ = new List<string>();
@@ -443,10 +443,10 @@ namespace GameBot
 						nLstCombinations_ = PlayCombinations(nLnAstRandNumber_, nLnAstTmpRandNumber_);
 
 						//用使用者的號碼，交排列組合
-						nLnAstTmpRandNumber2_ = UnitCombinations(nLnAstTmpCheckedState_, 3);
+						nLnAstTmpCheckedCombinations_ = UnitCombinations(nLnAstTmpCheckedState_, 3);
 
 						//使用者的號碼交排列組合
-						nLstTmpCombinations_ = PlayCombinations(nLnAstTmpCheckedState_, nLnAstTmpRandNumber2_);
+						nLstTmpCombinations_ = PlayCombinations(nLnAstTmpCheckedState_, nLnAstTmpCheckedCombinations_);
 
 						// The zero-bet alert appears only when neither the drawn digits nor the
 						// full ticked set give a bet. The count and the preview always come from
@@ -801,7 +801,7 @@ namespace GameBot
 				//選號
 				List<string[]> nLnAstRandNumber_ = new List<string[]>();
 				List<string[]> nLnAstTmpRandNumber_ = new List<string[]>();
-				List<string[]> nLnAstTmpRandNumber2_ = new List<string[]>();
+				List<string[]> nLnAstTmpCheckedCombinations_ = new List<string[]>();
 
 				//取得出所有排列組合
 				List<string> nLstCombinations_ = new List<string>();
@@ -829,10 +829,10 @@ namespace GameBot
 						nLstCombinations_ = PlayCombinations(nLnAstRandNumber_, nLnAstTmpRandNumber_);
 
 						//用使用者的號碼，交排列組合
-						nLnAstTmpRandNumber2_ = RepeatCombinations(nLnAstTmpCheckedState_, 2);
+						nLnAstTmpCheckedCombinations_ = RepeatCombinations(nLnAstTmpCheckedState_, 2);
 
 						//使用者的號碼交排列組合
-						nLstTmpCombinations_ = PlayCombinations(nLnAstTmpCheckedState_, nLnAstTmpRandNumber2_);
+						nLstTmpCombinations_ = PlayCombinations(nLnAstTmpCheckedState_, nLnAstTmpCheckedCombinations_);
 
 						// The zero-bet alert appears only when neither the drawn digits nor the
 						// full ticked set give a bet. The count and the preview always come from
