@@ -651,7 +651,7 @@ namespace GameBot
 
                     if (chkLongHu_.Checked)
                     {
-                        nLstCheckedString.Add(chkLongHu_.Text.ToString());
+                        nLstCheckedString.Add(chkLongHu_.Text);
                     }
                 }
                 nLnAstCheckedRowString_.Add(nLstCheckedString.ToArray());

@@ -248,7 +248,7 @@ namespace GameBot
                     chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nBox, true).FirstOrDefault() as CheckBox;
                     if (chkBingoNumber.Checked)
                     {
-                        LstTmpCheckedState.Add(chkBingoNumber.Text.ToString());
+                        LstTmpCheckedState.Add(chkBingoNumber.Text);
                     }
                 }
 
@@ -502,7 +502,7 @@ namespace GameBot
                     chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nBox, true).FirstOrDefault() as CheckBox;
                     if (chkBingoNumber.Checked)
                     {
-                        LstTmpCheckedState.Add(chkBingoNumber.Text.ToString());
+                        LstTmpCheckedState.Add(chkBingoNumber.Text);
                     }
                 }
 
@@ -741,7 +741,7 @@ namespace GameBot
                     chkBingoNumber = m_oMainFormObject.Controls.Find(sControlName + nBox, true).FirstOrDefault() as CheckBox;
                     if (chkBingoNumber.Checked)
                     {
-                        LstTmpCheckedState.Add(chkBingoNumber.Text.ToString());
+                        LstTmpCheckedState.Add(chkBingoNumber.Text);
                     }
                 }
 

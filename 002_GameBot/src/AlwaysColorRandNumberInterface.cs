@@ -516,7 +516,7 @@ namespace GameBot
                     nCbxColor_ = m_oMainFormObject.Controls.Find(nStrControlName_ + i, true).FirstOrDefault() as CheckBox;
                     if (nCbxColor_.Checked)
                     {
-                        nLnAstTmp_.Add(nCbxColor_.Text.ToString());
+                        nLnAstTmp_.Add(nCbxColor_.Text);
                     }
                 }
                 nLnAstReturn_.Add(nLnAstTmp_.ToArray());

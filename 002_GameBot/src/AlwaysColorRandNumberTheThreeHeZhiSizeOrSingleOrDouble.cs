@@ -81,7 +81,7 @@ namespace GameBot
                     chkNumber = this.m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                     if (chkNumber.Checked)
                     {
-                        lstTmp.Add(chkNumber.Text.ToString());
+                        lstTmp.Add(chkNumber.Text);
                     }
                 }
                 // The result always holds exactly one column, so CheckSelectCount compares only

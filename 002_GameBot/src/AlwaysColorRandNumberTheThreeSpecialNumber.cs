@@ -81,7 +81,7 @@ namespace GameBot
                     chkNumber = this.m_oMainFormObject.Controls.Find("chkSpecialNumber" + i, true).FirstOrDefault() as CheckBox;
                     if (chkNumber.Checked)
                     {
-                        lstTmp.Add(chkNumber.Text.ToString());
+                        lstTmp.Add(chkNumber.Text);
                     }
                 }
                 // The result always holds exactly one column, so only spinner 1 is checked against
