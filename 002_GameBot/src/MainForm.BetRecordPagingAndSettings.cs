@@ -200,10 +200,10 @@ namespace GameBot
 
                         case "Time":
                             // The value must hold a date and a time separated by a space; without
-                            // a space Temp1[1] throws.
-                            string[] Temp1 = fdata.Value.Split(' ');
-                            stUnitBetHistory[1] = Temp1[0];
-                            stUnitBetHistory[2] = Temp1[1];
+                            // a space stDateAndTime[1] throws.
+                            string[] stDateAndTime = fdata.Value.Split(' ');
+                            stUnitBetHistory[1] = stDateAndTime[0];
+                            stUnitBetHistory[2] = stDateAndTime[1];
                             break;
 
                         case "Issue":
@@ -754,7 +754,7 @@ namespace GameBot
                         default:
                             // The return amount is the win plus the stake, so a win of 15 on a
                             // total of 10 shows 25.0000. stTotalAmount must parse as a number.
-                            double dot = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].dWinAmount + Convert.ToDouble(BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].stTotalAmount);
+                            double dReturnAmount = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].dWinAmount + Convert.ToDouble(BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].stTotalAmount);
                             // The round shown is the lose rounds plus the win rounds, but never
                             // less than iRoundTimes. So 2 losses and 1 win with iRoundTimes 5 give
                             // "2/5" and "1/5".
@@ -763,7 +763,7 @@ namespace GameBot
                             {
                                 curRoundTimes = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].iRoundTimes;
                             }
-                            stReturnAmount = dot.ToString("0.0000");
+                            stReturnAmount = dReturnAmount.ToString("0.0000");
                             stWinAmount = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].dWinAmount.ToString("0.0000");
                             stProjectWinAmount = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].dProjectWinAmount.ToString("0.0000");
                             stReLoseRound = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[i].iReLose.ToString() + "/" + curRoundTimes.ToString();

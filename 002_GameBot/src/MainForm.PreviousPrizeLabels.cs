@@ -319,7 +319,7 @@ namespace GameBot
                                         // which holds the "红:" caption, and continue at 10, 11 and
                                         // 12. For example, i = 0..2 maps to labels 6..8, and after
                                         // the bump at i == 2, i = 3..5 maps to labels 10..12.
-                                        int nCount2 = 6;
+                                        int nLabelOffset = 6;
                                         for (int i = 0; i < nPreStr.Length; i++)
                                         {
                                             int nCard = Convert.ToInt32(nPreStr[i]);
@@ -327,9 +327,9 @@ namespace GameBot
                                             // larger value leaves that label with whatever text it
                                             // already had.
                                             if (nCard < 54)
-                                                UpdateUI(nLovPrizeLab[i + nCount2], eUpdateUI.SetLabel, CardGame[nCard]);
+                                                UpdateUI(nLovPrizeLab[i + nLabelOffset], eUpdateUI.SetLabel, CardGame[nCard]);
                                             if (i == 2)
-                                                nCount2 = nCount2 + 1;
+                                                nLabelOffset = nLabelOffset + 1;
                                         }
                                     }
                                     break;
@@ -344,7 +344,7 @@ namespace GameBot
 
 
                                     CardGameIdentify pCardGameIdentify = new CardGameIdentify();
-                                    string[] strArray = new string[4] { "", "", "", "" };
+                                    string[] stHands = new string[4] { "", "", "", "" };
                                     // Splits the 20 values into four five-card hands. Hand 0 takes
                                     // values 0-4 (the banker, shown as "庄:"), and hands 1-3 take
                                     // 5-9, 10-14 and 15-19 (shown as "闲1:" to "闲3:"). Spaces go
@@ -352,65 +352,65 @@ namespace GameBot
                                     // trailing space.
                                     for (int index = 0; index < 5; ++index)
                                     {
-                                        strArray[0] += nPreStr[index];
-                                        strArray[1] += nPreStr[index + 5];
-                                        strArray[2] += nPreStr[index + 10];
-                                        strArray[3] += nPreStr[index + 15];
+                                        stHands[0] += nPreStr[index];
+                                        stHands[1] += nPreStr[index + 5];
+                                        stHands[2] += nPreStr[index + 10];
+                                        stHands[3] += nPreStr[index + 15];
                                         if (index < 4)
                                         {
-                                            strArray[0] += " ";
-                                            strArray[1] += " ";
-                                            strArray[2] += " ";
-                                            strArray[3] += " ";
+                                            stHands[0] += " ";
+                                            stHands[1] += " ";
+                                            stHands[2] += " ";
+                                            stHands[3] += " ";
                                         }
                                     }
-                                    int[] numArray1 = pCardGameIdentify.PokerHandsRankingNiuNiu(strArray[0]);
-                                    int[] numArray2 = pCardGameIdentify.PokerHandsRankingNiuNiu(strArray[1]);
-                                    int[] numArray3 = pCardGameIdentify.PokerHandsRankingNiuNiu(strArray[2]);
-                                    int[] numArray4 = pCardGameIdentify.PokerHandsRankingNiuNiu(strArray[3]);
-                                    string str1 = CodeToSC(numArray1);
-                                    string str2 = CodeToSC(numArray2);
-                                    string str3 = CodeToSC(numArray3);
-                                    string str4 = CodeToSC(numArray4);
+                                    int[] nBankerRanking = pCardGameIdentify.PokerHandsRankingNiuNiu(stHands[0]);
+                                    int[] nPlayer1Ranking = pCardGameIdentify.PokerHandsRankingNiuNiu(stHands[1]);
+                                    int[] nPlayer2Ranking = pCardGameIdentify.PokerHandsRankingNiuNiu(stHands[2]);
+                                    int[] nPlayer3Ranking = pCardGameIdentify.PokerHandsRankingNiuNiu(stHands[3]);
+                                    string stBankerRank = CodeToSC(nBankerRanking);
+                                    string stPlayer1Rank = CodeToSC(nPlayer1Ranking);
+                                    string stPlayer2Rank = CodeToSC(nPlayer2Ranking);
+                                    string stPlayer3Rank = CodeToSC(nPlayer3Ranking);
 
                                     UpdateUI(nLovPrizeLab[5], eUpdateUI.SetLabel, "庄:");
-                                    UpdateUI(nLovPrizeLab[6], eUpdateUI.SetLabel, str1);
+                                    UpdateUI(nLovPrizeLab[6], eUpdateUI.SetLabel, stBankerRank);
                                     // Labels 7 and 12 are given empty text so the ten-label grid
                                     // reads as two rows: banker and player 1 on top, players 2 and
                                     // 3 below.
                                     UpdateUI(nLovPrizeLab[7], eUpdateUI.SetLabel, "");
                                     UpdateUI(nLovPrizeLab[8], eUpdateUI.SetLabel, "闲1:");
-                                    UpdateUI(nLovPrizeLab[9], eUpdateUI.SetLabel, str2);
+                                    UpdateUI(nLovPrizeLab[9], eUpdateUI.SetLabel, stPlayer1Rank);
                                     UpdateUI(nLovPrizeLab[10], eUpdateUI.SetLabel, "闲2:");
-                                    UpdateUI(nLovPrizeLab[11], eUpdateUI.SetLabel, str3);
+                                    UpdateUI(nLovPrizeLab[11], eUpdateUI.SetLabel, stPlayer2Rank);
                                     UpdateUI(nLovPrizeLab[12], eUpdateUI.SetLabel, "");
                                     UpdateUI(nLovPrizeLab[13], eUpdateUI.SetLabel, "闲3:");
-                                    UpdateUI(nLovPrizeLab[14], eUpdateUI.SetLabel, str4);
+                                    UpdateUI(nLovPrizeLab[14], eUpdateUI.SetLabel, stPlayer3Rank);
 
                                     // Each player hand is compared against the banker hand, which
                                     // is always passed first. getWhoWin returns "X" for a player
                                     // that beats the banker; that player's rank is coloured red
                                     // and every other result is coloured gray.
-                                    string str5 = pCardGameIdentify.getWhoWin(strArray[0], strArray[1]);
-                                    string str6 = pCardGameIdentify.getWhoWin(strArray[0], strArray[2]);
-                                    string str7 = pCardGameIdentify.getWhoWin(strArray[0], strArray[3]);
+                                    string stPlayer1Result = pCardGameIdentify.getWhoWin(stHands[0], stHands[1]);
+                                    string stPlayer2Result = pCardGameIdentify.getWhoWin(stHands[0], stHands[2]);
+                                    string stPlayer3Result = pCardGameIdentify.getWhoWin(stHands[0], stHands[3]);
 
                                     // The banker rank is always black. Colours from the reset at
                                     // the top are replaced here, so this must come after the rank
                                     // text is written.
                                     UpdateUI(nLovPrizeLab[6], eUpdateUI.SetLabelColor, Color.Black);
                             
-                                    if (str5 == "X")
+                                    if (stPlayer1Result == "X")
                                         UpdateUI(nLovPrizeLab[9], eUpdateUI.SetLabelColor, Color.Red);
                                     else
                                         UpdateUI(nLovPrizeLab[9], eUpdateUI.SetLabelColor, Color.Gray);
 
-                                     if (str6 == "X")
+                                     if (stPlayer2Result == "X")
                                         UpdateUI(nLovPrizeLab[11], eUpdateUI.SetLabelColor, Color.Red);
                                     else
                                         UpdateUI(nLovPrizeLab[11], eUpdateUI.SetLabelColor, Color.Gray);
 
-                                    if (str7 == "X")
+                                    if (stPlayer3Result == "X")
                                         UpdateUI(nLovPrizeLab[14], eUpdateUI.SetLabelColor, Color.Red);
                                     else
                                         UpdateUI(nLovPrizeLab[14], eUpdateUI.SetLabelColor, Color.Gray);
