@@ -29,13 +29,13 @@ namespace GameBot
                         Debug.Log("<" + data.cnname + "> 删除" + this.numContainRecrod.Value.ToString() + "天前記錄");
                         // Formatting and reparsing the date drops the time of day, so the cutoff
                         // is midnight. With 3 days chosen, the cutoff is midnight three days ago.
-                        string betsTime = DateTime.Now.ToString("yyyy-MM-dd").ToString();
-                        DateTime tt = Convert.ToDateTime(betsTime);
-                        tt = tt.AddDays(0 - Convert.ToInt32(this.numContainRecrod.Value));
+                        string betsTime = DateTime.Now.ToString("yyyy-MM-dd");
+                        DateTime cutoffDate = Convert.ToDateTime(betsTime);
+                        cutoffDate = cutoffDate.AddDays(0 - Convert.ToInt32(this.numContainRecrod.Value));
 
                         // The cutoff goes through a string and is parsed again below, so both
                         // conversions use the current culture.
-                        string tmpsDate = tt.ToString();
+                        string cutoffDateText = cutoffDate.ToString();
 
                         string path = @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\" + this.comboHistoryLottery.SelectedValue.ToString() + @"\";
                         if (!Directory.Exists(path))
@@ -52,8 +52,8 @@ namespace GameBot
                         {
                             // File names start with a yyyy-MM-dd date. Everything from the first
                             // dot onward is dropped.
-                            int OK = fileOperate.Name.IndexOf(".");
-                            string orgName = fileOperate.Name.Remove(OK);
+                            int dotIndex = fileOperate.Name.IndexOf(".");
+                            string orgName = fileOperate.Name.Remove(dotIndex);
                             // A ten-character date alone is kept as is. Longer names are cut at
                             // the first underscore to recover the date.
                             if (orgName.Length >= 12)
@@ -62,7 +62,7 @@ namespace GameBot
                             }
                             //截掉副檔名 為yyyy-MM-dd
 
-                            if (Convert.ToDateTime(orgName) <= Convert.ToDateTime(tmpsDate))
+                            if (Convert.ToDateTime(orgName) <= Convert.ToDateTime(cutoffDateText))
                             {
                                 if (File.Exists(@".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betrecord\" + this.comboHistoryLottery.SelectedValue.ToString() + @"\" + fileOperate.Name))
                                 {
