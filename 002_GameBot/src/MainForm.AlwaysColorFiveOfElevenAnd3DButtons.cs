@@ -258,7 +258,7 @@ namespace GameBot
                     labKTrendFifth.Location = new System.Drawing.Point(220, 5);
 
                     // Called after the labels are set, on every successful switch.
-                    ChangeTabViable(true);//改变圈选点和走势图显示状态
+                    ChangeTabVisible(true);//改变圈选点和走势图显示状态
                     // Every family handled here uses the same 145 by 65 prompt size.
                     pnlKTrendDataPointPrompt.Size = new Size(145, 65);
 
@@ -458,7 +458,7 @@ namespace GameBot
                         labKTrendSpacing4.Location = new System.Drawing.Point(320, 5);
                         labKTrendFifth.Location = new System.Drawing.Point(330, 5);
 
-                        ChangeTabViable(true);//改变圈选点和走势图显示状态
+                        ChangeTabVisible(true);//改变圈选点和走势图显示状态
                         pnlKTrendDataPointPrompt.Size = new Size(145, 65);
 
                         //柱状图设置
@@ -647,7 +647,7 @@ namespace GameBot
                         labKTrendSpacing2.Location = new System.Drawing.Point(130, 5);
                         labKTrendThird.Location = new System.Drawing.Point(140, 5);
 
-                        ChangeTabViable(true);//改变圈选点和走势图显示状态
+                        ChangeTabVisible(true);//改变圈选点和走势图显示状态
                         pnlKTrendDataPointPrompt.Size = new Size(145, 65);
 
                         //柱状图设置

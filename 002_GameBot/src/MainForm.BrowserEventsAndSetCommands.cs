@@ -214,12 +214,12 @@ namespace GameBot
                     UpdateUI(btnK3, eUpdateUI.ControlBtnVisible, UserData.Instance.P_R_K3_ISOPEN);
 
                     //若用關閉A按鈕，則之後的所有按鈕位置向左平移
-                    int iLHC = CountBool("LHC");
-                    int iCG = CountBool("CG");
-                    int iK3 = CountBool("K3");
-                    int iPK10 = CountBool("PK10");
-                    int i3DP3 = CountBool("3DP3");
-                    int i11 = CountBool("115");
+                    int iLHC = CountOpenFamilies("LHC");
+                    int iCG = CountOpenFamilies("CG");
+                    int iK3 = CountOpenFamilies("K3");
+                    int iPK10 = CountOpenFamilies("PK10");
+                    int i3DP3 = CountOpenFamilies("3DP3");
+                    int i11 = CountOpenFamilies("115");
 
                     if (iLHC != 0)
                         UpdateUI(btnLHC, eUpdateUI.SetButtonLocation, new Point(2 + 84 * iLHC, 3));
@@ -286,16 +286,16 @@ namespace GameBot
                 case eMainForm_Set.UpdatePrize:
                     // p_oVal[0] must be a Getissueinfo and p_oVal[1] a boolean. With any other
                     // type, the as-cast yields null and the property access below throws.
-                    var ar = (p_oVal[0] as Getissueinfo);
+                    var oIssueInfo = (p_oVal[0] as Getissueinfo);
                     bool bIsClearOldData = Convert.ToBoolean(p_oVal[1]);
-                    UpdatePrizeUI(ar, bIsClearOldData);
-                    if (ar.app_previousdata.code != null)
+                    UpdatePrizeUI(oIssueInfo, bIsClearOldData);
+                    if (oIssueInfo.app_previousdata.code != null)
                     {
-                        SetPrePrize(ar.app_previousdata.code);
+                        SetPrePrize(oIssueInfo.app_previousdata.code);
                     }
                     // The countdown is restarted from the server's current time and sale-stop time
                     // on every prize update.
-                    BetTimeRun(ar.app_currenttime, ar.app_salestoptime);
+                    BetTimeRun(oIssueInfo.app_currenttime, oIssueInfo.app_salestoptime);
                     break;
                 #endregion
 
@@ -304,7 +304,7 @@ namespace GameBot
                     // Expects p_oVal to hold the grid update, then the simulated win, the real win
                     // and the rate. The rate is shown with four decimals and a "%" appended, with
                     // no scaling.
-                    var obj = (p_oVal[0] as CheckWinUpdateGridStruct);
+                    var oCheckWinUpdate = (p_oVal[0] as CheckWinUpdateGridStruct);
                     double fake = Convert.ToDouble(p_oVal[1]);
                     double real = Convert.ToDouble(p_oVal[2]);
                     double rate = Convert.ToDouble(p_oVal[3]);
@@ -312,12 +312,12 @@ namespace GameBot
                     // culture.
                     string FakeWin = String.Format("{0:N4}", fake);
                     string RealWin = String.Format("{0:N4}", real);
-                    string dblRate = String.Format("{0:N4}", rate);
+                    string stRate = String.Format("{0:N4}", rate);
                     UpdateUI(labFakeWin, eUpdateUI.SetLabel, FakeWin);
                     UpdateUI(labRealWin, eUpdateUI.SetLabel, RealWin);
-                    UpdateUI(labGetRate, eUpdateUI.SetLabel, dblRate + "%");
+                    UpdateUI(labGetRate, eUpdateUI.SetLabel, stRate + "%");
 
-                    UpdateUI(dataPlayBetList, eUpdateUI.CheckWinAndUpdateBetGrid, obj);
+                    UpdateUI(dataPlayBetList, eUpdateUI.CheckWinAndUpdateBetGrid, oCheckWinUpdate);
                     break;
                 #endregion
 
@@ -398,8 +398,8 @@ namespace GameBot
                 case eMainForm_Set.AddBetResponseToList:
                 case eMainForm_Set.AddBetGrid:
                     //投注完成送出後，送回這個註單
-                    string[] strArray = p_oVal as string[];
-                    UpdateUI(dataPlayBetList, eUpdateUI.AddBetGrid, strArray);
+                    string[] stBetRow = p_oVal as string[];
+                    UpdateUI(dataPlayBetList, eUpdateUI.AddBetGrid, stBetRow);
                     // Keeps the bet list capped at the numBetLogCount value. The trim runs only
                     // after the new row is added, and it gets the limit itself as its argument.
                     if (Convert.ToInt32(numBetLogCount.Value) < dataPlayBetList.Rows.Count)
@@ -544,8 +544,8 @@ namespace GameBot
 
                 case eMainForm_Set.ChangeUserNickNameAndBala:
                     UpdateUI(labLoginNickname, eUpdateUI.SetLabel, p_oVal[0].ToString());
-                    double Amount2 = Convert.ToDouble(p_oVal[1].ToString());
-                    UpdateUI(labAccountBalance, eUpdateUI.SetLabel, String.Format("{0:N4}", Amount2));
+                    double dblBalance = Convert.ToDouble(p_oVal[1].ToString());
+                    UpdateUI(labAccountBalance, eUpdateUI.SetLabel, String.Format("{0:N4}", dblBalance));
                     InitSettingInfo(); // the account is known from here on: its Setting.ini is read back
                     break;
                 case eMainForm_Set.ClearLinkState:

@@ -124,7 +124,7 @@ namespace GameBot {
                         labKTrendSixth.Location = new System.Drawing.Point(260, 5);
                         labKTrendSpacing8.Location = new System.Drawing.Point(290, 5);
                         labKTrendSeventh.Location = new System.Drawing.Point(300, 5);
-                        ChangeTabViable(true);
+                        ChangeTabVisible(true);
                         labKTrendSixth.Visible = true;
                         labKTrendSpacing7.Visible = true;
                         labKTrendSeventh.Visible = true;

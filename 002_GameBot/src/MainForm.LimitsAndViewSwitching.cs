@@ -737,7 +737,7 @@ namespace GameBot
                         labKTrendTenth.Location = new System.Drawing.Point(420, 5);
                         // This type hides tabs and disables the histogram display, which type "6"
                         // enables again.
-                        ChangeTabViable(false);
+                        ChangeTabVisible(false);
                         pnlKTrendDataPointPrompt.Size = new System.Drawing.Size(200, 65);
                         pnlHistogramDisplayItem.Enabled = false;
                         break;

@@ -192,7 +192,7 @@ namespace GameBot
                     #endregion
                     // False shows draw positions six to ten and hides the sum and compound
                     // analysis labels.
-                    ChangeTabViable(false);
+                    ChangeTabVisible(false);
                     // The same size is set in all three handlers.
                     pnlKTrendDataPointPrompt.Size = new Size(200, 65);
                     #region 直方图部分
@@ -374,7 +374,7 @@ namespace GameBot
                     #endregion
                     #region 走勢圖
                     // Only slots up to spacer 7 are placed. Positions six to ten are hidden by
-                    // ChangeTabViable(true), so their old locations do not matter.
+                    // ChangeTabVisible(true), so their old locations do not matter.
                     labKTrendFirst.Location = new Point(60, 5);
                     labKTrendSpacing1.Location = new Point(90, 5);
                     labKTrendSecond.Location = new Point(100, 5);
@@ -388,7 +388,7 @@ namespace GameBot
                     #endregion
                     // True shows the sum and compound analysis labels and hides positions six to
                     // ten.
-                    ChangeTabViable(true);
+                    ChangeTabVisible(true);
                     pnlKTrendDataPointPrompt.Size = new Size(200, 65);
                     #region 直方图部分
                     // Enabled here, unlike PK10.
@@ -568,7 +568,7 @@ namespace GameBot
                     labKTrendSpacing2.Location = new Point(130, 5);
                     #endregion
                     // True hides positions six to ten, which CG never uses.
-                    ChangeTabViable(true);
+                    ChangeTabVisible(true);
                     pnlKTrendDataPointPrompt.Size = new Size(200, 65);
                     #region 直方图部分
                     pnlHistogramDisplayItem.Enabled = true;
@@ -616,7 +616,7 @@ namespace GameBot
         /// their spacers. Spacer 7 sits between the fifth and sixth position, so it hides along
         /// with them.
         /// </summary>
-        void ChangeTabViable(bool b)
+        void ChangeTabVisible(bool b)
         {
             #region 單號分析
             labKTrendAndTheNumber.Visible = b;
@@ -684,13 +684,13 @@ namespace GameBot
         /// <summary>
         /// 计算当前选择器彩种数
         /// </summary>
-        private int CountBool(string str)
+        private int CountOpenFamilies(string stFamily)
         {
             // Counts the open families from 11-5 up to and including the named one, in the order
             // 11-5, 3D/P3, PK10, K3. Example: with all open, "PK10" gives 3; with 3D/P3 closed it
             // gives 2. Any other string gives 0, and the result is never below 0.
             int iCount = 0;
-            switch (str)
+            switch (stFamily)
             {
                 case "K3":
                     iCount = 4;
