@@ -253,14 +253,14 @@ namespace GameBot
         {
             if (chkSetFakeLoseLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 try
                 {
                     // On a parse failure, clearing the text raises TextChanged while the box is
                     // still checked. That handler unchecks the box, which re-enters this method
                     // through the else branch and sends 0. Execution then returns here and sends
-                    // k, which is still 0. The manager therefore receives 0 twice.
-                    k = Convert.ToDouble(txtFakeLoseLimit.Text);
+                    // dLimit, which is still 0. The manager therefore receives 0 twice.
+                    dLimit = Convert.ToDouble(txtFakeLoseLimit.Text);
                 }
                 catch
                 {
@@ -269,7 +269,7 @@ namespace GameBot
                     txtFakeLoseLimit.Text = "";
                     chkSetFakeLoseLimit.Checked = false;
                 }
-                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeLoseLimit), new object[] { k });
+                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeLoseLimit), new object[] { dLimit });
             }
             else
             {
@@ -287,10 +287,10 @@ namespace GameBot
         {
             if (chkSetRealLoseLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 try
                 {
-                    k = Convert.ToDouble(txtRealLoseLimit.Text);
+                    dLimit = Convert.ToDouble(txtRealLoseLimit.Text);
                 }
                 catch
                 {
@@ -299,7 +299,7 @@ namespace GameBot
                     txtRealLoseLimit.Text = "";
                     chkSetRealLoseLimit.Checked = false;
                 }
-                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealLoseLimit), new object[] { k });
+                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealLoseLimit), new object[] { dLimit });
             }
             else
             {
@@ -316,10 +316,10 @@ namespace GameBot
         {
             if (chkSetFakeWinLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 try
                 {
-                    k = Convert.ToDouble(txtFakeWinLimit.Text);
+                    dLimit = Convert.ToDouble(txtFakeWinLimit.Text);
                 }
                 catch
                 {
@@ -328,7 +328,7 @@ namespace GameBot
                     txtFakeWinLimit.Text = "";
                     chkSetFakeWinLimit.Checked = false;
                 }
-                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeWinLimit), new object[] { k });
+                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeWinLimit), new object[] { dLimit });
             }
             else
             {
@@ -345,10 +345,10 @@ namespace GameBot
         {
             if (chkSetRealWinLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 try
                 {
-                    k = Convert.ToDouble(txtRealWinLimit.Text);
+                    dLimit = Convert.ToDouble(txtRealWinLimit.Text);
                 }
                 catch
                 {
@@ -357,7 +357,7 @@ namespace GameBot
                     txtRealWinLimit.Text = "";
                     chkSetRealWinLimit.Checked = false;
                 }
-                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealWinLimit), new object[] { k });
+                m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealWinLimit), new object[] { dLimit });
             }
             else
             {
@@ -377,7 +377,7 @@ namespace GameBot
         {
             if (chkSetFakeLoseLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 if (txtFakeLoseLimit.Text == "")
                 {
                     chkSetFakeLoseLimit.Checked = false;
@@ -386,8 +386,8 @@ namespace GameBot
                 {
                     try
                     {
-                        k = Convert.ToDouble(txtFakeLoseLimit.Text);
-                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeLoseLimit), new object[] { k });
+                        dLimit = Convert.ToDouble(txtFakeLoseLimit.Text);
+                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeLoseLimit), new object[] { dLimit });
                     }
                     catch
                     {
@@ -406,7 +406,7 @@ namespace GameBot
         {
             if (chkSetFakeWinLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 if (txtFakeWinLimit.Text == "")
                 {
                     chkSetFakeWinLimit.Checked = false;
@@ -415,8 +415,8 @@ namespace GameBot
                 {
                     try
                     {
-                        k = Convert.ToDouble(txtFakeWinLimit.Text);
-                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeWinLimit), new object[] { k });
+                        dLimit = Convert.ToDouble(txtFakeWinLimit.Text);
+                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2FakeWinLimit), new object[] { dLimit });
                     }
                     catch
                     {
@@ -435,7 +435,7 @@ namespace GameBot
         {
             if (chkSetRealLoseLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 if (txtRealLoseLimit.Text == "")
                 {
                     chkSetRealLoseLimit.Checked = false;
@@ -444,8 +444,8 @@ namespace GameBot
                 {
                     try
                     {
-                        k = Convert.ToDouble(txtRealLoseLimit.Text);
-                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealLoseLimit), new object[] { k });
+                        dLimit = Convert.ToDouble(txtRealLoseLimit.Text);
+                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealLoseLimit), new object[] { dLimit });
                     }
                     catch
                     {
@@ -464,7 +464,7 @@ namespace GameBot
         {
             if (chkSetRealWinLimit.Checked)
             {
-                double k = 0;
+                double dLimit = 0;
                 if (txtRealWinLimit.Text == "")
                 {
                     chkSetRealWinLimit.Checked = false;
@@ -473,8 +473,8 @@ namespace GameBot
                 {
                     try
                     {
-                        k = Convert.ToDouble(txtRealWinLimit.Text);
-                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealWinLimit), new object[] { k });
+                        dLimit = Convert.ToDouble(txtRealWinLimit.Text);
+                        m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2RealWinLimit), new object[] { dLimit });
                     }
                     catch
                     {
@@ -843,19 +843,19 @@ namespace GameBot
         /// </summary>
         private void btnBotHideTopContent_Click(object sender, EventArgs e)
         {
-            MoveControlBoundary m = new MoveControlBoundary();
+            MoveControlBoundary oBoundaryMover = new MoveControlBoundary();
             if (m_isShowTitle)
             {
                 btnBotHideTopContent.Image = GameBot.Properties.Resources.TitleDown;
                 panelSelect.Location = new Point(panelSelect.Location.X, panelSelect.Location.Y + 10);
-                m.MoveBoundaryBottomToTop(panelSelect, 0, 10, 30, null, null, null, null);
+                oBoundaryMover.MoveBoundaryBottomToTop(panelSelect, 0, 10, 30, null, null, null, null);
                 btnBotHideTopContent.BackColor = Color.Transparent;
                 m_isShowTitle = false;
             }
             else
             {
                 btnBotHideTopContent.Image = GameBot.Properties.Resources.TitleUp;
-                m.MoveBoundaryTopToBottom(panelSelect, 30, 10, 30, null, null, null, null);
+                oBoundaryMover.MoveBoundaryTopToBottom(panelSelect, 30, 10, 30, null, null, null, null);
                 panelSelect.Location = new Point(panelSelect.Location.X, 0);
                 panelSelect.Size = new Size(panelSelect.Size.Width, 28);
                 btnBotHideTopContent.BackColor = Color.Transparent;

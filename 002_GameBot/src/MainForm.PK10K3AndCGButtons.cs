@@ -728,15 +728,15 @@ namespace GameBot
             // The button text holds the state. Pressing while it reads "停止" stores true and shows
             // "继续"; any other text stores false and shows "停止".
             var btn = sender as System.Windows.Forms.Button;
-            bool b = false;
+            bool bProfitNonStop = false;
             if (btn.Text == "停止")
             {
-                b = true;
+                bProfitNonStop = true;
                 btn.Text = "继续";
             }
             else
             {
-                b = false;
+                bProfitNonStop = false;
                 btn.Text = "停止";
             }
 
@@ -744,10 +744,10 @@ namespace GameBot
             // matches the button reading "继续".
             if (UserData.Instance.P_RW_COLLECTION_STATE.ContainsKey("ProfitNonStop"))
             {
-                UserData.Instance.P_RW_COLLECTION_STATE["ProfitNonStop"] = b;
+                UserData.Instance.P_RW_COLLECTION_STATE["ProfitNonStop"] = bProfitNonStop;
                 return;
             }
-            UserData.Instance.P_RW_COLLECTION_STATE.Add("ProfitNonStop", b);
+            UserData.Instance.P_RW_COLLECTION_STATE.Add("ProfitNonStop", bProfitNonStop);
         }
 
         // 亏损到达后使投注或停止继续
@@ -756,15 +756,15 @@ namespace GameBot
             // Same toggle rule as the profit button: "停止" turns into true and "继续", and anything
             // else turns into false and "停止".
             var btn = sender as System.Windows.Forms.Button;
-            bool b = false;
+            bool bLoseNonStop = false;
             if (btn.Text == "停止")
             {
-                b = true;
+                bLoseNonStop = true;
                 btn.Text = "继续";
             }
             else
             {
-                b = false;
+                bLoseNonStop = false;
                 btn.Text = "停止";
             }
 
@@ -772,10 +772,10 @@ namespace GameBot
             // matches the button reading "继续".
             if (UserData.Instance.P_RW_COLLECTION_STATE.ContainsKey("LoseNonStop"))
             {
-                UserData.Instance.P_RW_COLLECTION_STATE["LoseNonStop"] = b;
+                UserData.Instance.P_RW_COLLECTION_STATE["LoseNonStop"] = bLoseNonStop;
                 return;
             }
-            UserData.Instance.P_RW_COLLECTION_STATE.Add("LoseNonStop", b);
+            UserData.Instance.P_RW_COLLECTION_STATE.Add("LoseNonStop", bLoseNonStop);
         }
         #endregion
 

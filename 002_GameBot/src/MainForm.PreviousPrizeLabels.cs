@@ -180,18 +180,18 @@ namespace GameBot
                                 break;
                             case "77":
                                 // A negative offset moves the whole grid left. For example, 36 +
-                                // nSwin gives x = 31 and 171 + nSwin gives x = 166.
-                                int nSwin = -5;
-                                UpdateUI(nLovPrizeLab[5], eUpdateUI.SetLabel, new Point(36 + nSwin, 2));
-                                UpdateUI(nLovPrizeLab[6], eUpdateUI.SetLabel, new Point(71 + nSwin, 2));
-                                UpdateUI(nLovPrizeLab[7], eUpdateUI.SetLabel, new Point(96 + nSwin, 2));
-                                UpdateUI(nLovPrizeLab[8], eUpdateUI.SetLabel, new Point(136 + nSwin, 2));
-                                UpdateUI(nLovPrizeLab[9], eUpdateUI.SetLabel, new Point(171 + nSwin, 2));
-                                UpdateUI(nLovPrizeLab[10], eUpdateUI.SetLabel, new Point(36 + nSwin, 30));
-                                UpdateUI(nLovPrizeLab[11], eUpdateUI.SetLabel, new Point(71 + nSwin, 30));
-                                UpdateUI(nLovPrizeLab[12], eUpdateUI.SetLabel, new Point(96 + nSwin, 30));
-                                UpdateUI(nLovPrizeLab[13], eUpdateUI.SetLabel, new Point(136 + nSwin, 30));
-                                UpdateUI(nLovPrizeLab[14], eUpdateUI.SetLabel, new Point(171 + nSwin, 30));
+                                // nOffsetX gives x = 31 and 171 + nOffsetX gives x = 166.
+                                int nOffsetX = -5;
+                                UpdateUI(nLovPrizeLab[5], eUpdateUI.SetLabel, new Point(36 + nOffsetX, 2));
+                                UpdateUI(nLovPrizeLab[6], eUpdateUI.SetLabel, new Point(71 + nOffsetX, 2));
+                                UpdateUI(nLovPrizeLab[7], eUpdateUI.SetLabel, new Point(96 + nOffsetX, 2));
+                                UpdateUI(nLovPrizeLab[8], eUpdateUI.SetLabel, new Point(136 + nOffsetX, 2));
+                                UpdateUI(nLovPrizeLab[9], eUpdateUI.SetLabel, new Point(171 + nOffsetX, 2));
+                                UpdateUI(nLovPrizeLab[10], eUpdateUI.SetLabel, new Point(36 + nOffsetX, 30));
+                                UpdateUI(nLovPrizeLab[11], eUpdateUI.SetLabel, new Point(71 + nOffsetX, 30));
+                                UpdateUI(nLovPrizeLab[12], eUpdateUI.SetLabel, new Point(96 + nOffsetX, 30));
+                                UpdateUI(nLovPrizeLab[13], eUpdateUI.SetLabel, new Point(136 + nOffsetX, 30));
+                                UpdateUI(nLovPrizeLab[14], eUpdateUI.SetLabel, new Point(171 + nOffsetX, 30));
 
                                 for (int nTmp = 5; nTmp < 15; nTmp++)
                                 {
@@ -207,29 +207,29 @@ namespace GameBot
                                 nPreStr = p_stPreCode.Split(' ');
                                 break;
                             case "75":
-                                // nS pulls the four labels toward the centre. Left to right they
+                                // nInset pulls the four labels toward the centre. Left to right they
                                 // sit at x = 23 ("龙:"), 66 (card 0), 121 ("虎:") and 163 (card 1).
-                                int nS = 15;
-                                UpdateUI(nLovPrizeLab[0], eUpdateUI.SetLabel, new Point(51 + nS, 5));
+                                int nInset = 15;
+                                UpdateUI(nLovPrizeLab[0], eUpdateUI.SetLabel, new Point(51 + nInset, 5));
                                 UpdateUI(nLovPrizeLab[0], eUpdateUI.SetLabelColor, Color.Red);
                                 UpdateUI(nLovPrizeLab[0], eUpdateUI.SetLabelImage, Resources.BetNumberRound);
                                 UpdateUI(nLovPrizeLab[0], eUpdateUI.SetLabelFontSize, new Font("微软雅黑", 13f, FontStyle.Regular));
                                 UpdateUI(nLovPrizeLab[0], eUpdateUI.SetLabel, true);
 
-                                UpdateUI(nLovPrizeLab[1], eUpdateUI.SetLabel, new Point(178 - nS, 5));
+                                UpdateUI(nLovPrizeLab[1], eUpdateUI.SetLabel, new Point(178 - nInset, 5));
                                 UpdateUI(nLovPrizeLab[1], eUpdateUI.SetLabelColor, Color.Blue);
                                 UpdateUI(nLovPrizeLab[1], eUpdateUI.SetLabelImage, Resources.BetNumberRound);
                                 UpdateUI(nLovPrizeLab[1], eUpdateUI.SetLabelFontSize, new Font("微软雅黑", 13f, FontStyle.Regular));
                                 UpdateUI(nLovPrizeLab[1], eUpdateUI.SetLabel, true);
 
-                                UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabel, new Point(8 + nS, 5));
+                                UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabel, new Point(8 + nInset, 5));
                                 UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabelColor, Color.Red);
                                 UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabel, "龙:");
                                 UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabelImage, new Bitmap(10, 10));
                                 UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabelFontSize, new Font("微软雅黑", 15f, FontStyle.Regular));
                                 UpdateUI(nLovPrizeLab[2], eUpdateUI.SetLabel, true);
 
-                                UpdateUI(nLovPrizeLab[3], eUpdateUI.SetLabel, new Point(136 - nS, 5));
+                                UpdateUI(nLovPrizeLab[3], eUpdateUI.SetLabel, new Point(136 - nInset, 5));
                                 UpdateUI(nLovPrizeLab[3], eUpdateUI.SetLabelColor, Color.Blue);
                                 UpdateUI(nLovPrizeLab[3], eUpdateUI.SetLabel, "虎:");
                                 UpdateUI(nLovPrizeLab[3], eUpdateUI.SetLabelImage, new Bitmap(10, 10));

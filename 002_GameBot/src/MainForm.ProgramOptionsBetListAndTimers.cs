@@ -613,9 +613,9 @@ namespace GameBot
 
             // Both strings are parsed with the current culture, and Convert.ToDateTime throws
             // FormatException if either cannot be parsed.
-            DateTime StrattDate = Convert.ToDateTime(p_stCurrenttime);
+            DateTime StartDate = Convert.ToDateTime(p_stCurrenttime);
             DateTime EndDate = Convert.ToDateTime(p_stStoptime);
-            TimeSpan span = (EndDate - StrattDate);
+            TimeSpan span = (EndDate - StartDate);
             m_dRestBetTimeSec = span.TotalSeconds;
             // The labels show the raw span before the clamp below, so an already-passed stop time
             // can show negative components here.
