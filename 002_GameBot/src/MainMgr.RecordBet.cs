@@ -13,12 +13,12 @@ namespace GameBot
 		/// </summary>
 		private void RecodeBet(string stShowResult_, string stErrorMsg_, string stLotteryID_, string stProjectName_, int totalnum, string totalamount, string stSelectCode, string stBetUnit)
 		{
-			string text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+			string stNowDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 			// The first 10 characters of the "yyyy-MM-dd HH:mm:ss" stamp are the day part, so
 			// records are grouped per day; the full stamp is the key within that day.
-			string text2 = text.Substring(0, 10);
+			string stShowDate = stNowDateTime.Substring(0, 10);
 			BetResponseHistory betResponseHistory = new BetResponseHistory();
-			betResponseHistory.stDateTime = text;
+			betResponseHistory.stDateTime = stNowDateTime;
 			betResponseHistory.stLotteryName = this.m_nLAllBetProject[this.m_iProjectIndex].stlottery;
 			// An issue of "0" is stored and shown as "--".
 			if (this.m_nLAllBetProject[this.m_iProjectIndex].stBetIssue == "0")
@@ -53,7 +53,7 @@ namespace GameBot
 			// This array and the next are paired by index: a method counts as ExpBackCheck only
 			// when both its code and its name match at the same position. The loop is bounded by
 			// the name array, so both must keep the same length.
-			string[] array = new string[]
+			string[] aExpBackMethodCode = new string[]
 			{
 				"HBDW1",
 				"HBDW2",
@@ -62,7 +62,7 @@ namespace GameBot
 				"ZUHZ2",
 				"ZXKD2"
 			};
-			string[] array2 = new string[]
+			string[] aExpBackMethodName = new string[]
 			{
 				"后三一码不定位",
 				"后三二码不定位",
@@ -71,9 +71,9 @@ namespace GameBot
 				"后二组选和值",
 				"后二直选跨度"
 			};
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < aExpBackMethodName.Length; i++)
 			{
-				if (betResponseHistory.stMethodName == array2[i] && betResponseHistory.stMethodCode == array[i])
+				if (betResponseHistory.stMethodName == aExpBackMethodName[i] && betResponseHistory.stMethodCode == aExpBackMethodCode[i])
 				{
 					betResponseHistory.isExpBackCheck = true;
 					break;
@@ -110,53 +110,52 @@ namespace GameBot
 			{
 				betResponseHistory.stBetType = "真实";
 			}
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			dictionary.Add("Time", text);
-			dictionary.Add("GameID", betResponseHistory.stLotteryName);
-			dictionary.Add("Issue", betResponseHistory.stIssue);
-			dictionary.Add("ProjectName", betResponseHistory.stProject);
-			dictionary.Add("MethodID", betResponseHistory.stMethodID);
-			dictionary.Add("MethodCode", betResponseHistory.stMethodCode);
-			dictionary.Add("MethodTitle", betResponseHistory.stMethodTitle);
-			dictionary.Add("MethodType", betResponseHistory.stMethodType);
-			dictionary.Add("MethodName", betResponseHistory.stMethodName);
-			dictionary.Add("TotalNum", betResponseHistory.iTotalNum.ToString());
-			dictionary.Add("DoubleTimes", betResponseHistory.iDoubleTimes.ToString());
-			dictionary.Add("RoundTimes", betResponseHistory.iRoundTimes.ToString());
-			dictionary.Add("MaxRoundTimes", betResponseHistory.iMaxRoundTimes.ToString());
-			dictionary.Add("TotalAmount", betResponseHistory.stTotalAmount);
-			dictionary.Add("WinAmount", stShowResult_);
-			dictionary.Add("ProjectWinAmount", stShowResult_);
-			dictionary.Add("ReLose", stShowResult_);
-			dictionary.Add("ReWin", stShowResult_);
-			dictionary.Add("MyCode", betResponseHistory.stMyCode);
-			dictionary.Add("BetUnit", betResponseHistory.stBetUnit);
-			dictionary.Add("PrizeCode", betResponseHistory.stPrizeCode);
-			dictionary.Add("WinOrLose", betResponseHistory.stWinOrLose);
-			dictionary.Add("BetType", betResponseHistory.stBetType);
+			Dictionary<string, string> nDstFieldValues = new Dictionary<string, string>();
+			nDstFieldValues.Add("Time", stNowDateTime);
+			nDstFieldValues.Add("GameID", betResponseHistory.stLotteryName);
+			nDstFieldValues.Add("Issue", betResponseHistory.stIssue);
+			nDstFieldValues.Add("ProjectName", betResponseHistory.stProject);
+			nDstFieldValues.Add("MethodID", betResponseHistory.stMethodID);
+			nDstFieldValues.Add("MethodCode", betResponseHistory.stMethodCode);
+			nDstFieldValues.Add("MethodTitle", betResponseHistory.stMethodTitle);
+			nDstFieldValues.Add("MethodType", betResponseHistory.stMethodType);
+			nDstFieldValues.Add("MethodName", betResponseHistory.stMethodName);
+			nDstFieldValues.Add("TotalNum", betResponseHistory.iTotalNum.ToString());
+			nDstFieldValues.Add("DoubleTimes", betResponseHistory.iDoubleTimes.ToString());
+			nDstFieldValues.Add("RoundTimes", betResponseHistory.iRoundTimes.ToString());
+			nDstFieldValues.Add("MaxRoundTimes", betResponseHistory.iMaxRoundTimes.ToString());
+			nDstFieldValues.Add("TotalAmount", betResponseHistory.stTotalAmount);
+			nDstFieldValues.Add("WinAmount", stShowResult_);
+			nDstFieldValues.Add("ProjectWinAmount", stShowResult_);
+			nDstFieldValues.Add("ReLose", stShowResult_);
+			nDstFieldValues.Add("ReWin", stShowResult_);
+			nDstFieldValues.Add("MyCode", betResponseHistory.stMyCode);
+			nDstFieldValues.Add("BetUnit", betResponseHistory.stBetUnit);
+			nDstFieldValues.Add("PrizeCode", betResponseHistory.stPrizeCode);
+			nDstFieldValues.Add("WinOrLose", betResponseHistory.stWinOrLose);
+			nDstFieldValues.Add("BetType", betResponseHistory.stBetType);
 			// BetState is written as the enum's numeric value, not its name.
 			if (stShowResult_ == "失败")
 			{
-				dictionary.Add("BetState", ((Enum)eBetState.Error).ToString("d"));
+				nDstFieldValues.Add("BetState", eBetState.Error.ToString("d"));
 			}
 			else
 			{
-				dictionary.Add("BetState", ((Enum)eBetState.WaitBet).ToString("d"));
+				nDstFieldValues.Add("BetState", eBetState.WaitBet.ToString("d"));
 			}
-			dictionary.Add("ExpBackCheck", betResponseHistory.isExpBackCheck.ToString());
+			nDstFieldValues.Add("ExpBackCheck", betResponseHistory.isExpBackCheck.ToString());
 			// MethodFlag is written only when it was set above, so most records have no such key.
 			if (betResponseHistory.stMethodFlag != null)
 			{
-				dictionary.Add("MethodFlag", betResponseHistory.stMethodFlag.ToString());
+				nDstFieldValues.Add("MethodFlag", betResponseHistory.stMethodFlag.ToString());
 			}
-			object currencyDataByProject = this.m_oExtenFileExec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, new object[]
+			dynamic execResult = this.m_oExtenFileExec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, new object[]
 			{
 				".\\resource\\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + stLotteryID_ + "\\",
-				text2,
-				text,
-				dictionary
+				stShowDate,
+				stNowDateTime,
+				nDstFieldValues
 			});
-			dynamic execResult = currencyDataByProject;
 			// stFileName stays unset when the file write reports failure; the entry is still
 			// listed.
 			if (Convert.ToBoolean(execResult.isResult) == true)
@@ -166,10 +165,10 @@ namespace GameBot
 			// The newest entry goes to index 0. When the count passes 100, the last (oldest) entry
 			// is dropped, so each call removes at most one.
 			BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Insert(0, betResponseHistory);
-			int num = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Count<BetResponseHistory>();
-			if (num > 100)
+			int iCount = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Count<BetResponseHistory>();
+			if (iCount > 100)
 			{
-				BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.RemoveAt(num - 1);
+				BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.RemoveAt(iCount - 1);
 			}
 			this.m_ovMainForm.Set(eMainForm_Set.AddBetList, new object[]
 			{
@@ -179,33 +178,33 @@ namespace GameBot
 		}
 		/// <summary>
 		/// Writes one record per '&amp;'-separated part of stSelectCode. Each part must be
-		/// "code;amount", because a part without ';' makes array2[1] throw.
+		/// "code;amount", because a part without ';' makes aCodeAndAmount[1] throw.
 		/// </summary>
 		private void RecodeBetCardGameWanNiu(string stShowResult_, string stErrorMsg_, string stLotteryID_, string stProjectName_, int totalnum, string totalamount, string stSelectCode, string stBetUnit)
 		{
 			// All records from one call share this timestamp.
-			string text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-			string[] array = stSelectCode.Split(new char[]
+			string stNowDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+			string[] aSelectCodePart = stSelectCode.Split(new char[]
 			{
 				'&'
 			});
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < aSelectCodePart.Length; i++)
 			{
-				string text2 = array[i];
-				string[] array2 = text2.Split(new char[]
+				string stSelectCodePart = aSelectCodePart[i];
+				string[] aCodeAndAmount = stSelectCodePart.Split(new char[]
 				{
 					';'
 				});
-				string text3 = array2[0];
-				string text4 = array2[1];
+				string stMyCode = aCodeAndAmount[0];
+				string stAmount = aCodeAndAmount[1];
 				// An empty amount is recorded as 0.
-				if (text4 == "")
+				if (stAmount == "")
 				{
-					text4 = "0";
+					stAmount = "0";
 				}
-				string text5 = text.Substring(0, 10);
+				string stShowDate = stNowDateTime.Substring(0, 10);
 				BetResponseHistory betResponseHistory = new BetResponseHistory();
-				betResponseHistory.stDateTime = text;
+				betResponseHistory.stDateTime = stNowDateTime;
 				betResponseHistory.stLotteryName = this.m_nLAllBetProject[this.m_iProjectIndex].stlottery;
 				if (this.m_nLAllBetProject[this.m_iProjectIndex].stBetIssue == "0")
 				{
@@ -256,81 +255,79 @@ namespace GameBot
 				{
 					betResponseHistory.stBetType = "真实";
 				}
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("Time", text);
-				dictionary.Add("GameID", betResponseHistory.stLotteryName);
-				dictionary.Add("Issue", betResponseHistory.stIssue);
-				dictionary.Add("ProjectName", betResponseHistory.stProject);
-				dictionary.Add("MethodID", betResponseHistory.stMethodID);
-				dictionary.Add("MethodCode", betResponseHistory.stMethodCode);
-				dictionary.Add("MethodTitle", betResponseHistory.stMethodTitle);
-				dictionary.Add("MethodType", betResponseHistory.stMethodType);
-				dictionary.Add("MethodName", betResponseHistory.stMethodName);
-				dictionary.Add("TotalNum", "1");
+				Dictionary<string, string> nDstFieldValues = new Dictionary<string, string>();
+				nDstFieldValues.Add("Time", stNowDateTime);
+				nDstFieldValues.Add("GameID", betResponseHistory.stLotteryName);
+				nDstFieldValues.Add("Issue", betResponseHistory.stIssue);
+				nDstFieldValues.Add("ProjectName", betResponseHistory.stProject);
+				nDstFieldValues.Add("MethodID", betResponseHistory.stMethodID);
+				nDstFieldValues.Add("MethodCode", betResponseHistory.stMethodCode);
+				nDstFieldValues.Add("MethodTitle", betResponseHistory.stMethodTitle);
+				nDstFieldValues.Add("MethodType", betResponseHistory.stMethodType);
+				nDstFieldValues.Add("MethodName", betResponseHistory.stMethodName);
+				nDstFieldValues.Add("TotalNum", "1");
 				betResponseHistory.iTotalNum = 1;
 				// DoubleTimes is half the part's amount, e.g. "10" gives 5, and TotalAmount
 				// becomes "10.0000". The parsing follows the current culture.
-				dictionary.Add("DoubleTimes", (Convert.ToDouble(text4) / 2.0).ToString());
-				betResponseHistory.iDoubleTimes = Convert.ToDouble(text4) / 2.0;
-				dictionary.Add("RoundTimes", betResponseHistory.iRoundTimes.ToString());
-				dictionary.Add("MaxRoundTimes", betResponseHistory.iMaxRoundTimes.ToString());
-				dictionary.Add("TotalAmount", Convert.ToDouble(text4).ToString("0.0000"));
-				betResponseHistory.stTotalAmount = Convert.ToDouble(text4).ToString("0.0000");
-				dictionary.Add("WinAmount", stShowResult_);
-				dictionary.Add("ProjectWinAmount", stShowResult_);
-				dictionary.Add("ReLose", stShowResult_);
-				dictionary.Add("ReWin", stShowResult_);
-				string text6 = text3;
+				nDstFieldValues.Add("DoubleTimes", (Convert.ToDouble(stAmount) / 2.0).ToString());
+				betResponseHistory.iDoubleTimes = Convert.ToDouble(stAmount) / 2.0;
+				nDstFieldValues.Add("RoundTimes", betResponseHistory.iRoundTimes.ToString());
+				nDstFieldValues.Add("MaxRoundTimes", betResponseHistory.iMaxRoundTimes.ToString());
+				nDstFieldValues.Add("TotalAmount", Convert.ToDouble(stAmount).ToString("0.0000"));
+				betResponseHistory.stTotalAmount = Convert.ToDouble(stAmount).ToString("0.0000");
+				nDstFieldValues.Add("WinAmount", stShowResult_);
+				nDstFieldValues.Add("ProjectWinAmount", stShowResult_);
+				nDstFieldValues.Add("ReLose", stShowResult_);
+				nDstFieldValues.Add("ReWin", stShowResult_);
 				// Any of the three banker codes is recorded as 庄 and any of the three player codes
 				// as 闲. Other codes are kept as they are.
-				switch (text6)
+				switch (stMyCode)
 				{
 				case "banker1":
 				case "banker2":
 				case "banker3":
-					text3 = "庄";
+					stMyCode = "庄";
 					break;
 				case "player1":
 				case "player2":
 				case "player3":
-					text3 = "闲";
+					stMyCode = "闲";
 					break;
 				}
-				dictionary.Add("MyCode", text3);
-				betResponseHistory.stMyCode = text3;
-				dictionary.Add("BetUnit", betResponseHistory.stBetUnit);
-				dictionary.Add("PrizeCode", betResponseHistory.stPrizeCode);
-				dictionary.Add("WinOrLose", betResponseHistory.stWinOrLose);
-				dictionary.Add("BetType", betResponseHistory.stBetType);
+				nDstFieldValues.Add("MyCode", stMyCode);
+				betResponseHistory.stMyCode = stMyCode;
+				nDstFieldValues.Add("BetUnit", betResponseHistory.stBetUnit);
+				nDstFieldValues.Add("PrizeCode", betResponseHistory.stPrizeCode);
+				nDstFieldValues.Add("WinOrLose", betResponseHistory.stWinOrLose);
+				nDstFieldValues.Add("BetType", betResponseHistory.stBetType);
 				if (stShowResult_ == "失败")
 				{
-					dictionary.Add("BetState", ((Enum)eBetState.Error).ToString("d"));
+					nDstFieldValues.Add("BetState", eBetState.Error.ToString("d"));
 				}
 				else
 				{
-					dictionary.Add("BetState", ((Enum)eBetState.WaitBet).ToString("d"));
+					nDstFieldValues.Add("BetState", eBetState.WaitBet.ToString("d"));
 				}
-				dictionary.Add("ExpBackCheck", betResponseHistory.isExpBackCheck.ToString());
+				nDstFieldValues.Add("ExpBackCheck", betResponseHistory.isExpBackCheck.ToString());
 				// Unlike the lottery record, MethodFlag is always written here, as an empty
 				// string.
-				dictionary.Add("MethodFlag", betResponseHistory.stMethodFlag.ToString());
-				object currencyDataByProject = this.m_oExtenFileExec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, new object[]
+				nDstFieldValues.Add("MethodFlag", betResponseHistory.stMethodFlag.ToString());
+				dynamic execResult = this.m_oExtenFileExec.Exec((ushort)eExec_ExtenFile.SetIniFileContent100, new object[]
 				{
 					".\\resource\\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + stLotteryID_ + "\\",
-					text5,
-					text,
-					dictionary
+					stShowDate,
+					stNowDateTime,
+					nDstFieldValues
 				});
-				dynamic execResult = currencyDataByProject;
 				if (Convert.ToBoolean(execResult.isResult) == true)
 				{
 					betResponseHistory.stFileName = execResult.stFileName.ToString();
 				}
 				BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Insert(0, betResponseHistory);
-				int num = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Count<BetResponseHistory>();
-				if (num > 100)
+				int iCount = BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Count<BetResponseHistory>();
+				if (iCount > 100)
 				{
-					BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.RemoveAt(num - 1);
+					BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.RemoveAt(iCount - 1);
 				}
 				this.m_ovMainForm.Set(eMainForm_Set.AddBetList, new object[]
 				{
