@@ -174,45 +174,45 @@ namespace GameBot{
                             // Counts both simulated and real bets.
                             BetData.Instance.P_RW_O_TOTAL_BET.BetTimes++;
 
-                            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+                            Dictionary<string, string> nDstTotalBetValues = new Dictionary<string, string>();
                             // Four decimals in the current culture. For example, 12.5 becomes
                             // "12.5000".
-                            dictionary.Add("FakeBetAmount", BetData.Instance.P_RW_O_TOTAL_BET.FakeBetAmount.ToString("0.0000"));
-                            dictionary.Add("RealBetAmount", BetData.Instance.P_RW_O_TOTAL_BET.RealBetAmount.ToString("0.0000"));
-                            dictionary.Add("FakeWinAmount", BetData.Instance.P_RW_O_TOTAL_BET.FakeWinAmount.ToString("0.0000"));
-                            dictionary.Add("RealWinAmount", BetData.Instance.P_RW_O_TOTAL_BET.RealWinAmount.ToString("0.0000"));
-                            dictionary.Add("MaxContinueGet", BetData.Instance.P_RW_O_TOTAL_BET.MaxContinueGet.ToString());
-                            dictionary.Add("Rate", BetData.Instance.P_RW_O_TOTAL_BET.Rate.ToString("0.0000"));
-                            dictionary.Add("BetTimes", BetData.Instance.P_RW_O_TOTAL_BET.BetTimes.ToString());
+                            nDstTotalBetValues.Add("FakeBetAmount", BetData.Instance.P_RW_O_TOTAL_BET.FakeBetAmount.ToString("0.0000"));
+                            nDstTotalBetValues.Add("RealBetAmount", BetData.Instance.P_RW_O_TOTAL_BET.RealBetAmount.ToString("0.0000"));
+                            nDstTotalBetValues.Add("FakeWinAmount", BetData.Instance.P_RW_O_TOTAL_BET.FakeWinAmount.ToString("0.0000"));
+                            nDstTotalBetValues.Add("RealWinAmount", BetData.Instance.P_RW_O_TOTAL_BET.RealWinAmount.ToString("0.0000"));
+                            nDstTotalBetValues.Add("MaxContinueGet", BetData.Instance.P_RW_O_TOTAL_BET.MaxContinueGet.ToString());
+                            nDstTotalBetValues.Add("Rate", BetData.Instance.P_RW_O_TOTAL_BET.Rate.ToString("0.0000"));
+                            nDstTotalBetValues.Add("BetTimes", BetData.Instance.P_RW_O_TOTAL_BET.BetTimes.ToString());
 
 
-                            Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-                            dictionary2.Add("FakeBetAllTimes", dailyTemp.FakeBetAllTimes.ToString());
-                            dictionary2.Add("FakeTotalBetAmount", dailyTemp.FakeTotalBetAmount.ToString("0.0000"));
+                            Dictionary<string, string> nDstDailyBetValues = new Dictionary<string, string>();
+                            nDstDailyBetValues.Add("FakeBetAllTimes", dailyTemp.FakeBetAllTimes.ToString());
+                            nDstDailyBetValues.Add("FakeTotalBetAmount", dailyTemp.FakeTotalBetAmount.ToString("0.0000"));
                             // The other counters are written only when this day had no record
                             // before this bet, so they go out once as starting values. Later bets
                             // write only the bet count and amount.
                             if (isIni)
                             {
-                                dictionary2.Add("FakeGetPrizeTimes", dailyTemp.FakeGetPrizeTimes.ToString());
-                                dictionary2.Add("FakeNoPrizeTimes", dailyTemp.FakeNoPrizeTimes.ToString());
-                                dictionary2.Add("FakeGetMaxAmount", dailyTemp.FakeGetMaxAmount.ToString("0.0000"));
-                                dictionary2.Add("FakeLoseMaxAmount", dailyTemp.FakeLoseMaxAmount.ToString("0.0000"));
-                                dictionary2.Add("FakeFinalAmount", dailyTemp.FakeFinalAmount.ToString("0.0000"));
-                                dictionary2.Add("FakeErrorTimes", dailyTemp.FakeErrorTimes.ToString());
-                                dictionary2.Add("FakeExpiredTimes", dailyTemp.FakeExpiredTimes.ToString());
+                                nDstDailyBetValues.Add("FakeGetPrizeTimes", dailyTemp.FakeGetPrizeTimes.ToString());
+                                nDstDailyBetValues.Add("FakeNoPrizeTimes", dailyTemp.FakeNoPrizeTimes.ToString());
+                                nDstDailyBetValues.Add("FakeGetMaxAmount", dailyTemp.FakeGetMaxAmount.ToString("0.0000"));
+                                nDstDailyBetValues.Add("FakeLoseMaxAmount", dailyTemp.FakeLoseMaxAmount.ToString("0.0000"));
+                                nDstDailyBetValues.Add("FakeFinalAmount", dailyTemp.FakeFinalAmount.ToString("0.0000"));
+                                nDstDailyBetValues.Add("FakeErrorTimes", dailyTemp.FakeErrorTimes.ToString());
+                                nDstDailyBetValues.Add("FakeExpiredTimes", dailyTemp.FakeExpiredTimes.ToString());
                             }
-                            dictionary2.Add("RealBetAllTimes", dailyTemp.RealBetAllTimes.ToString());
-                            dictionary2.Add("RealTotalBetAmount", dailyTemp.RealTotalBetAmount.ToString("0.0000"));
+                            nDstDailyBetValues.Add("RealBetAllTimes", dailyTemp.RealBetAllTimes.ToString());
+                            nDstDailyBetValues.Add("RealTotalBetAmount", dailyTemp.RealTotalBetAmount.ToString("0.0000"));
                             if (isIni)
                             {
-                                dictionary2.Add("RealGetPrizeTimes", dailyTemp.RealGetPrizeTimes.ToString());
-                                dictionary2.Add("RealNoPrizeTimes", dailyTemp.RealNoPrizeTimes.ToString());
-                                dictionary2.Add("RealGetMaxAmount", dailyTemp.RealGetMaxAmount.ToString("0.0000"));
-                                dictionary2.Add("RealLoseMaxAmount", dailyTemp.RealLoseMaxAmount.ToString("0.0000"));
-                                dictionary2.Add("RealFinalAmount", dailyTemp.RealFinalAmount.ToString("0.0000"));
-                                dictionary2.Add("RealErrorTimes", dailyTemp.RealErrorTimes.ToString());
-                                dictionary2.Add("RealExpiredTimes", dailyTemp.RealExpiredTimes.ToString());
+                                nDstDailyBetValues.Add("RealGetPrizeTimes", dailyTemp.RealGetPrizeTimes.ToString());
+                                nDstDailyBetValues.Add("RealNoPrizeTimes", dailyTemp.RealNoPrizeTimes.ToString());
+                                nDstDailyBetValues.Add("RealGetMaxAmount", dailyTemp.RealGetMaxAmount.ToString("0.0000"));
+                                nDstDailyBetValues.Add("RealLoseMaxAmount", dailyTemp.RealLoseMaxAmount.ToString("0.0000"));
+                                nDstDailyBetValues.Add("RealFinalAmount", dailyTemp.RealFinalAmount.ToString("0.0000"));
+                                nDstDailyBetValues.Add("RealErrorTimes", dailyTemp.RealErrorTimes.ToString());
+                                nDstDailyBetValues.Add("RealExpiredTimes", dailyTemp.RealExpiredTimes.ToString());
                             }
                             // Stores the day's record back whether or not it existed, so the next
                             // bet finds it.
@@ -226,8 +226,8 @@ namespace GameBot{
 
                             // The first file holds running totals and the second holds daily
                             // counts. Both are per lottery, with the day as the section name.
-                            m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betcount\", nStLotteryID, stFileName, dictionary });
-                            m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betcountrecord\", nStLotteryID, stFileName, dictionary2 });
+                            m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betcount\", nStLotteryID, stFileName, nDstTotalBetValues });
+                            m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + @"\betcountrecord\", nStLotteryID, stFileName, nDstDailyBetValues });
                             #endregion
                         }
                         #endregion
@@ -243,10 +243,10 @@ namespace GameBot{
 
                         betResponseInfo.app_message = "投注成功";
                         #region 登記檔案
-                        Dictionary<string, string> dictionary1 = new Dictionary<string, string>();
-                        dictionary1.Add("Issue", betResponseInfo.currentissue);
+                        Dictionary<string, string> nDstRecordValues = new Dictionary<string, string>();
+                        nDstRecordValues.Add("Issue", betResponseInfo.currentissue);
                         // The bet now waits for its result check.
-                        dictionary1.Add("BetState", "" + ((int)eBetState.WaitCheck));
+                        nDstRecordValues.Add("BetState", "" + ((int)eBetState.WaitCheck));
 
                         BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].iBetState = Convert.ToInt32(eBetState.WaitCheck);
 
@@ -261,7 +261,7 @@ namespace GameBot{
                             }
                             tempStr = tempStr.Trim();
                             BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stBetProjectID = tempStr;
-                            dictionary1.Add("stBetProjectID", tempStr);
+                            nDstRecordValues.Add("stBetProjectID", tempStr);
                         }
 
                         #region 委投訂單執行,欄位檢查及寫入
@@ -271,12 +271,12 @@ namespace GameBot{
                         // many entries as the loop reads. A null check result writes nothing.
                         if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "75")
                         {
-                            dynamic result1 = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
+                            dynamic ovCheckResult = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
                             string stBetNowName = null;
                             int[] iNowErrorList = null;
-                            if (result1 != null)
+                            if (ovCheckResult != null)
                             {
-                                iNowErrorList = result1.GetCheck as int[];
+                                iNowErrorList = ovCheckResult.GetCheck as int[];
                                 for (int i = 0; i < 3; i++)
                                 {
                                     switch (i)
@@ -293,19 +293,19 @@ namespace GameBot{
                                     }
                                     if (iNowErrorList[i] == 1)
                                     {
-                                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime + stBetNowName, dictionary1 });
+                                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime + stBetNowName, nDstRecordValues });
                                     }
                                 }
                             }
                         }
                         else if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "76")
                         {
-                            dynamic result2 = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
+                            dynamic ovCheckResult = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
                             string stBetNowName = null;
                             int[] iNowErrorList = null;
-                            if (result2 != null)
+                            if (ovCheckResult != null)
                             {
-                                iNowErrorList = result2.GetCheck as int[];
+                                iNowErrorList = ovCheckResult.GetCheck as int[];
                                 for (int i = 0; i < 3; i++)
                                 {
                                     switch (i)
@@ -322,19 +322,19 @@ namespace GameBot{
                                     }
                                     if (iNowErrorList[i] == 1)
                                     {
-                                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime + stBetNowName, dictionary1 });
+                                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime + stBetNowName, nDstRecordValues });
                                     }
                                 }
                             }
                         }
                         else if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "77")
                         {
-                            dynamic result3 = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
+                            dynamic ovCheckResult = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
                             string stBetNowName = null;
                             int[] iNowErrorList = null;
-                            if (result3 != null)
+                            if (ovCheckResult != null)
                             {
-                                iNowErrorList = result3.GetCheck as int[];
+                                iNowErrorList = ovCheckResult.GetCheck as int[];
                                 // This lottery has six sub-entries, so GetCheck needs at least six
                                 // values.
                                 for (int i = 0; i < 6; i++)
@@ -362,7 +362,7 @@ namespace GameBot{
                                     }
                                     if (iNowErrorList[i] == 1)
                                     {
-                                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime + stBetNowName, dictionary1 });
+                                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime + stBetNowName, nDstRecordValues });
                                     }
                                 }
                             }
@@ -370,7 +370,7 @@ namespace GameBot{
                         else
                         {
                             // Other lotteries keep a single entry keyed by the plain date time.
-                            m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime, dictionary1 });
+                            m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime, nDstRecordValues });
                         }
                         #endregion
 
@@ -396,11 +396,11 @@ namespace GameBot{
                             }
                             else
                             {
-                                OtherBetUse temp = new OtherBetUse();
-                                temp.nLstIssue = new List<string>();
-                                temp.nLstIssue.Add(betResponseInfo.currentissue);
+                                OtherBetUse oOtherBetUse = new OtherBetUse();
+                                oOtherBetUse.nLstIssue = new List<string>();
+                                oOtherBetUse.nLstIssue.Add(betResponseInfo.currentissue);
                                 Debug.Log(nStLotteryID + " first Add:" + betResponseInfo.currentissue);
-                                m_nDoOtherBet_.Add(nStLotteryID, temp);
+                                m_nDoOtherBet_.Add(nStLotteryID, oOtherBetUse);
                             }
                         }
                         // A null issue is not added to the issue list.
@@ -527,32 +527,32 @@ namespace GameBot{
                     string stFileName = stBetDateTimeType.Substring(0, 10);
 
                     #region 登記檔案
-                    Dictionary<string, string> dictionary1 = new Dictionary<string, string>();
+                    Dictionary<string, string> nDstRecordValues = new Dictionary<string, string>();
 
                     // Unreadable replies are stored as NoneCheck ("无法判断"); rejected bets are
                     // stored as Error ("失败").
                     if (isCheckError)
                     {
-                        dictionary1.Add("WinAmount", "无法判断");
-                        dictionary1.Add("ProjectWinAmount", "无法判断");
-                        dictionary1.Add("ReLose", "无法判断");
-                        dictionary1.Add("ReWin", "无法判断");
-                        dictionary1.Add("PrizeCode", message);
-                        dictionary1.Add("WinOrLose", "无法判断");
-                        dictionary1.Add("BetState", "" + ((int)eBetState.NoneCheck));
+                        nDstRecordValues.Add("WinAmount", "无法判断");
+                        nDstRecordValues.Add("ProjectWinAmount", "无法判断");
+                        nDstRecordValues.Add("ReLose", "无法判断");
+                        nDstRecordValues.Add("ReWin", "无法判断");
+                        nDstRecordValues.Add("PrizeCode", message);
+                        nDstRecordValues.Add("WinOrLose", "无法判断");
+                        nDstRecordValues.Add("BetState", "" + ((int)eBetState.NoneCheck));
 
                         BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stWinOrLose = "无法判断";
                         BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].iBetState = Convert.ToInt32(eBetState.NoneCheck);
                     }
                     else
                     {
-                        dictionary1.Add("WinAmount", "失败");
-                        dictionary1.Add("ProjectWinAmount", "失败");
-                        dictionary1.Add("ReLose", "失败");
-                        dictionary1.Add("ReWin", "失败");
-                        dictionary1.Add("PrizeCode", message);
-                        dictionary1.Add("WinOrLose", "失败");
-                        dictionary1.Add("BetState", "" + ((int)eBetState.Error));
+                        nDstRecordValues.Add("WinAmount", "失败");
+                        nDstRecordValues.Add("ProjectWinAmount", "失败");
+                        nDstRecordValues.Add("ReLose", "失败");
+                        nDstRecordValues.Add("ReWin", "失败");
+                        nDstRecordValues.Add("PrizeCode", message);
+                        nDstRecordValues.Add("WinOrLose", "失败");
+                        nDstRecordValues.Add("BetState", "" + ((int)eBetState.Error));
 
                         BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stWinOrLose = "失败";
                         BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].iBetState = Convert.ToInt32(eBetState.Error);
@@ -561,7 +561,7 @@ namespace GameBot{
                     #region 委投訂單執行,欄位檢查及寫入
                     if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "75")
                     {
-                        dynamic result1 = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
+                        dynamic ovCheckResult = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
                         string stBetNowName = null;
                         int[] iNowErrorList = null;
                         // Counts the sub-entries written so far. The first maps to record 0; each
@@ -570,9 +570,9 @@ namespace GameBot{
                         // same order, and on the list holding at least as many records as entries
                         // flagged 1.
                         int nowListIndex = 0;
-                        if (result1 != null)
+                        if (ovCheckResult != null)
                         {
-                            iNowErrorList = result1.GetCheck as int[];
+                            iNowErrorList = ovCheckResult.GetCheck as int[];
                             for (int i = 0; i < 3; i++)
                             {
                                 switch (i)
@@ -589,7 +589,7 @@ namespace GameBot{
                                 }
                                 if (iNowErrorList[i] == 1)
                                 {
-                                    m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType + stBetNowName, dictionary1 });
+                                    m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType + stBetNowName, nDstRecordValues });
 
                                     m_ovMainForm.Set(eMainForm_Set.UpdateErrorBetList, new object[] { nowListIndex, message, isCheckError });
 
@@ -606,13 +606,13 @@ namespace GameBot{
                     }
                     else if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "76")
                     {
-                        dynamic result2 = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
+                        dynamic ovCheckResult = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
                         string stBetNowName = null;
                         int[] iNowErrorList = null;
                         int nowListIndex = 0;
-                        if (result2 != null)
+                        if (ovCheckResult != null)
                         {
-                            iNowErrorList = result2.GetCheck as int[];
+                            iNowErrorList = ovCheckResult.GetCheck as int[];
                             for (int i = 0; i < 3; i++)
                             {
                                 switch (i)
@@ -629,7 +629,7 @@ namespace GameBot{
                                 }
                                 if (iNowErrorList[i] == 1)
                                 {
-                                    m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType + stBetNowName, dictionary1 });
+                                    m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType + stBetNowName, nDstRecordValues });
                                     m_ovMainForm.Set(eMainForm_Set.UpdateErrorBetList, new object[] { nowListIndex, message, isCheckError });
                                     if (nowListIndex > 0)
                                     {
@@ -644,13 +644,13 @@ namespace GameBot{
                     }
                     else if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "77")
                     {
-                        dynamic result3 = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
+                        dynamic ovCheckResult = m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.CheckIniFileContentByRecord), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\" + BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stDateTime });
                         string stBetNowName = null;
                         int[] iNowErrorList = null;
                         int nowListIndex = 0;
-                        if (result3 != null)
+                        if (ovCheckResult != null)
                         {
-                            iNowErrorList = result3.GetCheck as int[];
+                            iNowErrorList = ovCheckResult.GetCheck as int[];
                             for (int i = 0; i < 6; i++)
                             {
                                 switch (i)
@@ -676,7 +676,7 @@ namespace GameBot{
                                 }
                                 if (iNowErrorList[i] == 1)
                                 {
-                                    m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType + stBetNowName, dictionary1 });
+                                    m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType + stBetNowName, nDstRecordValues });
                                     m_ovMainForm.Set(eMainForm_Set.UpdateErrorBetList, new object[] { nowListIndex, message, isCheckError });
                                     if (nowListIndex > 0)
                                     {
@@ -691,7 +691,7 @@ namespace GameBot{
                     }
                     else
                     {
-                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType, dictionary1 });
+                        m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent), new object[] { "" + @".\resource\" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\betrecord\\" + nStLotteryID + "\\", BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST[0].stFileName, stBetDateTimeType, nDstRecordValues });
 
                         // An unsplit record updates only the first row of the error list.
                         m_ovMainForm.Set(eMainForm_Set.UpdateErrorBetList, new object[] { 0, message, isCheckError });

@@ -9,7 +9,7 @@ namespace GameBot
 	{
 		private void ReBet()
 		{
-			dynamic obj = this.m_oProjectBetExec.Exec((ushort)eExec_ProjectBet.GetBetProject, new object[]
+			dynamic ovBetProject = this.m_oProjectBetExec.Exec((ushort)eExec_ProjectBet.GetBetProject, new object[]
 			{
 				this.m_nLAllBetProject[this.m_iProjectIndex]
 			});
@@ -26,10 +26,10 @@ namespace GameBot
 			httpAPIParam.m_nLstHttpParam.Add("app_sessionid=" + UserData.Instance.P_RW_ST_SESSION_ID);
 			httpAPIParam.m_nLstHttpParam.Add("app_istrace=no");
 			httpAPIParam.m_nLstHttpParam.Add("app_stoptraceifwin=no");
-			httpAPIParam.m_nLstHttpParam.Add("app_totalnum=" + obj.totalnum);
-			httpAPIParam.m_nLstHttpParam.Add("app_totalamount=" + obj.totalamount);
+			httpAPIParam.m_nLstHttpParam.Add("app_totalnum=" + ovBetProject.totalnum);
+			httpAPIParam.m_nLstHttpParam.Add("app_totalamount=" + ovBetProject.totalamount);
 			httpAPIParam.m_nLstHttpParam.Add("app_lotteryid=" + stLotteryId);
-			httpAPIParam.m_nLstHttpParam.Add("app_projects[]=" + obj.stResult);
+			httpAPIParam.m_nLstHttpParam.Add("app_projects[]=" + ovBetProject.stResult);
 			httpAPIParam.m_nLstHttpParam.Add("app_totaltraceamount=0.000");
 			httpAPIParam.m_nLstHttpParam.Add("app_totaltracenumber=0");
 			httpAPIParam.m_nLstHttpParam.Add("app_currentissue=" + this.m_nLAllBetProject[this.m_iProjectIndex].stBetIssue);
@@ -42,14 +42,14 @@ namespace GameBot
 			MainMgr.display_method lvDisplayMethod = new MainMgr.display_method(this.F2RequestAutoBet_CallBack);
 			// The request counter goes up before the call, even if the request then fails.
 			UserData.Instance.P_RW_I_REQUEST_API_COUNT++;
-			dynamic obj2 = this.m_oAPIExec.Exec((ushort)eExec_Http.RequestAPI, new object[]
+			dynamic ovRequestResult = this.m_oAPIExec.Exec((ushort)eExec_Http.RequestAPI, new object[]
 			{
 				httpAPIParam,
 				lvDisplayMethod
 			});
 			// A false result means the request was not sent. The user is told to restart and log
 			// in, and no retry follows.
-			if (obj2.isResult == false)
+			if (ovRequestResult.isResult == false)
 			{
 				this.m_ovMainForm.Alert("连结失效，请重新开启软件并重新登入");
 				return;
@@ -125,12 +125,12 @@ namespace GameBot
 				httpAPIParam.m_nLstHttpParam.Add("app_comefrom=5");
 				httpAPIParam.m_nLstHttpParam.Add("app_count=" + BetData.Instance.P_RW_ISSUEINFO_MAX_COUNT);
 				MainMgr.display_method lvDisplayMethod = new MainMgr.display_method(this.F2IssueInfo_CallBack);
-				dynamic obj = this.m_oAPIExec.Exec((ushort)eExec_Http.RequestAPI, new object[]
+				dynamic ovRequestResult = this.m_oAPIExec.Exec((ushort)eExec_Http.RequestAPI, new object[]
 				{
 					httpAPIParam,
 					lvDisplayMethod
 				});
-				if (obj.isResult == false)
+				if (ovRequestResult.isResult == false)
 				{
 					this.m_isWaitNextIssueResponse = false;
 				}
