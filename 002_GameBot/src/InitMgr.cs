@@ -120,14 +120,14 @@ namespace GameBot
         }
         private void CheckCloud()
         {
-            dynamic obj1 = m_oAPIExec.Exec(Convert.ToUInt16(eExec_Http.GetHttpData), 
+            dynamic ovCloudConfig = m_oAPIExec.Exec(Convert.ToUInt16(eExec_Http.GetHttpData), 
                 UserData.Instance.P_RW_NA_ST_ALL_COULD[iCloudIndex] + UserData.Instance.P_RW_ST_CONFIG_TXT_NAME,
                 Encoding.UTF8);
             Thread.Sleep(200);
 
-            if (obj1.stConfigData != "error" && obj1.stConfigData != "")
+            if (ovCloudConfig.stConfigData != "error" && ovCloudConfig.stConfigData != "")
             {
-                m_stConfigData = obj1.stConfigData;
+                m_stConfigData = ovCloudConfig.stConfigData;
                 UserData.Instance.P_RW_ST_NOW_LINK_COULD = UserData.Instance.P_RW_NA_ST_ALL_COULD[iCloudIndex];
                 m_ovInitForm.Set(eInitForm_Set.ChangeStateLabel, "取得资料路径成功");
             }
@@ -141,39 +141,39 @@ namespace GameBot
         {
             try
             {
-                dynamic obj1 = m_oCryptExec.Exec(Convert.ToUInt16(eExec_Crypt.AES_ConfigValue), m_stConfigData, p_isGetCloudURL);
+                dynamic ovConfig = m_oCryptExec.Exec(Convert.ToUInt16(eExec_Crypt.AES_ConfigValue), m_stConfigData, p_isGetCloudURL);
 
-                UserData.Instance.P_R_ST_SOFTWARE_VERSION = obj1.VN;
-                UserData.Instance.P_RW_ST_WAP_LINK = obj1.B_WAP;
+                UserData.Instance.P_R_ST_SOFTWARE_VERSION = ovConfig.VN;
+                UserData.Instance.P_RW_ST_WAP_LINK = ovConfig.B_WAP;
 
-                UserData.Instance.P_RW_ST_ANDROID_LINK = obj1.B_AND;
-                UserData.Instance.P_RW_ST_VERIFY_LINK = obj1.B_VER;
-                UserData.Instance.P_RW_ST_SPEED_LINK = obj1.B_SPD;
-                string[] tmem = obj1.U.Split(';');
-                for(int n = 0; n <tmem.Length; n ++)
+                UserData.Instance.P_RW_ST_ANDROID_LINK = ovConfig.B_AND;
+                UserData.Instance.P_RW_ST_VERIFY_LINK = ovConfig.B_VER;
+                UserData.Instance.P_RW_ST_SPEED_LINK = ovConfig.B_SPD;
+                string[] aLineUrl = ovConfig.U.Split(';');
+                for(int n = 0; n <aLineUrl.Length; n ++)
                 {
                     string lineNum = "线路" + (n+1).ToString();
                     if(UserData.Instance.P_RW_ND_ST_URL.ContainsKey(lineNum))
                     {
-                        UserData.Instance.P_RW_ND_ST_URL[lineNum] = tmem[n];
+                        UserData.Instance.P_RW_ND_ST_URL[lineNum] = aLineUrl[n];
                     }
                     else
                     {
-                        UserData.Instance.P_RW_ND_ST_URL.Add(lineNum, tmem[n]);
+                        UserData.Instance.P_RW_ND_ST_URL.Add(lineNum, aLineUrl[n]);
                     }
-                    UserData.Instance.P_R_A_ST_URL.Add(tmem[n]);
+                    UserData.Instance.P_R_A_ST_URL.Add(aLineUrl[n]);
                 }
-                UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID = obj1.L.ToString();
+                UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID = ovConfig.L.ToString();
 
 
 
-                UserData.Instance.P_R_I_MAX_DOUBLE_BET = Convert.ToInt32(obj1.MB);
-                string[] temw = obj1.WU.Split(';');
-                UserData.Instance.P_R_A_ST_WEB_URL = temw;
+                UserData.Instance.P_R_I_MAX_DOUBLE_BET = Convert.ToInt32(ovConfig.MB);
+                string[] aWebUrl = ovConfig.WU.Split(';');
+                UserData.Instance.P_R_A_ST_WEB_URL = aWebUrl;
                 if (p_isGetCloudURL)
                 {
-                    string[] temc = obj1.CU.Split(';');
-                    UserData.Instance.P_RW_NA_ST_ALL_COULD = temc;
+                    string[] aCloudUrl = ovConfig.CU.Split(';');
+                    UserData.Instance.P_RW_NA_ST_ALL_COULD = aCloudUrl;
                 }
                 else
                 {
@@ -254,9 +254,9 @@ namespace GameBot
 
             url = url.Replace("/", "");
 
-            string[] temp = url.Split(':');
-            if (temp.Length == 2)
-                url = temp[0];
+            string[] aHostAndPort = url.Split(':');
+            if (aHostAndPort.Length == 2)
+                url = aHostAndPort[0];
 
             System.Net.NetworkInformation.PingReply reply = ping.Send(url, timeout, buffer, options);
             if (reply.Status.ToString() == "Success")
@@ -277,26 +277,26 @@ namespace GameBot
             if (UserData.Instance.P_R_ST_SOFTWARE_VERSION == "" || assembly.Version.ToString() == "")
                 return;
 
-            string[] tem1 = assembly.Version.ToString().Split('.');
+            string[] aLocalVersion = assembly.Version.ToString().Split('.');
             //遠端配置檔與本機版本相比來判斷是否需要更新版本
-            string[] tem2 = UserData.Instance.P_R_ST_SOFTWARE_VERSION.Split('.');         
-            int[] digital_1= Array.ConvertAll<string, int>(tem1, delegate(string s) { return int.Parse(s); });
-            int[] digital= Array.ConvertAll<string, int>(tem2, delegate(string s) { return int.Parse(s); });
+            string[] aRemoteVersion = UserData.Instance.P_R_ST_SOFTWARE_VERSION.Split('.');         
+            int[] iLocalVersion= Array.ConvertAll<string, int>(aLocalVersion, delegate(string s) { return int.Parse(s); });
+            int[] iRemoteVersion= Array.ConvertAll<string, int>(aRemoteVersion, delegate(string s) { return int.Parse(s); });
             
-            if (digital[0] > digital_1[0] || 
-                (digital[0] == digital_1[0] && digital[1] > digital_1[1]) ||
-                (digital[0] == digital_1[0] && digital[1] == digital_1[1] && digital[2] > digital_1[2]) ||
-                (digital[0] == digital_1[0] && digital[1] == digital_1[1] && digital[2] == digital_1[2] && digital[3] > digital_1[3]))
+            if (iRemoteVersion[0] > iLocalVersion[0] || 
+                (iRemoteVersion[0] == iLocalVersion[0] && iRemoteVersion[1] > iLocalVersion[1]) ||
+                (iRemoteVersion[0] == iLocalVersion[0] && iRemoteVersion[1] == iLocalVersion[1] && iRemoteVersion[2] > iLocalVersion[2]) ||
+                (iRemoteVersion[0] == iLocalVersion[0] && iRemoteVersion[1] == iLocalVersion[1] && iRemoteVersion[2] == iLocalVersion[2] && iRemoteVersion[3] > iLocalVersion[3]))
             {
                 Debug.Log("準備更新版本 => 新版号: " + UserData.Instance.P_R_ST_SOFTWARE_VERSION + " 旧版号: " + assembly.Version.ToString());
 
                 // 更新功能：改為遠端的地址
-                dynamic obj = m_oAPIExec.Exec(Convert.ToUInt16(eExec_Http.GetHttpData),
+                dynamic ovUpdateMessage = m_oAPIExec.Exec(Convert.ToUInt16(eExec_Http.GetHttpData),
                     UserData.Instance.P_RW_ST_NOW_LINK_COULD + UserData.Instance.P_RW_ST_MSG_TXT_NAME,
                     Encoding.UTF8);
 
 
-                string logResult = obj.stConfigData;//備份更新訊息
+                string logResult = ovUpdateMessage.stConfigData;//備份更新訊息
 
                 if (logResult != "error")  //如果得到的讯息不为空
                 {
@@ -356,14 +356,14 @@ namespace GameBot
                 Thread t = new Thread(new ThreadStart(runForm));
                 t.IsBackground = true;
                 t.Start();
-                string sss = "";
+                string stUpdateZipUrl = "";
 
                 if (UserData.Instance.P_R_ST_Identify_Platform == "3N")
-                    sss = UserData.Instance.P_RW_ST_NOW_LINK_COULD + "3nclient_update_" + ver + ".zip";
+                    stUpdateZipUrl = UserData.Instance.P_RW_ST_NOW_LINK_COULD + "3nclient_update_" + ver + ".zip";
                 else if (UserData.Instance.P_R_ST_Identify_Platform == "DRARONEX")
-                    sss = UserData.Instance.P_RW_ST_NOW_LINK_COULD + "r88client_update_" + ver + ".zip";
+                    stUpdateZipUrl = UserData.Instance.P_RW_ST_NOW_LINK_COULD + "r88client_update_" + ver + ".zip";
                 m_DownloadItems = "Version";
-                webHttpDownLoad(sss, @".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME, "");
+                webHttpDownLoad(stUpdateZipUrl, @".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME, "");
             }
             else
             {
@@ -553,8 +553,8 @@ namespace GameBot
                     {
                         fileExistSize = fs.Length;//已经存在的字节数==已经下载的字节数
                         fs.Seek(fileExistSize, SeekOrigin.Current);
-                        int jj = Convert.ToInt32(fs.Length);
-                        hadDownload = jj;//已经下载的字节数
+                        int iExistLength = Convert.ToInt32(fs.Length);
+                        hadDownload = iExistLength;//已经下载的字节数
                         System.Net.HttpWebRequest request = System.Net.WebRequest.Create(strUrl) as System.Net.HttpWebRequest;
                         //更新请求HTTP头部请求范围
                         request.AddRange(fileExistSize);
@@ -564,15 +564,15 @@ namespace GameBot
                             totalDown = (int)request.GetResponse().ContentLength;
                             totalDown = totalDown + hadDownload;
                             byte[] buff = new byte[512];
-                            int s = srm.Read(buff, 0, buff.Length);
-                            while (s > 0)
+                            int iReadBytes = srm.Read(buff, 0, buff.Length);
+                            while (iReadBytes > 0)
                             {
                                 Application.DoEvents();//让UI能随时刷新
                                 //追加文件
-                                fs.Write(buff, 0, s);
-                                hadDownload += s;
+                                fs.Write(buff, 0, iReadBytes);
+                                hadDownload += iReadBytes;
 
-                                s = srm.Read(buff, 0, buff.Length);
+                                iReadBytes = srm.Read(buff, 0, buff.Length);
 
                                 param.infoContent = viewStr + ((int)((hadDownload / totalDown) * 100)).ToString() + "%";
                                 iCur_ProgressBar_ =Convert.ToInt32(hadDownload * 100 / totalDown);
@@ -761,12 +761,12 @@ namespace GameBot
             
             for (int i = 0; i <= LENGTH; i++)
             {
-                int temp = r.Next(0, LENGTH);
-                int temp2 = r.Next(0, LENGTH);
+                int iFirst = r.Next(0, LENGTH);
+                int iSecond = r.Next(0, LENGTH);
 
-                string stemp = list[temp];
-                list[temp] = list[temp2];
-                list[temp2] = stemp;
+                string stemp = list[iFirst];
+                list[iFirst] = list[iSecond];
+                list[iSecond] = stemp;
             }
         }
 
