@@ -53,17 +53,17 @@ namespace GameBot
         private int[] identifyCard(string PokerHands)
         {
             int[] result = new int[2];
-            int num = Convert.ToInt32(PokerHands);
+            int cardNumber = Convert.ToInt32(PokerHands);
             // Suit codes by range: 1..13 gives 1, 14..26 gives 3, 27..39 gives 4 and 40..52 gives
             // 2. Anything else gives -1. Tiebreaks compare these codes, not the ranges.
-            if (num < 14 && num > 0) result[1] = 1;
-            else if (num < 27 && num > 13) result[1] = 3;
-            else if (num < 40 && num > 26) result[1] = 4;
-            else if (num < 53 && num > 39) result[1] = 2;
+            if (cardNumber < 14 && cardNumber > 0) result[1] = 1;
+            else if (cardNumber < 27 && cardNumber > 13) result[1] = 3;
+            else if (cardNumber < 40 && cardNumber > 26) result[1] = 4;
+            else if (cardNumber < 53 && cardNumber > 39) result[1] = 2;
             else result[1] = -1;
 
             // Multiples of 13 become face 13. Example: 26 gives 13, and 27 gives 1.
-            result[0] = num % 13 == 0 ? 13 : num % 13;
+            result[0] = cardNumber % 13 == 0 ? 13 : cardNumber % 13;
             return result;
         }
 
@@ -75,15 +75,15 @@ namespace GameBot
         private int[] identifyAllCard(string[] PokerHands)
         {
             int[] result = new int[PokerHands.Length];
-            int[] all = null;
+            int[] faceAndSuit = null;
             int i = 0;
             foreach (string PokerHand in PokerHands)
             {
-                all = identifyCard(PokerHand);
+                faceAndSuit = identifyCard(PokerHand);
                 // Face comes first and suit second, so for valid cards the values run 1..52 and
                 // sorting them orders by face, then by suit code. Example: card 40 (face 1, suit
                 // 2) gives 2, and card 13 (face 13, suit 1) gives 49.
-                result[i] = (all[0] - 1) * 4 + all[1];
+                result[i] = (faceAndSuit[0] - 1) * 4 + faceAndSuit[1];
                 i++;
             }
             Array.Sort(result);
@@ -138,10 +138,10 @@ namespace GameBot
                 // the top face.
                 foreach (string value in hands)
                 {
-                    int[] temp = identifyCard(value);
-                    if (Result[1] == temp[0].ToString())
+                    int[] faceAndSuit = identifyCard(value);
+                    if (Result[1] == faceAndSuit[0].ToString())
                     {
-                        Result[2] = temp[1].ToString();
+                        Result[2] = faceAndSuit[1].ToString();
                         break;
                     }
                 }
@@ -158,10 +158,10 @@ namespace GameBot
                 int maxColor = 0;
                 foreach (string value in hands)
                 {
-                    int[] temp = identifyCard(value);
-                    if (Result[1] == temp[0].ToString() && temp[1] > maxColor)
+                    int[] faceAndSuit = identifyCard(value);
+                    if (Result[1] == faceAndSuit[0].ToString() && faceAndSuit[1] > maxColor)
                     {
-                        maxColor = temp[1];
+                        maxColor = faceAndSuit[1];
                     }
                 }
                 Result[2] = maxColor.ToString();
@@ -173,10 +173,10 @@ namespace GameBot
                 Result[1] = SortedCards[0] == 1 ? "1" : SortedCards.Max().ToString();
                 foreach (string value in hands)
                 {
-                    int[] temp = identifyCard(value);
-                    if (Result[1] == temp[0].ToString())
+                    int[] faceAndSuit = identifyCard(value);
+                    if (Result[1] == faceAndSuit[0].ToString())
                     {
-                        Result[2] = temp[1].ToString();
+                        Result[2] = faceAndSuit[1].ToString();
                         break;
                     }
                 }
@@ -223,13 +223,13 @@ namespace GameBot
             int[] HuaCount = { 0, 0, 0, 0 };
             foreach (string value in PokerHands)
             {
-                int num = Convert.ToInt32(value);
+                int cardNumber = Convert.ToInt32(value);
                 // Counts cards per suit range. A card outside 1..52 stops the counting, so no
                 // bucket can reach the hand length and the hand is not a flush.
-                if (num < 14 && num > 0) HuaCount[0]++;
-                else if (num < 27 && num > 13) HuaCount[1]++;
-                else if (num < 40 && num > 26) HuaCount[2]++;
-                else if (num < 53 && num > 39) HuaCount[3]++;
+                if (cardNumber < 14 && cardNumber > 0) HuaCount[0]++;
+                else if (cardNumber < 27 && cardNumber > 13) HuaCount[1]++;
+                else if (cardNumber < 40 && cardNumber > 26) HuaCount[2]++;
+                else if (cardNumber < 53 && cardNumber > 39) HuaCount[3]++;
                 else break;
             }
             foreach (int value in HuaCount)
@@ -941,13 +941,13 @@ namespace GameBot
                                 codeValue[position] = (getTempResult[0] + 1).ToString();
                             break;
                             default:
-                                int num = 0;
+                                int codeIndex = 0;
                                 foreach (string st in codeValue)
                                 {
                                     // Same face rule as sortPoke: multiples of 13 become 13, and
                                     // others become num % 13.
-                                    codeValue[num] = Convert.ToInt32(st) % 13 == 0 ? "13" : (Convert.ToInt32(st) % 13).ToString();
-                                    num++;
+                                    codeValue[codeIndex] = Convert.ToInt32(st) % 13 == 0 ? "13" : (Convert.ToInt32(st) % 13).ToString();
+                                    codeIndex++;
                                 }
                             break;
                         }
@@ -1015,18 +1015,17 @@ namespace GameBot
                         break;
                     case "5":
                         String value = null;
-                        int alltmp = 0;
+                        int codeIndex = 0;
                         codeValue = resultList[index].code.Trim().Split(' ');
-                        string[] tmp = codeValue;
-                        // tmp and codeValue are the same array. Assigning elements while iterating
-                        // an array with foreach is allowed.
-                        foreach (String s in tmp)
+                        // Assigning elements of codeValue while foreach iterates it is allowed for
+                        // an array.
+                        foreach (String s in codeValue)
                         {
                             // Card numbers are reduced to faces 1..13 first, so the faces are
                             // summed. Example: 13 26 40 gives 13 + 13 + 1 = 27.
                             value = Convert.ToInt32(s) % 13 == 0 ? "13" : (Convert.ToInt32(s) % 13).ToString();
-                            codeValue[alltmp] = value;
-                            alltmp++;
+                            codeValue[codeIndex] = value;
+                            codeIndex++;
                         }
                         break;
                     default:
@@ -1089,14 +1088,13 @@ namespace GameBot
                         break;
                     case "5":
                         String value = null;
-                        int alltmp = 0;
+                        int codeIndex = 0;
                         codeValue = resultList[index].code.Trim().Split(' ');
-                        string[] tmp = codeValue;
-                        foreach (String s in tmp)
+                        foreach (String s in codeValue)
                         {
                             value = Convert.ToInt32(s) % 13 == 0 ? "13" : (Convert.ToInt32(s) % 13).ToString();
-                            codeValue[alltmp] = value;
-                            alltmp++;
+                            codeValue[codeIndex] = value;
+                            codeIndex++;
                         }
                         break;
                     default:
@@ -1162,14 +1160,13 @@ namespace GameBot
                         break;
                     case "5":
                         String value = null;
-                        int alltmp = 0;
+                        int codeIndex = 0;
                         codeValue = resultList[index].code.Trim().Split(' ');
-                        string[] tmp = codeValue;
-                        foreach (String s in tmp)
+                        foreach (String s in codeValue)
                         {
                             value = Convert.ToInt32(s) % 13 == 0 ? "13" : (Convert.ToInt32(s) % 13).ToString();
-                            codeValue[alltmp] = value;
-                            alltmp++;
+                            codeValue[codeIndex] = value;
+                            codeIndex++;
                         }
                         break;
                     default:
@@ -1236,14 +1233,13 @@ namespace GameBot
                         break;
                     case "5":
                         String value = null;
-                        int alltmp = 0;
+                        int codeIndex = 0;
                         codeValue = resultList[index].code.Trim().Split(' ');
-                        string[] tmp = codeValue;
-                        foreach (String s in tmp)
+                        foreach (String s in codeValue)
                         {
                             value = Convert.ToInt32(s) % 13 == 0 ? "13" : (Convert.ToInt32(s) % 13).ToString();
-                            codeValue[alltmp] = value;
-                            alltmp++;
+                            codeValue[codeIndex] = value;
+                            codeIndex++;
                         }
                         break;
                     default:
