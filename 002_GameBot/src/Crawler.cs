@@ -170,14 +170,14 @@ namespace GameBot {
             // OpenOrCreate means a missing file is created empty rather than throwing. An empty
             // file yields no marker and an all-zero result.
             FileStream fileSteam = new FileStream(SourFilePath, FileMode.OpenOrCreate, FileAccess.Read);
-            byte[] temp = new byte[fileSteam.Length];
-            fileSteam.Read(temp, 0, Convert.ToInt32(fileSteam.Length));
+            byte[] fileBytes = new byte[fileSteam.Length];
+            fileSteam.Read(fileBytes, 0, Convert.ToInt32(fileSteam.Length));
             fileSteam.Close();
 
             int flag;//標誌位
             byte[] returnBytes = new byte[1000];//返回byte數據
             bool findFlag = true;
-            int returnendFlag = temp.Length;
+            int returnendFlag = fileBytes.Length;
             int tempendFlag = returnendFlag;//提供stream中參考的浮標
 
             while (findFlag)
@@ -191,12 +191,12 @@ namespace GameBot {
                 {
                     findFlag = false;
                 }
-                else if (temp[(tempendFlag - 5)] == 255 &&
-                         temp[(tempendFlag - 4)] == 0 &&
-                         temp[(tempendFlag - 3)] == 255 &&
-                         temp[(tempendFlag - 2)] == 0 &&
-                         temp[(tempendFlag - 1)] == 255 &&
-                         temp[(tempendFlag)] == 0)
+                else if (fileBytes[(tempendFlag - 5)] == 255 &&
+                         fileBytes[(tempendFlag - 4)] == 0 &&
+                         fileBytes[(tempendFlag - 3)] == 255 &&
+                         fileBytes[(tempendFlag - 2)] == 0 &&
+                         fileBytes[(tempendFlag - 1)] == 255 &&
+                         fileBytes[(tempendFlag)] == 0)
                 {
                     findFlag = false;
                     // Text starts right after the marker. Example: in a 100-byte file with the
@@ -209,11 +209,11 @@ namespace GameBot {
                 }
             }
             // Copies at most 1000 bytes. If no marker was found, returnendFlag still equals
-            // temp.Length and nothing is copied.
-            for (int i = returnendFlag; i < temp.Length && i - returnendFlag < returnBytes.Length; i++)
+            // fileBytes.Length and nothing is copied.
+            for (int i = returnendFlag; i < fileBytes.Length && i - returnendFlag < returnBytes.Length; i++)
             {
                 int j = i - returnendFlag;
-                returnBytes[j] = temp[i];
+                returnBytes[j] = fileBytes[i];
             }
 
             return Encoding.GetEncoding("gb2312").GetString(returnBytes, 0, returnBytes.Length);

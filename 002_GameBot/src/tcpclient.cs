@@ -109,13 +109,13 @@ namespace GameBot
                 down_bytes = bytes;
 
                 String str = Encoding.ASCII.GetString(sendbuf, 0, bytes);//数据内容
-                string[] strObj = Regex.Split(str, "\r\n", RegexOptions.IgnoreCase);
+                string[] strLines = Regex.Split(str, "\r\n", RegexOptions.IgnoreCase);
                 // Split always yields at least one element, so this keeps the first line, which is
                 // empty when nothing was read.
-                foreach (string str1 in strObj)
+                foreach (string strLine in strLines)
                 {
                     //获取http返回信息
-                    httpreturninfo = str1;
+                    httpreturninfo = strLine;
                     break;//只去第一行
                 }
                 status_down = 2;
