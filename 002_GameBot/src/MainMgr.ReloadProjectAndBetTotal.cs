@@ -41,11 +41,11 @@ namespace GameBot
             // Daily statistics files are read from the total-bet folder plus the selected lottery
             // id. When isResult is false, no daily entry is loaded and the totals stay at their
             // fresh values.
-            dynamic tempDynamic0 = m_oExtenFileExec.Exec((UInt16)eExec_ExtenFile.GetIniFileContentByDynamic1, new object[]{ UserData.Instance.P_RW_ST_TOTAL_BET_FOLDER + BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid });
+            dynamic ovDailyCountFiles = m_oExtenFileExec.Exec((UInt16)eExec_ExtenFile.GetIniFileContentByDynamic1, new object[]{ UserData.Instance.P_RW_ST_TOTAL_BET_FOLDER + BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid });
 
-            if (tempDynamic0.isResult == true)
+            if (ovDailyCountFiles.isResult == true)
             {
-                foreach (var tempDictionaryItem in (tempDynamic0.AllFileName as Dictionary<string, dynamic>))
+                foreach (var tempDictionaryItem in (ovDailyCountFiles.AllFileName as Dictionary<string, dynamic>))
                 {
                     BetDailyCount tempBetDailyCount = new BetDailyCount();
                     // If one field fails to convert, the fields read before it keep their values
@@ -98,11 +98,11 @@ namespace GameBot
             }
 
             //读取记录下注统计数据
-            dynamic tempDynamic = m_oExtenFileExec.Exec((UInt16)eExec_ExtenFile.GetIniFileContentByDynamic1, new object[]{ UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER + BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid });
+            dynamic ovRecordCountFiles = m_oExtenFileExec.Exec((UInt16)eExec_ExtenFile.GetIniFileContentByDynamic1, new object[]{ UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER + BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid });
 
-            if (tempDynamic.isResult == true)
+            if (ovRecordCountFiles.isResult == true)
             {
-                foreach (var tempDictionaryItem in (tempDynamic.AllFileName as Dictionary<string, dynamic>))
+                foreach (var tempDictionaryItem in (ovRecordCountFiles.AllFileName as Dictionary<string, dynamic>))
                 {
                     BetDailyCountRecord tempBetDailyCountRecord = new BetDailyCountRecord();
                     // The Add is inside the try, so a record with any field that cannot be

@@ -347,10 +347,10 @@ namespace GameBot
                                 // The request counter goes up before the call, whatever the
                                 // result.
                                 UserData.Instance.P_RW_I_REQUEST_API_COUNT++;
-                                Object LstBetRecords = m_oAPIExec.Exec( Convert.ToUInt16( eExec_Http.RequestAPI ), pRole, display_method_delegate );
+                                Object ovRequestResult = m_oAPIExec.Exec( Convert.ToUInt16( eExec_Http.RequestAPI ), pRole, display_method_delegate );
                                 // When the request cannot be made, only an alert is shown and no
                                 // bet record is written.
-                                if ( ((dynamic) LstBetRecords).isResult == false )
+                                if ( ((dynamic) ovRequestResult).isResult == false )
                                 {
                                     m_ovMainForm.Alert( "连结失效，请重新开启软件并重新登入" );
 
