@@ -61,7 +61,7 @@ namespace GameBot
 
         private bool IsFrameWork4_5()
         {
-            bool flag = false;
+            bool isInstalled = false;
             try
             {
                 string name = @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full";
@@ -69,22 +69,22 @@ namespace GameBot
                 RegistryKey subKey = key.OpenSubKey(name);
                 if (subKey != null)
                 {
-                    string str = subKey.GetValue("Release").ToString();
-                    if (str != "")
+                    string stRelease = subKey.GetValue("Release").ToString();
+                    if (stRelease != "")
                     {
-                        flag = true;
+                        isInstalled = true;
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return flag;
+            return isInstalled;
         }
 
         private bool isOSSupport()
         {
-            bool flag = true;
+            bool isSupported = true;
             Version version = Environment.OSVersion.Version;
             switch (version.Major)
             {
@@ -94,7 +94,7 @@ namespace GameBot
                         case 10:
                         case 0:
                         case 0x5a:
-                            flag = false;
+                            isSupported = false;
                             break;
                     }
                     break;
@@ -102,11 +102,11 @@ namespace GameBot
                 case 5:
                     if (version.Minor <= 2)
                     {
-                        flag = false;
+                        isSupported = false;
                     }
                     break;
             }
-            return flag;
+            return isSupported;
         }
 
         public void Init()
