@@ -61,7 +61,7 @@ namespace InstallPrograme {
                         int returnResult = pingTask(currentUrl);
                         resultData.TryAdd(currentUrl, returnResult);
                     });
-                    int bestValue = 0;
+                    int bestIndex = 0;
                     int returnPingResult = int.MaxValue;
                     int bestResult = int.MaxValue;
                     string stCloudPath = "";
@@ -71,7 +71,7 @@ namespace InstallPrograme {
                         if (returnPingResult == -1) continue;
                         if (returnPingResult < bestResult) {
                             bestResult = returnPingResult;
-                            bestValue = i;
+                            bestIndex = i;
                         }
                     }
 
@@ -80,7 +80,7 @@ namespace InstallPrograme {
                     if (resultData.Values.First() != -1)
                         stCloudPath = resultData.Keys.First();
                     else
-                        stCloudPath = stCloudPath_[bestValue];
+                        stCloudPath = stCloudPath_[bestIndex];
 
                     if (CheckCloud(stCloudPath)) {
                         DownloadZip();
