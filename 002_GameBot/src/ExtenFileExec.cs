@@ -263,13 +263,13 @@ namespace GameBot
                 case eExec_ExtenFile.GetIniFileContentByDynamic1:
                     try
                     {
-                        string path1 = p_oVal[0].ToString() + ".ini";
+                        string iniPath = p_oVal[0].ToString() + ".ini";
                         Dictionary<string, dynamic> pairs = new Dictionary<string, dynamic>();
-                        if (File.Exists(path1))
+                        if (File.Exists(iniPath))
                         {
-                            INIFile cINI = new INIFile(path1);
-                            string[] s = cINI.GetSectionNames();
-                            foreach (string section in s)
+                            INIFile cINI = new INIFile(iniPath);
+                            string[] sectionNames = cINI.GetSectionNames();
+                            foreach (string section in sectionNames)
                             {
                                 dynamic childet = new ExpandoObject();
                                 IDictionary<string, dynamic> child = childet;
@@ -309,15 +309,15 @@ namespace GameBot
                     // A missing file has no sections and adds nothing.
                     for (int a = 0; a < arrays.Length; a++)
                     {
-                        string path12 = p_oVal[0].ToString() + arrays[a] + ".ini";
-                        INIFile cINI = new INIFile(path12);
+                        string iniPath = p_oVal[0].ToString() + arrays[a] + ".ini";
+                        INIFile cINI = new INIFile(iniPath);
                         try
                         {
 
                             List<string> returnStrings = new List<string>();
-                            string[] s = cINI.GetSectionNames();
+                            string[] sectionNames = cINI.GetSectionNames();
 
-                            returnStrings.AddRange(s);//List.AddRange(如果泛型使用string，陣列名稱是item
+                            returnStrings.AddRange(sectionNames);//List.AddRange(如果泛型使用string，陣列名稱是item
                             foreach (string section in returnStrings)
                             {
                                 // Skips the empty name that an empty file produces.
@@ -390,14 +390,14 @@ namespace GameBot
                         string time = next.ToString("yyyy-MM-dd");
 
                         string uids = p_oVal[2].ToString();
-                        string path12 = p_oVal[0].ToString() + uids + ".ini";
-                        INIFile cINI = new INIFile(path12);
+                        string iniPath = p_oVal[0].ToString() + uids + ".ini";
+                        INIFile cINI = new INIFile(iniPath);
                         try
                         {
 
 
-                            string[] s = cINI.GetSectionNames();
-                            foreach (string section in s)
+                            string[] sectionNames = cINI.GetSectionNames();
+                            foreach (string section in sectionNames)
                             {
                                 if (section != "")
                                 {
@@ -476,8 +476,8 @@ namespace GameBot
                         case "75":
                             try
                             {
-                                string[] s = cINI_Check.GetSectionNames();
-                                foreach (string section in s) { linesList.Add(section); }
+                                string[] sectionNames = cINI_Check.GetSectionNames();
+                                foreach (string section in sectionNames) { linesList.Add(section); }
                                 // uid is reset from p_oVal[1] after every pass, so each check uses
                                 // the bare uid plus exactly one suffix.
                                 for (int t = 0; t < 3; t++)
@@ -511,8 +511,8 @@ namespace GameBot
                         case "76":
                             try
                             {
-                                string[] s = cINI_Check.GetSectionNames();
-                                foreach (string section in s) { linesList.Add(section); }
+                                string[] sectionNames = cINI_Check.GetSectionNames();
+                                foreach (string section in sectionNames) { linesList.Add(section); }
                                 for (int t = 0; t < 3; t++)
                                 {
                                     switch (t)
@@ -544,8 +544,8 @@ namespace GameBot
                         case "77":
                             try
                             {
-                                string[] s = cINI_Check.GetSectionNames();
-                                foreach (string section in s) { linesList.Add(section); }
+                                string[] sectionNames = cINI_Check.GetSectionNames();
+                                foreach (string section in sectionNames) { linesList.Add(section); }
                                 for (int t = 0; t < 6; t++)
                                 {
                                     switch (t)
