@@ -123,25 +123,25 @@ namespace GameBot
 					if (flag)
 					{
 						int num = 0;
-						string text2 = "";
-						string text3 = "";
+						string sideSymbol = "";
+						string amountText = "";
 						// Keyed by the one-character side symbol. For example, "庄10, 闲4, 庄6" is
 						// rewritten as 庄16 and 闲4.
 						Dictionary<string, int> dictionary = new Dictionary<string, int>();
 						for (int j = 0; j < list.Count; j++)
 						{
-							text2 = list[j].Substring(0, 1);
-							text3 = list[j].Substring(1);
-							if (dictionary.ContainsKey(text2))
+							sideSymbol = list[j].Substring(0, 1);
+							amountText = list[j].Substring(1);
+							if (dictionary.ContainsKey(sideSymbol))
 							{
-								dictionary.TryGetValue(text2, out num);
+								dictionary.TryGetValue(sideSymbol, out num);
 								// Entries were already parsed once in IsMatchBetNumber, so this
 								// conversion sees the same digits.
-								dictionary[text2] = Convert.ToInt32(text3) + num;
+								dictionary[sideSymbol] = Convert.ToInt32(amountText) + num;
 							}
 							else
 							{
-								dictionary.Add(text2, Convert.ToInt32(text3));
+								dictionary.Add(sideSymbol, Convert.ToInt32(amountText));
 							}
 						}
 						foreach (KeyValuePair<string, int> current in dictionary)
@@ -251,14 +251,13 @@ namespace GameBot
 					{
 						' '
 					});
-					string[] array2 = array;
-					for (int i = 0; i < array2.Length; i++)
+					for (int i = 0; i < array.Length; i++)
 					{
-						string text = array2[i];
+						string text = array[i];
 						int num = 0;
 						// An empty piece throws here and is caught as invalid.
-						string text2 = text.Substring(0, 1);
-						switch (text2)
+						string sideSymbol = text.Substring(0, 1);
+						switch (sideSymbol)
 						{
 						case "庄":
 						case "闲":
@@ -547,22 +546,22 @@ namespace GameBot
 					if (flag)
 					{
 						int num = 0;
-						string text2 = "";
-						string text3 = "";
+						string sideSymbol = "";
+						string amountText = "";
 						// For example, "红10,红2,幸4" becomes 红12 and 幸4.
 						Dictionary<string, int> dictionary = new Dictionary<string, int>();
 						for (int j = 0; j < list.Count; j++)
 						{
-							text2 = list[j].Substring(0, 1);
-							text3 = list[j].Substring(1);
-							if (dictionary.ContainsKey(text2))
+							sideSymbol = list[j].Substring(0, 1);
+							amountText = list[j].Substring(1);
+							if (dictionary.ContainsKey(sideSymbol))
 							{
-								dictionary.TryGetValue(text2, out num);
-								dictionary[text2] = Convert.ToInt32(text3) + num;
+								dictionary.TryGetValue(sideSymbol, out num);
+								dictionary[sideSymbol] = Convert.ToInt32(amountText) + num;
 							}
 							else
 							{
-								dictionary.Add(text2, Convert.ToInt32(text3));
+								dictionary.Add(sideSymbol, Convert.ToInt32(amountText));
 							}
 						}
 						foreach (KeyValuePair<string, int> current in dictionary)
@@ -660,13 +659,12 @@ namespace GameBot
 					{
 						' '
 					});
-					string[] array2 = array;
-					for (int i = 0; i < array2.Length; i++)
+					for (int i = 0; i < array.Length; i++)
 					{
-						string text = array2[i];
+						string text = array[i];
 						int num = 0;
-						string text2 = text.Substring(0, 1);
-						switch (text2)
+						string sideSymbol = text.Substring(0, 1);
+						switch (sideSymbol)
 						{
 						case "红":
 						case "黑":
@@ -748,22 +746,22 @@ namespace GameBot
 					if (flag)
 					{
 						int num = 0;
-						string text2 = "";
-						string text3 = "";
+						string sideSymbol = "";
+						string amountText = "";
 						// For example, "龙2, 虎8, 龙2" becomes 龙4 and 虎8.
 						Dictionary<string, int> dictionary = new Dictionary<string, int>();
 						for (int j = 0; j < list.Count; j++)
 						{
-							text2 = list[j].Substring(0, 1);
-							text3 = list[j].Substring(1);
-							if (dictionary.ContainsKey(text2))
+							sideSymbol = list[j].Substring(0, 1);
+							amountText = list[j].Substring(1);
+							if (dictionary.ContainsKey(sideSymbol))
 							{
-								dictionary.TryGetValue(text2, out num);
-								dictionary[text2] = Convert.ToInt32(text3) + num;
+								dictionary.TryGetValue(sideSymbol, out num);
+								dictionary[sideSymbol] = Convert.ToInt32(amountText) + num;
 							}
 							else
 							{
-								dictionary.Add(text2, Convert.ToInt32(text3));
+								dictionary.Add(sideSymbol, Convert.ToInt32(amountText));
 							}
 						}
 						foreach (KeyValuePair<string, int> current in dictionary)
@@ -861,13 +859,12 @@ namespace GameBot
 					{
 						' '
 					});
-					string[] array2 = array;
-					for (int i = 0; i < array2.Length; i++)
+					for (int i = 0; i < array.Length; i++)
 					{
-						string text = array2[i];
+						string text = array[i];
 						int num = 0;
-						string text2 = text.Substring(0, 1);
-						switch (text2)
+						string sideSymbol = text.Substring(0, 1);
+						switch (sideSymbol)
 						{
 						case "龙":
 						case "虎":
