@@ -20,77 +20,77 @@ namespace GameBot
             {
                 // Find searches nested controls too. Each named control must exist on the main
                 // form, because a missing one yields null and the next member access throws.
-                var ctl1 = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = true;
+                var l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = true;
 
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkAddedValueAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkAddedValueAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = true;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = true;
                     // Box i shows i + 1, so the labels run from 1 to 6.
-                    ctl1.Text = (i + 1).ToString();
+                    l_oCheckBox.Text = (i + 1).ToString();
                 }
                 // 加减值
                 for (int i = 0; i < 20; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkAddedValue" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkAddedValue" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
                 }
 
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkDareFirstAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareFirstAllSelect", true).FirstOrDefault() as CheckBox;
                 // The first "dare" all-select is only unchecked, while the second is hidden.
-                ctl1.Checked = false;
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkDareSecondAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = false;
+                l_oCheckBox.Checked = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareSecondAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkDareFirst" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkDareSecond" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareFirst" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareSecond" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
                 }
 
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkRadioButtonAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkRadioButtonAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = false;
                 for (int i = 0; i < 30; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkRadioButton" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkRadioButton" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
                 }
             }
 
             private void MoveButton()
             {
-                Button ctl1 = this.m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
+                Button l_oButton = this.m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
                 // The four buttons share y = 220 and are spaced 65 px apart, starting at x = 10.
-                ctl1.Location = new Point(10, 220);
-                ctl1 = this.m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(75, 220);
-                ctl1 = this.m_oMainFormObject.Controls.Find("btnDeleteCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(140, 220);
-                ctl1 = this.m_oMainFormObject.Controls.Find("btnClearCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(205, 220);
+                l_oButton.Location = new Point(10, 220);
+                l_oButton = this.m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(75, 220);
+                l_oButton = this.m_oMainFormObject.Controls.Find("btnDeleteCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(140, 220);
+                l_oButton = this.m_oMainFormObject.Controls.Find("btnClearCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(205, 220);
             }
 
             private void MoveComboBox()
             {
-                ComboBox ctl1;
-                Label ctl2 = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
-                ctl1 = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
+                ComboBox l_oComboBox;
+                Label l_oLabPlayName = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
+                l_oComboBox = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
                 // The positions are offsets from labPlayName. With the label at (10, 20), the rule
                 // box sits at (80, 323) and the double-mode box 30 px lower at (80, 353).
-                ctl1.Location = new Point((ctl2.Location.X + 70), (ctl2.Location.Y + 303));
-                ctl1 = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
-                ctl1.Location = new Point((ctl2.Location.X + 70), (ctl2.Location.Y + 333));
+                l_oComboBox.Location = new Point((l_oLabPlayName.Location.X + 70), (l_oLabPlayName.Location.Y + 303));
+                l_oComboBox = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+                l_oComboBox.Location = new Point((l_oLabPlayName.Location.X + 70), (l_oLabPlayName.Location.Y + 333));
             }
 
             private void ChangePanelSize()
             {
-                Panel ctl1 = this.m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Panel;
+                Panel l_oPnlBetNumber = this.m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Panel;
                 // The panel is 250 px high, so the button row at y = 220 keeps 30 px beneath it.
-                ctl1.Size = new Size(280, 250);
+                l_oPnlBetNumber.Size = new Size(280, 250);
             }
 
             /// <summary>
@@ -99,23 +99,23 @@ namespace GameBot
             private void ClearContent()
             {
 
-                CheckBox ctl2;
-                ComboBox ctl1 = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
-                ComboBox ctl3 = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
-                DataGridView ctl4 = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                CheckBox l_oCheckBox;
+                ComboBox l_oCboBetChangeNumberRule = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
+                ComboBox l_oCboBetDoubleMode = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+                DataGridView l_oDgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 // Setting SelectedIndex to 0 requires each drop-down to hold at least one item, or
                 // it throws.
-                ctl1.SelectedIndex = 0;
-                ctl3.SelectedIndex = 0;
+                l_oCboBetChangeNumberRule.SelectedIndex = 0;
+                l_oCboBetDoubleMode.SelectedIndex = 0;
                 // Clearing rows discards every bet added under the previous play.
-                ctl4.Rows.Clear();
+                l_oDgvCodeRotationNumberList.Rows.Clear();
 
-                ctl2 = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl2.Checked = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Checked = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl2 = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
-                    ctl2.Checked = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Checked = false;
                 }
             }
         }
@@ -134,28 +134,28 @@ namespace GameBot
             public K3CodeTransformKauDu(MainForm p_oMainFormobject)
             {
                 this.m_oMainFormObject = p_oMainFormobject;
-                ComboBox ctl1 = this.m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
-                ComboBox ctl2 = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
-                ComboBox ctl3 = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+                ComboBox l_oCboPlayHeader = this.m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
+                ComboBox l_oCboPlayTypes = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
+                ComboBox l_oCboPlayDenomination = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
                 List<string> l_nLnArrDenominatiion = new List<string>();
                 // This needs an app_menu entry whose title contains the selected header text. Find
                 // returns null when none matches, and reading .data then throws.
-                for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title.Contains(ctl1.SelectedItem.ToString())).data.realdata.Count; i++)
+                for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title.Contains(l_oCboPlayHeader.SelectedItem.ToString())).data.realdata.Count; i++)
                 {
-                    l_nLnArrDenominatiion.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title.Contains(ctl1.SelectedItem.ToString())).data.realdata[i].app_methodname);
+                    l_nLnArrDenominatiion.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title.Contains(l_oCboPlayHeader.SelectedItem.ToString())).data.realdata[i].app_methodname);
                 }
                 string[] l_nStrArrPlayType = l_nLnArrDenominatiion.ToArray();
 
-                ctl2.SelectedIndex = 0;
+                l_oCboPlayTypes.SelectedIndex = 0;
 
-                ctl3.Items.Clear();
-                ctl3.Items.AddRange(l_nStrArrPlayType);
+                l_oCboPlayDenomination.Items.Clear();
+                l_oCboPlayDenomination.Items.AddRange(l_nStrArrPlayType);
                 // The handler is attached before SelectedIndex is set. Items.Clear leaves the
                 // index at -1, so assigning 0 always raises SelectedIndexChanged and runs
                 // StartLayout once during construction.
-                ctl3.SelectedIndexChanged += new EventHandler(this.StartLayout);
-                ctl3.SelectedIndex = 0;
+                l_oCboPlayDenomination.SelectedIndexChanged += new EventHandler(this.StartLayout);
+                l_oCboPlayDenomination.SelectedIndex = 0;
 
                 this.ShowAndModifyLabel();
                 this.ShowAndHideBar();
@@ -199,7 +199,7 @@ namespace GameBot
             {
                 Button ctrInsert = this.m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
                 Button ctrEdit = this.m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
-                DataGridView ctl1 = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView l_oDgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // The old strategy's handlers must be removed before ChoiceStrategy replaces
                 // m_I_PlayStrategy. Removal only matches a delegate with the same target instance
@@ -214,11 +214,11 @@ namespace GameBot
                 // handler is detached, so a row click reloads numbers for one play only.
                 if (MainForm.m_I_CodeTransformCellClick != null)
                 {
-                    ctl1.CellClick -= MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                    l_oDgvCodeRotationNumberList.CellClick -= MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
                 }
 
                 MainForm.m_I_CodeTransformCellClick = new K3CodeTransformKauDuPlay(this.m_oMainFormObject);
-                ctl1.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                l_oDgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
 
                 // After this, m_I_PlayStrategy is non-null, so PlayDenomination wires this new
                 // instance to the buttons instead of creating another.
@@ -234,25 +234,25 @@ namespace GameBot
             /// </summary>
             private void ShowAndModifyLabel()
             {
-                Label ctl1 = this.m_oMainFormObject.Controls.Find("labNumber", true).FirstOrDefault() as Label;
-                Label ctl2 = this.m_oMainFormObject.Controls.Find("labTimesVoteInfo", true).FirstOrDefault() as Label;
-                Label ctl3 = this.m_oMainFormObject.Controls.Find("labPlayHeader", true).FirstOrDefault() as Label;
-                Label ctl4 = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
-                Label ctl5 = this.m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;
-                Label ctl6 = this.m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;
-                Label ctl7 = this.m_oMainFormObject.Controls.Find("labDareFirst", true).FirstOrDefault() as Label;
-                Label ctl8 = this.m_oMainFormObject.Controls.Find("labDareSecond", true).FirstOrDefault() as Label;
+                Label l_oLabNumber = this.m_oMainFormObject.Controls.Find("labNumber", true).FirstOrDefault() as Label;
+                Label l_oLabTimesVoteInfo = this.m_oMainFormObject.Controls.Find("labTimesVoteInfo", true).FirstOrDefault() as Label;
+                Label l_oLabPlayHeader = this.m_oMainFormObject.Controls.Find("labPlayHeader", true).FirstOrDefault() as Label;
+                Label l_oLabPlayName = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
+                Label l_oLabChangeNumberRule = this.m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;
+                Label l_oLabDoubleMode = this.m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;
+                Label l_oLabDareFirst = this.m_oMainFormObject.Controls.Find("labDareFirst", true).FirstOrDefault() as Label;
+                Label l_oLabDareSecond = this.m_oMainFormObject.Controls.Find("labDareSecond", true).FirstOrDefault() as Label;
 
                 // The labels sit 66 px left of their drop-downs and 5 px lower. With labPlayName
                 // at (10, 20), they land at (14, 328) and (14, 358).
-                ctl5.Location = new Point((ctl4.Location.X + 4), (ctl4.Location.Y + 308));
-                ctl6.Location = new Point((ctl4.Location.X + 4), (ctl4.Location.Y + 338));
+                l_oLabChangeNumberRule.Location = new Point((l_oLabPlayName.Location.X + 4), (l_oLabPlayName.Location.Y + 308));
+                l_oLabDoubleMode.Location = new Point((l_oLabPlayName.Location.X + 4), (l_oLabPlayName.Location.Y + 338));
 
-                ctl1.Visible = true;
-                ctl1.Text = "号码";
+                l_oLabNumber.Visible = true;
+                l_oLabNumber.Text = "号码";
 
-                ctl7.Visible = false;
-                ctl8.Visible = false;
+                l_oLabDareFirst.Visible = false;
+                l_oLabDareSecond.Visible = false;
             }
 
             /// <summary>
@@ -260,43 +260,43 @@ namespace GameBot
             /// </summary>
             private void ShowAndHideBar()
             {
-                CheckBox ctl1 = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = true;
+                CheckBox l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = true;
 
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkAddedValueAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkAddedValueAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = true;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = true;
                     // Box i shows i itself, so the labels run from 0 to 5, unlike the 1 to 6 in
                     // K3CodeTransformCaiYiMa.
-                    ctl1.Text = i.ToString();
+                    l_oCheckBox.Text = i.ToString();
                 }
                 for (int i = 0; i < 20; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkAddedValue" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkAddedValue" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
                 }
 
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkDareFirstAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Checked = false;
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkDareSecondAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareFirstAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Checked = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareSecondAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkDareFirst" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkDareSecond" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareFirst" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkDareSecond" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
                 }
 
-                ctl1 = this.m_oMainFormObject.Controls.Find("chkRadioButtonAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl1.Visible = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkRadioButtonAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Visible = false;
                 for (int i = 0; i < 30; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find("chkRadioButton" + i, true).FirstOrDefault() as CheckBox;
-                    ctl1.Visible = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkRadioButton" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Visible = false;
                 }
             }
 
@@ -305,14 +305,14 @@ namespace GameBot
             /// </summary>
             private void MoveButton()
             {
-                Button ctl1 = this.m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(10, 220);
-                ctl1 = this.m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(75, 220);
-                ctl1 = this.m_oMainFormObject.Controls.Find("btnDeleteCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(140, 220);
-                ctl1 = this.m_oMainFormObject.Controls.Find("btnClearCodeRotationNumber", true).FirstOrDefault() as Button;
-                ctl1.Location = new Point(205, 220);
+                Button l_oButton = this.m_oMainFormObject.Controls.Find("btnAddCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(10, 220);
+                l_oButton = this.m_oMainFormObject.Controls.Find("btnEditCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(75, 220);
+                l_oButton = this.m_oMainFormObject.Controls.Find("btnDeleteCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(140, 220);
+                l_oButton = this.m_oMainFormObject.Controls.Find("btnClearCodeRotationNumber", true).FirstOrDefault() as Button;
+                l_oButton.Location = new Point(205, 220);
             }
 
             /// <summary>
@@ -320,12 +320,12 @@ namespace GameBot
             /// </summary>
             private void MoveComboBox()
             {
-                ComboBox ctl1;
-                Label ctl2 = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
-                ctl1 = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
-                ctl1.Location = new Point((ctl2.Location.X + 70), (ctl2.Location.Y + 303));
-                ctl1 = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
-                ctl1.Location = new Point((ctl2.Location.X + 70), (ctl2.Location.Y + 333));
+                ComboBox l_oComboBox;
+                Label l_oLabPlayName = this.m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
+                l_oComboBox = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
+                l_oComboBox.Location = new Point((l_oLabPlayName.Location.X + 70), (l_oLabPlayName.Location.Y + 303));
+                l_oComboBox = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+                l_oComboBox.Location = new Point((l_oLabPlayName.Location.X + 70), (l_oLabPlayName.Location.Y + 333));
             }
 
             /// <summary>
@@ -333,8 +333,8 @@ namespace GameBot
             /// </summary>
             private void ChangePanelSize()
             {
-                Panel ctl1 = this.m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Panel;
-                ctl1.Size = new Size(280, 250);
+                Panel l_oPnlBetNumber = this.m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Panel;
+                l_oPnlBetNumber.Size = new Size(280, 250);
             }
 
             /// <summary>
@@ -342,20 +342,20 @@ namespace GameBot
             /// </summary>
             private void ClearContent()
             {
-                CheckBox ctl2;
-                ComboBox ctl1 = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
-                ComboBox ctl3 = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
-                DataGridView ctl4 = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
-                ctl1.SelectedIndex = 0;
-                ctl3.SelectedIndex = 0;
-                ctl4.Rows.Clear();
+                CheckBox l_oCheckBox;
+                ComboBox l_oCboBetChangeNumberRule = this.m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
+                ComboBox l_oCboBetDoubleMode = this.m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+                DataGridView l_oDgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                l_oCboBetChangeNumberRule.SelectedIndex = 0;
+                l_oCboBetDoubleMode.SelectedIndex = 0;
+                l_oDgvCodeRotationNumberList.Rows.Clear();
 
-                ctl2 = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
-                ctl2.Checked = false;
+                l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumberAllSelect", true).FirstOrDefault() as CheckBox;
+                l_oCheckBox.Checked = false;
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl2 = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
-                    ctl2.Checked = false;
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find("chkNumber" + i, true).FirstOrDefault() as CheckBox;
+                    l_oCheckBox.Checked = false;
                 }
             }
         }
@@ -377,22 +377,22 @@ namespace GameBot
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
             {
-                DataGridView ctl1 = sender as DataGridView;
+                DataGridView l_oDataGridView = sender as DataGridView;
                 // A RowIndex of -1 is the column header, and a click there is ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
                     // Numbers are reloaded only when the grid has more than one row. Otherwise the
                     // boxes are just cleared.
-                    if (ctl1.RowCount > 1)
+                    if (l_oDataGridView.RowCount > 1)
                     {
                         string l_stRowdata = "";
                         string l_strThradeyName = "";
                         string[] l_stNumber;
-                        CheckBox ctl2;
+                        CheckBox l_oCheckBox;
                         List<string[]> l_nLnAstSelectedNumber = new List<string[]>();
 
                         // Cell 1 holds the bet string written by AddBetNumber or EditBetNumber.
-                        l_stRowdata = ctl1.CurrentRow.Cells[1].Value.ToString();
+                        l_stRowdata = l_oDataGridView.CurrentRow.Cells[1].Value.ToString();
 
                         // Only the part before the first '|' is used. BetNumber writes no '|', so
                         // the whole string is normally that part.
@@ -433,8 +433,8 @@ namespace GameBot
                                         l_iNumber = 5;
                                         break;
                                 }
-                                ctl2 = this.m_oMainFormObject.Controls.Find(l_strThradeyName + l_iNumber.ToString(), true).FirstOrDefault() as CheckBox;
-                                ctl2.Checked = true;
+                                l_oCheckBox = this.m_oMainFormObject.Controls.Find(l_strThradeyName + l_iNumber.ToString(), true).FirstOrDefault() as CheckBox;
+                                l_oCheckBox.Checked = true;
                             }
                         }
                     }
@@ -454,7 +454,7 @@ namespace GameBot
                 List<string[]> l_nLnAstSelectedNumber;
                 string l_stBetNumber = "";
                 int l_iBetNotes = 0;
-                DataGridView ctl1 = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView l_oDgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 l_nLnAstSelectedNumber = SaveCheckedState();
                 // SaveCheckedState always returns exactly one array, so an empty first array means
@@ -464,7 +464,7 @@ namespace GameBot
                     this.m_oMainFormObject.Alert("请至少选择一个号码。");
                     return;
                 }
-                else if (ctl1.RowCount < 1 && l_btnSender.Text == "修改")
+                else if (l_oDgvCodeRotationNumberList.RowCount < 1 && l_btnSender.Text == "修改")
                 {
                     // Edit needs an existing row to overwrite.
                     this.m_oMainFormObject.Alert("请先添加一组号码。");
@@ -483,7 +483,7 @@ namespace GameBot
                 {
                     case "添加":
                         // The list is capped at 30 rows. When it is full, Add only shows an alert.
-                        if (ctl1.RowCount < 30)
+                        if (l_oDgvCodeRotationNumberList.RowCount < 30)
                             this.AddBetNumber(l_stBetNumber, l_iBetNotes);
                         else
                             this.m_oMainFormObject.Alert("投注号码不能超过30笔。");
@@ -499,14 +499,14 @@ namespace GameBot
             /// </summary>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView ctl1 = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView l_oDgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // Column 0 is a 1-based sequence number. With 2 rows already present, the new row
                 // is numbered 3. Cell 2 receives the note count.
-                ctl1.Rows.Add(ctl1.RowCount + 1, p_stBetnumber, p_iNoteCount);
+                l_oDgvCodeRotationNumberList.Rows.Add(l_oDgvCodeRotationNumberList.RowCount + 1, p_stBetnumber, p_iNoteCount);
                 // The new row becomes the current row, so a following Edit overwrites it.
-                ctl1.Rows[ctl1.RowCount - 1].Selected = true;
-                ctl1.CurrentCell = ctl1.Rows[ctl1.RowCount - 1].Cells[1];
+                l_oDgvCodeRotationNumberList.Rows[l_oDgvCodeRotationNumberList.RowCount - 1].Selected = true;
+                l_oDgvCodeRotationNumberList.CurrentCell = l_oDgvCodeRotationNumberList.Rows[l_oDgvCodeRotationNumberList.RowCount - 1].Cells[1];
 
                 // The boxes are cleared after each add, so the next bet starts empty.
                 this.ClearCheckBoxValue();
@@ -517,13 +517,13 @@ namespace GameBot
             /// </summary>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView ctl1 = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
-                if (ctl1.RowCount > 0)
+                DataGridView l_oDgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                if (l_oDgvCodeRotationNumberList.RowCount > 0)
                 {
                     // Edit always targets the grid's current row, whichever row was last clicked
                     // or added.
-                    ctl1.Rows[ctl1.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    ctl1.Rows[ctl1.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    l_oDgvCodeRotationNumberList.Rows[l_oDgvCodeRotationNumberList.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    l_oDgvCodeRotationNumberList.Rows[l_oDgvCodeRotationNumberList.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
 
                     this.ClearCheckBoxValue();
                 }
@@ -539,19 +539,19 @@ namespace GameBot
 
                 string l_stChecedBoxName = "";
                 l_stChecedBoxName = "chkRadioButton";
-                CheckBox ctl1;
+                CheckBox l_oCheckBox;
 
                 // Only the first six chkRadioButton boxes are read, in index order, so the bet
                 // string lists numbers in box order.
                 for (int i = 0; i < 6; i++)
                 {
-                    ctl1 = this.m_oMainFormObject.Controls.Find(l_stChecedBoxName + i, true).FirstOrDefault() as CheckBox;
-                    if (ctl1.Checked)
+                    l_oCheckBox = this.m_oMainFormObject.Controls.Find(l_stChecedBoxName + i, true).FirstOrDefault() as CheckBox;
+                    if (l_oCheckBox.Checked)
                     {
                         // The box's Text is the stored value. Reloading a row maps "11" to "66"
                         // back to boxes 0 to 5, so the box texts must follow that order for a row
                         // to round-trip.
-                        l_nLnNewData.Add(ctl1.Text.ToString());
+                        l_nLnNewData.Add(l_oCheckBox.Text.ToString());
                     }
                 }
                 l_nLnAstSelectedNumber.Add(l_nLnNewData.ToArray());
