@@ -306,21 +306,21 @@ namespace GameBot
 			public CGOpenVoteWanNiu(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
-				ComboBox comboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
 				List<string> list = new List<string>();
 				list.Add("庄对闲1");
 				list.Add("庄对闲2");
 				list.Add("庄对闲3");
 				string[] array = list.ToArray();
-				comboBox.SelectedIndex = 0;
-				comboBox2.Items.Clear();
-				comboBox2.Items.AddRange(array);
+				playTypesComboBox.SelectedIndex = 0;
+				denominationComboBox.Items.Clear();
+				denominationComboBox.Items.AddRange(array);
 				// StartLayout is attached before SelectedIndex is set. After Items.Clear the index
 				// is -1, so setting it to 0 raises the event and hooks the grid.
-				comboBox2.SelectedIndexChanged -= new EventHandler(this.StartLayout);
-				comboBox2.SelectedIndexChanged += new EventHandler(this.StartLayout);
-				comboBox2.SelectedIndex = 0;
+				denominationComboBox.SelectedIndexChanged -= new EventHandler(this.StartLayout);
+				denominationComboBox.SelectedIndexChanged += new EventHandler(this.StartLayout);
+				denominationComboBox.SelectedIndex = 0;
 			}
 
 			/// <summary>
@@ -378,18 +378,18 @@ namespace GameBot
 			public CGOpenVoteLongHuDou(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
-				ComboBox comboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
 				List<string> list = new List<string>();
 				list.Add("万人龙虎");
 				string[] array = list.ToArray();
-				comboBox.SelectedIndex = 0;
-				comboBox2.Items.Clear();
-				comboBox2.Items.AddRange(array);
+				playTypesComboBox.SelectedIndex = 0;
+				denominationComboBox.Items.Clear();
+				denominationComboBox.Items.AddRange(array);
 				// Attached before the index is set so the change to 0 hooks the grid.
-				comboBox2.SelectedIndexChanged -= new EventHandler(this.StartLayout);
-				comboBox2.SelectedIndexChanged += new EventHandler(this.StartLayout);
-				comboBox2.SelectedIndex = 0;
+				denominationComboBox.SelectedIndexChanged -= new EventHandler(this.StartLayout);
+				denominationComboBox.SelectedIndexChanged += new EventHandler(this.StartLayout);
+				denominationComboBox.SelectedIndex = 0;
 			}
 
 			public void PlayDenomination()
@@ -440,18 +440,18 @@ namespace GameBot
 			public CGOpenVoteRedBlack(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
-				ComboBox comboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
 				List<string> list = new List<string>();
 				list.Add("万人红黑大战");
 				string[] array = list.ToArray();
-				comboBox.SelectedIndex = 0;
-				comboBox2.Items.Clear();
-				comboBox2.Items.AddRange(array);
+				playTypesComboBox.SelectedIndex = 0;
+				denominationComboBox.Items.Clear();
+				denominationComboBox.Items.AddRange(array);
 				// Attached before the index is set so the change to 0 hooks the grid.
-				comboBox2.SelectedIndexChanged -= new EventHandler(this.StartLayout);
-				comboBox2.SelectedIndexChanged += new EventHandler(this.StartLayout);
-				comboBox2.SelectedIndex = 0;
+				denominationComboBox.SelectedIndexChanged -= new EventHandler(this.StartLayout);
+				denominationComboBox.SelectedIndexChanged += new EventHandler(this.StartLayout);
+				denominationComboBox.SelectedIndex = 0;
 			}
 
 			public void PlayDenomination()
