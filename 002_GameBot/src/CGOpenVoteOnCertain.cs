@@ -306,8 +306,8 @@ namespace GameBot
 			public CGOpenVoteWanNiu(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
-				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
+				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 				List<string> list = new List<string>();
 				list.Add("庄对闲1");
 				list.Add("庄对闲2");
@@ -329,7 +329,7 @@ namespace GameBot
 			/// </summary>
 			public void PlayDenomination()
 			{
-				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault<Control>() as DataGridView;
+				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 				// Creates an instance only when none exists. StartLayout always sets one before
 				// calling here.
 				if (CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged == null)
@@ -349,7 +349,7 @@ namespace GameBot
 			private void StartLayout(object sender, EventArgs e)
 			{
 				ComboBox comboBox = sender as ComboBox;
-				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault<Control>() as DataGridView;
+				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 				if (CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged != null)
 				{
 					dataGridView.CellClick -= new DataGridViewCellEventHandler(CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged.dgvOpenVoteBetNumberList_CellClick);
@@ -378,8 +378,8 @@ namespace GameBot
 			public CGOpenVoteLongHuDou(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
-				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
+				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 				List<string> list = new List<string>();
 				list.Add("万人龙虎");
 				string[] array = list.ToArray();
@@ -394,7 +394,7 @@ namespace GameBot
 
 			public void PlayDenomination()
 			{
-				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault<Control>() as DataGridView;
+				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 				if (CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged == null)
 				{
 					CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged = new CGOpenVoteOnCertain.CGOpenVoteLongHuDouPlay(this.m_oMainFormObject);
@@ -412,7 +412,7 @@ namespace GameBot
 			private void StartLayout(object sender, EventArgs e)
 			{
 				ComboBox comboBox = sender as ComboBox;
-				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault<Control>() as DataGridView;
+				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 				if (CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged != null)
 				{
 					dataGridView.CellClick -= new DataGridViewCellEventHandler(CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged.dgvOpenVoteBetNumberList_CellClick);
@@ -440,8 +440,8 @@ namespace GameBot
 			public CGOpenVoteRedBlack(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
-				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox playTypesComboBox = this.m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
+				ComboBox denominationComboBox = this.m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 				List<string> list = new List<string>();
 				list.Add("万人红黑大战");
 				string[] array = list.ToArray();
@@ -456,7 +456,7 @@ namespace GameBot
 
 			public void PlayDenomination()
 			{
-				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault<Control>() as DataGridView;
+				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 				if (CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged == null)
 				{
 					CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged = new CGOpenVoteOnCertain.CGOpenVoteRedBlackPlay(this.m_oMainFormObject);
@@ -474,7 +474,7 @@ namespace GameBot
 			private void StartLayout(object sender, EventArgs e)
 			{
 				ComboBox comboBox = sender as ComboBox;
-				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault<Control>() as DataGridView;
+				DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 				if (CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged != null)
 				{
 					dataGridView.CellClick -= new DataGridViewCellEventHandler(CGOpenVoteOnCertain.m_I_OpenVoteCellValueChanged.dgvOpenVoteBetNumberList_CellClick);
