@@ -358,26 +358,26 @@ namespace GameBot
           /// </summary>
           private void ShowAndModifyLabel(int moveY_)
           {
-              Label temp1Label = m_oMainFormObject.Controls.Find("labNumber", true).FirstOrDefault() as Label;
-              Label temp2Label = m_oMainFormObject.Controls.Find("labTimesVoteInfo", true).FirstOrDefault() as Label;
-              Label temp3Label = m_oMainFormObject.Controls.Find("labPlayHeader", true).FirstOrDefault() as Label;
+              Label tempNumberLabel = m_oMainFormObject.Controls.Find("labNumber", true).FirstOrDefault() as Label;
+              Label tempTimesVoteInfoLabel = m_oMainFormObject.Controls.Find("labTimesVoteInfo", true).FirstOrDefault() as Label;
+              Label tempPlayHeaderLabel = m_oMainFormObject.Controls.Find("labPlayHeader", true).FirstOrDefault() as Label;
               Label tempLabel = m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;
-              Label temp4Label = m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;
-              Label temp5Label = m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;
+              Label tempChangeNumberRuleLabel = m_oMainFormObject.Controls.Find("labChangeNumberRule", true).FirstOrDefault() as Label;
+              Label tempDoubleModeLabel = m_oMainFormObject.Controls.Find("labDoubleMode", true).FirstOrDefault() as Label;
 
-              temp1Label.Visible = false;
+              tempNumberLabel.Visible = false;
 
 
               // These labels sit 5 px below their combo boxes (308 against 303, 338 against 333),
               // so both must take the same moveY_ to stay aligned.
-              temp4Label.Location = new Point(tempLabel.Location.X + 4, tempLabel.Location.Y + 308 + moveY_);
-              temp5Label.Location = new Point(tempLabel.Location.X + 4, tempLabel.Location.Y + 338 + moveY_);
+              tempChangeNumberRuleLabel.Location = new Point(tempLabel.Location.X + 4, tempLabel.Location.Y + 308 + moveY_);
+              tempDoubleModeLabel.Location = new Point(tempLabel.Location.X + 4, tempLabel.Location.Y + 338 + moveY_);
 
-              Label t1 = m_oMainFormObject.Controls.Find("labDareFirst", true).FirstOrDefault() as Label;
-              Label t2 = m_oMainFormObject.Controls.Find("labDareSecond", true).FirstOrDefault() as Label;
+              Label tempDareFirstLabel = m_oMainFormObject.Controls.Find("labDareFirst", true).FirstOrDefault() as Label;
+              Label tempDareSecondLabel = m_oMainFormObject.Controls.Find("labDareSecond", true).FirstOrDefault() as Label;
 
-              t1.Visible = false;
-              t2.Visible = false;
+              tempDareFirstLabel.Visible = false;
+              tempDareSecondLabel.Visible = false;
           }
           #endregion
 
