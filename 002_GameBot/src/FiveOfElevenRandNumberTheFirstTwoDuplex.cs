@@ -143,7 +143,7 @@ namespace GameBot
             private List<string> AllAssemble(string[][] p_nAAstSelectedNumber)
             {
                 //組合成號碼
-                string TP;
+                string stPairNumber;
 
                 var f_nLiSelectedList_ = new List<string>();
                 var _nLiAssembleNumber_ = new List<string>();
@@ -151,12 +151,12 @@ namespace GameBot
 
                 for (int _i = 0; _i < p_nAAstSelectedNumber[0].Length; _i++)
                 {
-                    TP = "";
+                    stPairNumber = "";
                     for (int _i2 = 0; _i2 < p_nAAstSelectedNumber[1].Length; _i2++)
                     {
-                        TP = TP + p_nAAstSelectedNumber[0][_i] + " " + p_nAAstSelectedNumber[1][_i2];
-                        f_nLiSelectedList_.Add(TP);
-                        TP = "";
+                        stPairNumber = stPairNumber + p_nAAstSelectedNumber[0][_i] + " " + p_nAAstSelectedNumber[1][_i2];
+                        f_nLiSelectedList_.Add(stPairNumber);
+                        stPairNumber = "";
                     }
                 }
                 for (int _i = 0; _i < f_nLiSelectedList_.Count; _i++)
@@ -189,7 +189,7 @@ namespace GameBot
             private List<string> NotRepeatAssemble(string[][] p_nAAstSelectedNumber)
             {
                 //組合成號碼，然後丟出去給下方DisplayPreviewNumber()，增加隨機數字
-                string TP;
+                string stPairNumber;
                 string[][] nAAstRandSelectedNumber = new string[2][];
                 var _nLiSelectedList_ = new List<string>();
                 var _nLiAssembleNumber_ = new List<string>();
@@ -198,12 +198,12 @@ namespace GameBot
 
                 for (int _i = 0; _i < nAAstRandSelectedNumber[0].Length; _i++)
                 {
-                    TP = "";
+                    stPairNumber = "";
                     for (int _i2 = 0; _i2 < nAAstRandSelectedNumber[1].Length; _i2++)
                     {
-                        TP = TP + nAAstRandSelectedNumber[0][_i] + " " + nAAstRandSelectedNumber[1][_i2];
-                        _nLiSelectedList_.Add(TP);
-                        TP = "";
+                        stPairNumber = stPairNumber + nAAstRandSelectedNumber[0][_i] + " " + nAAstRandSelectedNumber[1][_i2];
+                        _nLiSelectedList_.Add(stPairNumber);
+                        stPairNumber = "";
                     }
                 }
                 for (int _i = 0; _i < _nLiSelectedList_.Count; _i++)
