@@ -352,7 +352,7 @@ namespace GameBot
                 int l_iDareSecond_Amount = p_nLnAstBetNumber[1].Length;
                 // Starts from the assumption that no same-number value clashes, then subtracts one
                 // for each that does.
-                int l_iDareSecond_Mount = l_iDareFirst_Amount;
+                int l_iDareFirstUnclashed_Amount = l_iDareFirst_Amount;
 
                 for (int i = 0; i < l_iDareFirst_Amount; i++)
                 {
@@ -362,7 +362,7 @@ namespace GameBot
                         // each same-number value count as clashing at most once.
                         if (p_nLnAstBetNumber[0][i].IndexOf(p_nLnAstBetNumber[1][j]) >= 0)
                         {
-                            l_iDareSecond_Mount--;
+                            l_iDareFirstUnclashed_Amount--;
                             break;
                         }
                     }
@@ -370,8 +370,8 @@ namespace GameBot
 
                 // Same-number values that clash with nothing pair with every different number.
                 // Clashing ones pair with all but one. Example: first {"11","22"} and second
-                // {"1","3"}: "11" clashes, so Mount is 1 and the count is 1×2 + 1×(2−1) = 3.
-                l_iNoteCount = l_iDareSecond_Mount * l_iDareSecond_Amount + (l_iDareFirst_Amount - l_iDareSecond_Mount) * (l_iDareSecond_Amount - 1);
+                // {"1","3"}: "11" clashes, so l_iDareFirstUnclashed_Amount is 1 and the count is 1×2 + 1×(2−1) = 3.
+                l_iNoteCount = l_iDareFirstUnclashed_Amount * l_iDareSecond_Amount + (l_iDareFirst_Amount - l_iDareFirstUnclashed_Amount) * (l_iDareSecond_Amount - 1);
                 return l_iNoteCount;
             }
         }
