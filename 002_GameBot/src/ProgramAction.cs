@@ -103,7 +103,7 @@ namespace GameBot
 
                             // There is no null check here, unlike in btnEditProgram_Click, so a
                             // panel named pnlBetNumber must exist at this point.
-                            Panel pnlBetNumber = m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Control as Panel;
+                            Panel pnlBetNumber = m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Panel;
 
                             for (int i = 0; i < m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
                             {
@@ -737,7 +737,7 @@ namespace GameBot
         public void btnEditProgram_Click(object sender, EventArgs e)
         {
             // The panel may be missing, so it is null-checked before its controls are enabled.
-            Panel pnlBetNumber = m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Control as Panel;
+            Panel pnlBetNumber = m_oMainFormObject.Controls.Find("pnlBetNumber", true).FirstOrDefault() as Panel;
 
             m_oMainFormObject.pnlProgramToolStrip.Enabled = false;
             m_oMainFormObject.dgvProgramList.Enabled = false;
@@ -788,12 +788,12 @@ namespace GameBot
 
             //檢查是否有該玩法
             ComboBox objComboPlayHeader = m_oMainFormObject
-                .Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
 
             ComboBox objComboPlayType = m_oMainFormObject
-                .Controls.Find("cboPlayTypes", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
             ComboBox objComboPlayDenomination = m_oMainFormObject
-                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
             string stTmpPlayHeader = objComboPlayHeader.SelectedItem.ToString();
             string stTmpPlayType = objComboPlayType.SelectedItem.ToString();
@@ -817,7 +817,7 @@ namespace GameBot
 
             string stSelectFileName = m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
             string stTextFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + @"\" + stSelectFileName + ".txt";
-            TextBox txtFreeMultiple = m_oMainFormObject.Controls.Find("txtFreeMultiple", true).FirstOrDefault() as Control as TextBox;
+            TextBox txtFreeMultiple = m_oMainFormObject.Controls.Find("txtFreeMultiple", true).FirstOrDefault() as TextBox;
             m_stUpdateProjectFileName = stSelectFileName;
 
             // The checks run in order: the file exists, the name is free, and the free multiple
@@ -906,9 +906,9 @@ namespace GameBot
         // 自由倍數檢查
         private bool IsFreeDoubleSave()
         {
-            CheckBox objChkIsTimesVote = m_oMainFormObject.Controls.Find("chkIsTimesVote", true).FirstOrDefault() as Control as CheckBox;
-            CheckBox objChkIsFreeMultiple = m_oMainFormObject.Controls.Find("chkIsFreeMultiple", true).FirstOrDefault() as Control as CheckBox;
-            TextBox txtFreeMultiple = m_oMainFormObject.Controls.Find("txtFreeMultiple", true).FirstOrDefault() as Control as TextBox;
+            CheckBox objChkIsTimesVote = m_oMainFormObject.Controls.Find("chkIsTimesVote", true).FirstOrDefault() as CheckBox;
+            CheckBox objChkIsFreeMultiple = m_oMainFormObject.Controls.Find("chkIsFreeMultiple", true).FirstOrDefault() as CheckBox;
+            TextBox txtFreeMultiple = m_oMainFormObject.Controls.Find("txtFreeMultiple", true).FirstOrDefault() as TextBox;
 
             // The free multiple list is checked only when both continuous doubling and free
             // multiple are ticked. An empty or malformed list then refuses the save.
@@ -954,9 +954,9 @@ namespace GameBot
         private void SaveProgramStateChanged()
         {
             ComboBox objComboPlayType = m_oMainFormObject
-                .Controls.Find("cboPlayTypes", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
             ComboBox objComboPlayDenomination = m_oMainFormObject
-                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
             m_oMainFormObject.dgvProgramList.CurrentRow.Cells[1].Value = BetData.Instance.P_RW_ND_ST_LOTTERYNAME_BY_ID[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()];
             m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value = m_stUpdateProjectFileName;
@@ -978,7 +978,7 @@ namespace GameBot
         private void SaveCodeTransformTextFile()
         {
             DataGridView objDgvCodeRotationNumberList = m_oMainFormObject
-                .Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as Control as DataGridView;
+                .Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
             string stSelectFileName = m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
             string stTextFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + @"\" + stSelectFileName + ".txt";
@@ -1050,10 +1050,10 @@ namespace GameBot
         private Tuple<string, string, string> CodeTransformBetNumberInfo()
         {
             DataGridView objDgvCodeRotationNumberList = m_oMainFormObject
-                .Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as Control as DataGridView;
+                .Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
             ComboBox objComboPlayDenomination = m_oMainFormObject
-                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
             string stPrizeSelectCode = "";
             string stSelectCode = "";
@@ -1141,11 +1141,11 @@ namespace GameBot
 
         private void SaveRandNumberTextFile()
         {
-            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Control as Label;
+            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Label;
             string[] stBetAndFund = labNoteNumberCount.Text.Split(' ');
             string stSelectFileName = m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
             string stTextFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + @"\" + stSelectFileName + ".txt";
-            ComboBox cboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox cboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
             int iMaxNumberOfNotes = 0;
             string stMoreThan10000 = "";
 
@@ -1247,7 +1247,7 @@ namespace GameBot
             string stRandomCount = "";
             int iCount = 0;
             ComboBox comboPlayDenomination = m_oMainFormObject
-                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
             switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
             {
@@ -1280,7 +1280,7 @@ namespace GameBot
                      BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "76" ||
                      BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid == "77")
             {
-                p_nudRandNumber.Add(m_oMainFormObject.Controls.Find("nudNumberSelect", true).FirstOrDefault() as Control as NumericUpDown);
+                p_nudRandNumber.Add(m_oMainFormObject.Controls.Find("nudNumberSelect", true).FirstOrDefault() as NumericUpDown);
                 if (p_nudRandNumber[0].Visible)
                 {
                     stRandomCount += p_nudRandNumber[0].Value + "|";
@@ -1297,7 +1297,7 @@ namespace GameBot
                     // is the first spinner in either scheme.
                     int iIndex = (isZeroBased) ? i - 1 : i;
 
-                    p_nudRandNumber.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + iIndex, true).FirstOrDefault() as Control as NumericUpDown);
+                    p_nudRandNumber.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + iIndex, true).FirstOrDefault() as NumericUpDown);
                     // Only visible spinners contribute, and hidden ones leave no empty slot. For
                     // example, values 2, 0 and 3 on three visible spinners give "2|0|3", but with
                     // the middle one hidden the result is "2|3".
@@ -1320,7 +1320,7 @@ namespace GameBot
         {
             // Unmatched denominations under types "3", "4", "5" and "6" leave ("", false), so the
             // save is refused without any alert.
-            ComboBox cboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox cboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
             Tuple<string, bool> oGetSelectRandNumber = Tuple.Create("", false);
 
             switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
@@ -1563,7 +1563,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 12; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1603,7 +1603,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 9; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1643,7 +1643,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1683,7 +1683,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 4; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1723,7 +1723,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 49; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1769,8 +1769,8 @@ namespace GameBot
                 {
                     for (int j = 0; j < 2; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
-                        NumericUpDown nudNumber = m_oMainFormObject.Controls.Find(stNumName + j, true).FirstOrDefault() as Control as NumericUpDown;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
+                        NumericUpDown nudNumber = m_oMainFormObject.Controls.Find(stNumName + j, true).FirstOrDefault() as NumericUpDown;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1813,8 +1813,8 @@ namespace GameBot
                 {
                     for (int j = 0; j < 3; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
-                        NumericUpDown nudNumber = m_oMainFormObject.Controls.Find(stNumName + j, true).FirstOrDefault() as Control as NumericUpDown;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
+                        NumericUpDown nudNumber = m_oMainFormObject.Controls.Find(stNumName + j, true).FirstOrDefault() as NumericUpDown;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1862,7 +1862,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1912,7 +1912,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 30; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -1955,7 +1955,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -2000,7 +2000,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 20; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -2043,7 +2043,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -2120,7 +2120,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 4; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -2185,7 +2185,7 @@ namespace GameBot
                 {
                     for (int j = 1; j < 11; j++)
                     {
-                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        CheckBox objSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objSelCheckBox.Visible == true)
                         {
                             if (objSelCheckBox.Checked == true)
@@ -2227,11 +2227,11 @@ namespace GameBot
             bool isSave = false;
             int iNumberOfChecked = 0;
             List<bool> nLstIsNumberOfChecked = new List<bool>();
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
 
             CheckBox objCheckIsNumber;
-            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Control as Label;
+            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Label;
 
             for (int i = 0; i < p_nudRandNumber.Count; i++)
             {
@@ -2252,7 +2252,7 @@ namespace GameBot
                 {
                     for (int j = 1; j < 11; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Visible)
                         {
                             if (objCheckIsNumber.Checked)
@@ -2325,7 +2325,7 @@ namespace GameBot
                     // Box indexes 0–5 are stored. Boxes are read again for each visible spinner.
                     for (int j = 0; j < 6; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find("chkSingleAndDouble" + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find("chkSingleAndDouble" + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Visible)
                         {
                             if (objCheckIsNumber.Checked)
@@ -2359,7 +2359,7 @@ namespace GameBot
                     // Boxes 1–7 are stored as j+2, that is 3–9.
                     for (int j = 1; j <= 7; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find("chkGuessMedian" + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find("chkGuessMedian" + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Visible)
                         {
                             if (objCheckIsNumber.Checked)
@@ -2408,7 +2408,7 @@ namespace GameBot
                 {
                     for (int j = 1; j <= 11; j++)
                     {
-                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objIsSelCheckBox.Visible)
                         {
                             if (objIsSelCheckBox.Checked)
@@ -2460,11 +2460,11 @@ namespace GameBot
             bool isSave = false;
             int iNumberOfChecked = 0;
             List<bool> nLstIsNumberOfChecked = new List<bool>();
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
 
             CheckBox objCheckIsNumber;
-            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Control as Label;
+            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Label;
 
             for (int i = 0; i < p_nudRandNumber.Count; i++)
             {
@@ -2485,7 +2485,7 @@ namespace GameBot
                 {
                     for (int j = 1; j <= 11; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Visible)
                         {
                             if (objCheckIsNumber.Checked)
@@ -2580,8 +2580,8 @@ namespace GameBot
             bool isSave = false;
             int iNumberOfChecked = 0;
             List<bool> nLstIsNumberOfChecked = new List<bool>();
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
 
             CheckBox objCheckIsNumber;
             for (int i = 0; i < p_nudRandNumber.Count; i++)
@@ -2609,7 +2609,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
 
                         if (objCheckIsNumber.Checked)
                         {
@@ -2687,7 +2687,7 @@ namespace GameBot
         // 直选和值 / 组选和值
         private Tuple<string, bool> SaveAlwaysColorRandNumberAddedValueCheck(List<NumericUpDown> p_nudRandNumber)
         {
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
             string stSelectCode = "";
             string stCheckName = "chkAddedValue";
             bool isSave = false;
@@ -2703,7 +2703,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 46; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Visible)
                         {
                             if (objCheckIsNumber.Checked)
@@ -2774,7 +2774,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objIsSelCheckBox.Visible)
                         {
                             if (objIsSelCheckBox.Checked)
@@ -2814,7 +2814,7 @@ namespace GameBot
 
             for (int i = 0; i < 3; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkLongHu" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkLongHu" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -2866,7 +2866,7 @@ namespace GameBot
 
             for (int i = 0; i < 15; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkNiuNiu" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkNiuNiu" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -2954,7 +2954,7 @@ namespace GameBot
 
             for (int i = 1; i <= 5; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkBaccarat" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkBaccarat" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3012,7 +3012,7 @@ namespace GameBot
 
             for (int i = 1; i <= 5; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkStud" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkStud" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3070,7 +3070,7 @@ namespace GameBot
 
             for (int i = 1; i <= 8; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSumSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSumSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3136,7 +3136,7 @@ namespace GameBot
 
             for (int i = 1; i <= 4; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3191,7 +3191,7 @@ namespace GameBot
 
             for (int i = 0; i <= 2; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSpecialNumber" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSpecialNumber" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3244,7 +3244,7 @@ namespace GameBot
 
             for (int i = 1; i <= 4; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3281,7 +3281,7 @@ namespace GameBot
 
             for (int i = 5; i <= 8; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3368,7 +3368,7 @@ namespace GameBot
             }
             for (int i = 0; i <= iMaxCount; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeNumber" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeNumber" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3439,7 +3439,7 @@ namespace GameBot
             // chkSingleDoubleNumber0..iMaxCount must follow the list order.
             for (int i = 0; i <= iMaxCount; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3477,7 +3477,7 @@ namespace GameBot
 
             for (int i = 1; i <= 4; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3514,7 +3514,7 @@ namespace GameBot
 
             for (int i = 5; i <= 8; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3551,7 +3551,7 @@ namespace GameBot
 
             for (int i = 9; i <= 12; i++)
             {
-                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as Control as CheckBox;
+                objSelCheckBox = m_oMainFormObject.Controls.Find("chkSizeOrSingleOrDouble" + i, true).FirstOrDefault() as CheckBox;
                 if (objSelCheckBox.Visible == true)
                 {
                     if (objSelCheckBox.Checked == true)
@@ -3604,7 +3604,7 @@ namespace GameBot
             int[] iArrNum = new int[5];
 
             CheckBox objIsSelCheckBox;
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
             for (int i = 0; i < p_nudRandNumber.Count; i++)
             {
@@ -3631,7 +3631,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objIsSelCheckBox.Visible)
                         {
                             if (objIsSelCheckBox.Checked)
@@ -3700,7 +3700,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Checked)
                         {
                             stSelectCode += j + " ";
@@ -3774,7 +3774,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objIsSelCheckBox = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objIsSelCheckBox.Visible)
                         {
                             if (objIsSelCheckBox.Checked)
@@ -3809,8 +3809,8 @@ namespace GameBot
         // 三星 直选和值 / 组选和值
         private Tuple<string, bool> SaveP3RandNumberAddedValueCheck(List<NumericUpDown> p_nudRandNumber)
         {
-            ComboBox objComboBoxOne = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboBoxOne = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
             string stSelectCode = "";
             string stCheckName = "chkAddedValue";
             bool isSave = false;
@@ -3825,7 +3825,7 @@ namespace GameBot
                 {
                     for (int j = 0; j < 28; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find(stCheckName + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Visible)
                         {
                             if (objCheckIsNumber.Checked)
@@ -3870,14 +3870,14 @@ namespace GameBot
         /// </summary>
         private bool IsSaveGroupVI()
         {
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboMoneyMode = m_oMainFormObject.Controls.Find("cboMoneyMode", true).FirstOrDefault() as Control as ComboBox;
-            NumericUpDown nudRandNumber1 = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as Control as NumericUpDown;
-            NumericUpDown nudMultiple = m_oMainFormObject.Controls.Find("nudMultiple", true).FirstOrDefault() as Control as NumericUpDown;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboMoneyMode = m_oMainFormObject.Controls.Find("cboMoneyMode", true).FirstOrDefault() as ComboBox;
+            NumericUpDown nudRandNumber1 = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
+            NumericUpDown nudMultiple = m_oMainFormObject.Controls.Find("nudMultiple", true).FirstOrDefault() as NumericUpDown;
 
             CheckBox objCheckBox;
-            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Control as Label;
+            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Label;
             string[] stBetNumbers = labNoteNumberCount.Text.Split(' ');
             double dMaxPeriodBetNumberCount = 0.0;
             double dCoinRate = 2.0;
@@ -3909,7 +3909,7 @@ namespace GameBot
 
                 for (int i = 0; i < 10; i++)
                 {
-                    objCheckBox = m_oMainFormObject.Controls.Find(stLotteryTypeName + i, true).FirstOrDefault() as Control as CheckBox;
+                    objCheckBox = m_oMainFormObject.Controls.Find(stLotteryTypeName + i, true).FirstOrDefault() as CheckBox;
                     if (objCheckBox.Checked == true) chooseIsSelectCount++;
                 }
 
@@ -3994,9 +3994,9 @@ namespace GameBot
         /// </summary>
         private bool IsSaveFiveStarsGroup60AndFourStarsGroup12()
         {
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
-            NumericUpDown objNudRandNumber1 = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as Control as NumericUpDown;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+            NumericUpDown objNudRandNumber1 = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
             bool bIsSaveFiveStarsGroup60AndFourStarsGroup12 = true;
 
             if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype == "0") //時時彩才適用
@@ -4008,7 +4008,7 @@ namespace GameBot
                     int iNumberOfChecked = 0;
                     for (int j = 0; j < 10; j++)
                     {
-                        objCheckIsNumber = m_oMainFormObject.Controls.Find("chkMillon" + j, true).FirstOrDefault() as Control as CheckBox;
+                        objCheckIsNumber = m_oMainFormObject.Controls.Find("chkMillon" + j, true).FirstOrDefault() as CheckBox;
                         if (objCheckIsNumber.Checked)
                         {
                             iNumberOfChecked++;
@@ -4072,7 +4072,7 @@ namespace GameBot
         private void SaveOpenVoteTextFile()
         {
             DataGridView objDgvOpenVoteBetNumberList = m_oMainFormObject
-                .Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as Control as DataGridView;
+                .Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 
             string stSelectFileName = m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
             string stTextFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + @"\" + stSelectFileName + ".txt";
@@ -4156,10 +4156,10 @@ namespace GameBot
         private Tuple<string, string, string, string, string> OpenVoteBetNumberInfo()
         {
             DataGridView objDgvOpenVoteBetNumberList = m_oMainFormObject
-                .Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as Control as DataGridView;
+                .Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 
             ComboBox objComboBoxChoiceChangeNumberRule = m_oMainFormObject
-                .Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as Control as ComboBox;
+                .Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
 
             string[] stOpenVoteBetNumbers = new string[] { string.Empty };
             string stPrizeSelectCode = "";
@@ -4235,21 +4235,21 @@ namespace GameBot
         string p_stPrizeSelectCode,
         string p_stBetNumber = "")
         {
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayType = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboMoneyMode = m_oMainFormObject.Controls.Find("cboMoneyMode", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboChangeNumberRule = m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboDoubleMode = m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as Control as ComboBox;
-            NumericUpDown objNudMultiple = m_oMainFormObject.Controls.Find("nudMultiple", true).FirstOrDefault() as Control as NumericUpDown;
-            NumericUpDown objNudTimeVote = m_oMainFormObject.Controls.Find("nudTimeVote", true).FirstOrDefault() as Control as NumericUpDown;
-            NumericUpDown objNudTimeVoteAdditional = m_oMainFormObject.Controls.Find("nudTimeVoteAdditional", true).FirstOrDefault() as Control as NumericUpDown;
-            NumericUpDown objNudLimitMaxMultiple = m_oMainFormObject.Controls.Find("nudLimitMaxMultiple", true).FirstOrDefault() as Control as NumericUpDown;
-            CheckBox objChkIsTimesVote = m_oMainFormObject.Controls.Find("chkIsTimesVote", true).FirstOrDefault() as Control as CheckBox;
-            CheckBox objChkIsRepeatDouble = m_oMainFormObject.Controls.Find("chkIsRepeatDouble", true).FirstOrDefault() as Control as CheckBox;
-            CheckBox objChkIsFreeMultiple = m_oMainFormObject.Controls.Find("chkIsFreeMultiple", true).FirstOrDefault() as Control as CheckBox;
-            TextBox txtFreeMultiple = m_oMainFormObject.Controls.Find("txtFreeMultiple", true).FirstOrDefault() as Control as TextBox;
-            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Control as Label;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayType = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboMoneyMode = m_oMainFormObject.Controls.Find("cboMoneyMode", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboChangeNumberRule = m_oMainFormObject.Controls.Find("cboBetChangeNumberRule", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboDoubleMode = m_oMainFormObject.Controls.Find("cboBetDoubleMode", true).FirstOrDefault() as ComboBox;
+            NumericUpDown objNudMultiple = m_oMainFormObject.Controls.Find("nudMultiple", true).FirstOrDefault() as NumericUpDown;
+            NumericUpDown objNudTimeVote = m_oMainFormObject.Controls.Find("nudTimeVote", true).FirstOrDefault() as NumericUpDown;
+            NumericUpDown objNudTimeVoteAdditional = m_oMainFormObject.Controls.Find("nudTimeVoteAdditional", true).FirstOrDefault() as NumericUpDown;
+            NumericUpDown objNudLimitMaxMultiple = m_oMainFormObject.Controls.Find("nudLimitMaxMultiple", true).FirstOrDefault() as NumericUpDown;
+            CheckBox objChkIsTimesVote = m_oMainFormObject.Controls.Find("chkIsTimesVote", true).FirstOrDefault() as CheckBox;
+            CheckBox objChkIsRepeatDouble = m_oMainFormObject.Controls.Find("chkIsRepeatDouble", true).FirstOrDefault() as CheckBox;
+            CheckBox objChkIsFreeMultiple = m_oMainFormObject.Controls.Find("chkIsFreeMultiple", true).FirstOrDefault() as CheckBox;
+            TextBox txtFreeMultiple = m_oMainFormObject.Controls.Find("txtFreeMultiple", true).FirstOrDefault() as TextBox;
+            Label labNoteNumberCount = m_oMainFormObject.Controls.Find("labNoteNumberCount", true).FirstOrDefault() as Label;
 
             string[] stBetAndFunds;
             string[] stCheckBackOfThree = { "后三一码不定位", "后三二码不定位",
@@ -4587,15 +4587,15 @@ namespace GameBot
         // 任选 投注位数
         private string SaveAlwaysColorOptionalUnit()
         {
-            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as Control as ComboBox;
-            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as Control as ComboBox;
+            ComboBox objComboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
+            ComboBox objComboPlayDenomination = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
 
             List<CheckBox> nLstOptionalUnitsCheckBox = new List<CheckBox>();
-            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalMillion", true).FirstOrDefault() as Control as CheckBox);
-            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalThousand", true).FirstOrDefault() as Control as CheckBox);
-            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalHundred", true).FirstOrDefault() as Control as CheckBox);
-            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalTen", true).FirstOrDefault() as Control as CheckBox);
-            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalDigits", true).FirstOrDefault() as Control as CheckBox);
+            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalMillion", true).FirstOrDefault() as CheckBox);
+            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalThousand", true).FirstOrDefault() as CheckBox);
+            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalHundred", true).FirstOrDefault() as CheckBox);
+            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalTen", true).FirstOrDefault() as CheckBox);
+            nLstOptionalUnitsCheckBox.Add(m_oMainFormObject.Controls.Find("chkOptionalDigits", true).FirstOrDefault() as CheckBox);
             string stBetUnit = "";
 
             switch (m_oMainFormObject.cboPlayClass.SelectedItem.ToString())
