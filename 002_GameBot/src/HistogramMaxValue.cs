@@ -14,89 +14,89 @@ namespace GameBot
     {
         /// <summary>
         /// values holds, in order: the Chart, the series index, a List&lt;BeforeIssue&gt; and the
-        /// maximum number of draws to use. The list is copied and reversed, so the last num4
+        /// maximum number of draws to use. The list is copied and reversed, so the last nIssueCount
         /// entries of the caller's list are counted.
         /// </summary>
         public void DrawHistogram(params object[] values)
         {
             string[] strArray = { string.Empty };
             int[] p_nAinNubmerCount;
-            List<string> list = new List<string>();
-            int num = 0;
+            List<string> lstNumber = new List<string>();
+            int nMaxValue = 0;
 
             Chart p_chartHistogram = values[0] as Chart;
             int p_iSeriesIndex = (int)values[1];
 
-            List<BeforeIssue> list2 = (values[2] as List<BeforeIssue>).ToList();
-            int num4 = (int)values[3];
+            List<BeforeIssue> lstIssue = (values[2] as List<BeforeIssue>).ToList();
+            int nIssueCount = (int)values[3];
             // After the reverse, index 0 is the caller's last entry. A cap above the list length
             // is reduced to the length.
-            list2.Reverse();
-            if (list2.Count <= num4)
+            lstIssue.Reverse();
+            if (lstIssue.Count <= nIssueCount)
             {
-                num4 = list2.Count;
+                nIssueCount = lstIssue.Count;
             }
             p_nAinNubmerCount = this.CountSetZero();
-            for (int i = num4 - 1; i >= 0; i--)
+            for (int i = nIssueCount - 1; i >= 0; i--)
             {
                 switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
                 {
                     case "0":
                     case "1":
                         {
-                            for (int j = 0; j < list2[i].code.Length; j++)
+                            for (int j = 0; j < lstIssue[i].code.Length; j++)
                             {
-                                list.Add(list2[i].code[j].ToString());
+                                lstNumber.Add(lstIssue[i].code[j].ToString());
                             }
-                            strArray = list.ToArray();
+                            strArray = lstNumber.ToArray();
                             // Cleared so the next draw starts with an empty digit list.
-                            list.Clear();
+                            lstNumber.Clear();
                             // Single-digit strings compare in numeric order, so this is the
                             // highest digit, 0 to 9.
-                            num = Convert.ToInt32(strArray.Max());
-                            this.SSCAnd3DSpanValueCount(num, p_nAinNubmerCount);
+                            nMaxValue = Convert.ToInt32(strArray.Max());
+                            this.SSCAnd3DSpanValueCount(nMaxValue, p_nAinNubmerCount);
                             continue;
                         }
 
                     case "2":
                         {
-                            strArray = list2[i].code.Trim().Split(new char[] { ' ' });
-                            num = Convert.ToInt32(strArray.Max());
-                            this.FiveOfElevenSpanValueCount(num, p_nAinNubmerCount);
+                            strArray = lstIssue[i].code.Trim().Split(new char[] { ' ' });
+                            nMaxValue = Convert.ToInt32(strArray.Max());
+                            this.FiveOfElevenSpanValueCount(nMaxValue, p_nAinNubmerCount);
                             continue;
                         }
                     case "4":
                         {
-                            for (int k = 0; k < list2[i].code.Length; k++)
+                            for (int k = 0; k < lstIssue[i].code.Length; k++)
                             {
-                                list.Add(list2[i].code[k].ToString());
+                                lstNumber.Add(lstIssue[i].code[k].ToString());
                             }
-                            strArray = list.ToArray();
-                            list.Clear();
-                            num = Convert.ToInt32(strArray.Max());
+                            strArray = lstNumber.ToArray();
+                            lstNumber.Clear();
+                            nMaxValue = Convert.ToInt32(strArray.Max());
                             // For this type the highest digit is counted in bins for 1 to 6.
-                            this.K3SpanValueCount(num, p_nAinNubmerCount);
+                            this.K3SpanValueCount(nMaxValue, p_nAinNubmerCount);
                             continue;
                         }
 
                     case "5":
                         {
-                            int num3 = 0;
-                            strArray = list2[i].code.Split(new char[] { ' ' });
+                            int nFoldedNumber = 0;
+                            strArray = lstIssue[i].code.Split(new char[] { ' ' });
                             int[] numArray = new int[strArray.Length];
                             int count1 = 0, count2 = 0;
                             for (int m = 0; m < strArray.Length; m++)
                             {
                                 // Folds each number onto 1 to 13, with multiples of 13 becoming
                                 // 13. For example, 40 gives 1 and 39 gives 13.
-                                num3 = (Convert.ToInt32(strArray[m]) % 13) == 0 ? 13 : (Convert.ToInt32(strArray[m]) % 13);
-                                list.Add(num3.ToString());
-                                numArray[m] = num3;
+                                nFoldedNumber = (Convert.ToInt32(strArray[m]) % 13) == 0 ? 13 : (Convert.ToInt32(strArray[m]) % 13);
+                                lstNumber.Add(nFoldedNumber.ToString());
+                                numArray[m] = nFoldedNumber;
                             }
                             // strArray now holds the folded numbers as text in place of the raw
                             // split, so the "75" branch below reads folded values.
-                            strArray = list.ToArray();
-                            list.Clear();
+                            strArray = lstNumber.ToArray();
+                            lstNumber.Clear();
                             // Game "75" takes only the larger of the first two folded numbers,
                             // while "76" and "77" take the largest in the whole draw. Both read
                             // folded values, so the result is 1 to 13.
@@ -105,22 +105,22 @@ namespace GameBot
                                 case "75":
                                     count1 = Convert.ToInt32(strArray[0]);
                                     count2 = Convert.ToInt32(strArray[1]);
-                                    num = count1 > count2 ? count1 : count2;
+                                    nMaxValue = count1 > count2 ? count1 : count2;
                                     break;
                                 case "76":
                                 case "77":
-                                    num = numArray.Max();
+                                    nMaxValue = numArray.Max();
                                     break;
                             }
-                            this.CGSpanValueCountLongHu(num, p_nAinNubmerCount);
+                            this.CGSpanValueCountLongHu(nMaxValue, p_nAinNubmerCount);
                             continue;
                         }
                     case "6":
                         {
-                            strArray = list2[i].code.Trim().Split(new char[] { ' ' });
+                            strArray = lstIssue[i].code.Trim().Split(new char[] { ' ' });
                             // Each entry is parsed after the string comparison picks it.
-                            num = Convert.ToInt32(strArray.Max());
-                            this.LHCSpanValueCount(num, p_nAinNubmerCount);
+                            nMaxValue = Convert.ToInt32(strArray.Max());
+                            this.LHCSpanValueCount(nMaxValue, p_nAinNubmerCount);
                             continue;
                         }
                 }

@@ -22,25 +22,25 @@ namespace GameBot
         {
             string[] strArray = { string.Empty };
             int[] p_nAinNubmerCount;
-            List<string> list = new List<string>();
-            int num = 0;
+            List<string> lstNumber = new List<string>();
+            int nSpanValue = 0;
 
             Chart p_chartHistogram = values[0] as Chart;
             int p_iSeriesIndex = (int)values[1];
             // ToList copies the list, so the Reverse below leaves the caller's list in its order.
-            List<BeforeIssue> list2 = (values[2] as List<BeforeIssue>).ToList();
-            int num4 = (int)values[3];
-            // After reversing, indices 0 to num4-1 are the last num4 entries of the passed list.
-            // For example, 50 entries with num4 at 20 use original entries 30 to 49. A cap larger
+            List<BeforeIssue> lstIssue = (values[2] as List<BeforeIssue>).ToList();
+            int nIssueCount = (int)values[3];
+            // After reversing, indices 0 to nIssueCount-1 are the last nIssueCount entries of the passed list.
+            // For example, 50 entries with nIssueCount at 20 use original entries 30 to 49. A cap larger
             // than the list is cut to its length.
-            list2.Reverse();
-            if (list2.Count <= num4)
+            lstIssue.Reverse();
+            if (lstIssue.Count <= nIssueCount)
             {
-                num4 = list2.Count;
+                nIssueCount = lstIssue.Count;
             }
             p_nAinNubmerCount = this.CountSetZero();
             // The loop direction does not change the counts; only the chosen entries matter.
-            for (int i = num4 - 1; i >= 0; i--)
+            for (int i = nIssueCount - 1; i >= 0; i--)
             {
                 switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
                 {
@@ -49,16 +49,16 @@ namespace GameBot
                         {
                             // Each character of code is a single digit, so comparing them as
                             // strings orders them the same as their numeric values.
-                            for (int j = 0; j < list2[i].code.Length; j++)
+                            for (int j = 0; j < lstIssue[i].code.Length; j++)
                             {
-                                list.Add(list2[i].code[j].ToString());
+                                lstNumber.Add(lstIssue[i].code[j].ToString());
                             }
-                            strArray = list.ToArray();
-                            // list is shared by every draw, so it is cleared here to keep one
+                            strArray = lstNumber.ToArray();
+                            // lstNumber is shared by every draw, so it is cleared here to keep one
                             // draw's digits out of the next.
-                            list.Clear();
-                            num = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
-                            this.SSCAnd3DSpanValueCount(num, p_nAinNubmerCount);
+                            lstNumber.Clear();
+                            nSpanValue = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
+                            this.SSCAnd3DSpanValueCount(nSpanValue, p_nAinNubmerCount);
                             continue;
                         }
 
@@ -66,47 +66,47 @@ namespace GameBot
                         {
                             // Trim keeps leading or trailing spaces from turning into empty
                             // entries, which Convert.ToInt32 cannot parse.
-                            strArray = list2[i].code.Trim().Split(new char[] { ' ' });
-                            num = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
-                            this.FiveOfElevenSpanValueCount(num, p_nAinNubmerCount);
+                            strArray = lstIssue[i].code.Trim().Split(new char[] { ' ' });
+                            nSpanValue = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
+                            this.FiveOfElevenSpanValueCount(nSpanValue, p_nAinNubmerCount);
                             continue;
                         }
                     case "4":
                         {
-                            for (int k = 0; k < list2[i].code.Length; k++)
+                            for (int k = 0; k < lstIssue[i].code.Length; k++)
                             {
-                                list.Add(list2[i].code[k].ToString());
+                                lstNumber.Add(lstIssue[i].code[k].ToString());
                             }
-                            strArray = list.ToArray();
-                            list.Clear();
-                            num = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
-                            this.SSCAnd3DSpanValueCount(num, p_nAinNubmerCount);
+                            strArray = lstNumber.ToArray();
+                            lstNumber.Clear();
+                            nSpanValue = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
+                            this.SSCAnd3DSpanValueCount(nSpanValue, p_nAinNubmerCount);
                             continue;
                         }
 
                     case "5":
                         {
-                            int num3 = 0;
-                            strArray = list2[i].code.Split(new char[] { ' ' });
+                            int nFoldedNumber = 0;
+                            strArray = lstIssue[i].code.Split(new char[] { ' ' });
                             int[] numArray = new int[strArray.Length];
                             for (int m = 0; m < strArray.Length; m++)
                             {
                                 // Folds each number onto 1 to 13, with multiples of 13 becoming 13
                                 // instead of 0. For example, 27 gives 1 and 26 gives 13. The
                                 // spread of folded values therefore lies between 0 and 12.
-                                num3 = (Convert.ToInt32(strArray[m]) % 13) == 0 ? 13 : (Convert.ToInt32(strArray[m]) % 13);
-                                numArray[m] = num3;
+                                nFoldedNumber = (Convert.ToInt32(strArray[m]) % 13) == 0 ? 13 : (Convert.ToInt32(strArray[m]) % 13);
+                                numArray[m] = nFoldedNumber;
                             }
-                            num = numArray.Max() - numArray.Min();
-                            this.CGSpanValueCountLongHu(num, p_nAinNubmerCount);
+                            nSpanValue = numArray.Max() - numArray.Min();
+                            this.CGSpanValueCountLongHu(nSpanValue, p_nAinNubmerCount);
                             continue;
                         }
 
                     case "6":
                         {
-                            strArray = list2[i].code.Trim().Split(new char[] { ' ' });
-                            num = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
-                            this.LHCSpanValueCount(num, p_nAinNubmerCount);
+                            strArray = lstIssue[i].code.Trim().Split(new char[] { ' ' });
+                            nSpanValue = Convert.ToInt32(strArray.Max()) - Convert.ToInt32(strArray.Min());
+                            this.LHCSpanValueCount(nSpanValue, p_nAinNubmerCount);
                             continue;
                         }
                 }
