@@ -3137,13 +3137,13 @@ namespace GameBot
             // together, so a value listed twice is counted twice.
             List<int[]> lists = new List<int[]>();
 
-            int[] list1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-            int[] list2 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-            int[] list3 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] firstDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] secondDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] thirdDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
-            lists.Add(list1);
-            lists.Add(list2);
-            lists.Add(list3);
+            lists.Add(firstDigits);
+            lists.Add(secondDigits);
+            lists.Add(thirdDigits);
 
             int m_iRes = 0;
             for (int l = 0; l < p_stInputNo.Count(); l++)
@@ -3205,17 +3205,17 @@ namespace GameBot
         {
             List<string> list = new List<string>();
             List<int[]> lists = new List<int[]>();
-            string item2 = "";
+            string sortedDigitsKey = "";
             int[] arr;
 
-            int[] array1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-            int[] array2 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-            int[] array3 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] firstDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] secondDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] thirdDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
 
-            lists.Add(array1);
-            lists.Add(array2);
-            lists.Add(array3);
+            lists.Add(firstDigits);
+            lists.Add(secondDigits);
+            lists.Add(thirdDigits);
             for (int l = 0; l < p_stInputNo.Count(); l++)
             {
                 List<int[]> temp = new List<int[]>();
@@ -3241,11 +3241,11 @@ namespace GameBot
                     // equal. Pairs such as 1,1,2 still pass.
                     if (!(arr[0] == arr[1] && arr[0] == arr[2]) || (!(arr[1] == arr[2])))
                     {
-                        item2 = String.Join("  ", arr);
-                        list.Add(item2);
+                        sortedDigitsKey = String.Join("  ", arr);
+                        list.Add(sortedDigitsKey);
                     }
                 }
-                item2 = "";
+                sortedDigitsKey = "";
             }
             // The sorted digits are joined into a key, so orderings of the same digits count once.
             // Duplicates across different requested sums are also merged.
@@ -3261,11 +3261,11 @@ namespace GameBot
         {
             List<int[]> lists = new List<int[]>();
 
-            int[] list1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-            int[] list2 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] firstDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] secondDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
-            lists.Add(list1);
-            lists.Add(list2);
+            lists.Add(firstDigits);
+            lists.Add(secondDigits);
 
             int m_iRes = 0;
             for (int l = 0; l < p_stInputNo.Count(); l++)
@@ -3298,13 +3298,13 @@ namespace GameBot
         {
             List<string> list = new List<string>();
             List<int[]> lists = new List<int[]>();
-            string item2 = "";
+            string sortedDigitsKey = "";
             int[] arr;
-            int[] array1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-            int[] array2 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] firstDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] secondDigits = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
-            lists.Add(array1);
-            lists.Add(array2);
+            lists.Add(firstDigits);
+            lists.Add(secondDigits);
             for (int l = 0; l < p_stInputNo.Count(); l++)
             {
                 List<int[]> temp = new List<int[]>();
@@ -3330,11 +3330,11 @@ namespace GameBot
                     // unordered pair of different digits counts once.
                     if (!(arr[0] == arr[1]))
                     {
-                        item2 = String.Join("  ", arr);
-                        list.Add(item2);
+                        sortedDigitsKey = String.Join("  ", arr);
+                        list.Add(sortedDigitsKey);
                     }
                 }
-                item2 = "";
+                sortedDigitsKey = "";
             }
             list = list.Distinct().ToList();
             return list.Count;
