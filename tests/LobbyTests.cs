@@ -1,5 +1,5 @@
-// Jobs G1-G6 of GameBot driven through MainForm's own handlers in the program GameBotFixture runs against the site stand-in;
-// the update (G2) in a GameBot child process of its own with a stand-in that offers a newer version.
+// GameBot's start, sign-in and sign-out, browser panel, lottery choice, draw countdown, balance, news and help, driven through MainForm's own handlers in the program GameBotFixture runs against the site stand-in;
+// the update in a GameBot child process of its own with a stand-in that offers a newer version.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -220,7 +220,7 @@ public class LobbyTests
     }
 }
 
-// The update (G2): a GameBot child process on its own display, against a stand-in of its own that offers version 9.9.9.9.
+// The update: a GameBot child process on its own display, against a stand-in of its own that offers version 9.9.9.9.
 public class UpdateTests : IDisposable
 {
     readonly string app = Path.Combine(Path.GetTempPath(), "gamebot-update-" + Guid.NewGuid().ToString("N"));

@@ -1,4 +1,4 @@
-// Trends (G15) and reference data (G16) through the running program: the trend panel, its charts, the basic-trend page and getbonuscode.
+// Trends and reference data through the running program: the trend panel, its charts, the basic-trend page and getbonuscode.
 using System;
 using System.Collections.Generic;
 using System.Linq;
