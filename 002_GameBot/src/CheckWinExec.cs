@@ -2442,9 +2442,9 @@ namespace GameBot
                 {
                     if (hashCode.ContainsKey(prizeCodes[i]))
                     {
-                        int tint = hashCode[prizeCodes[i]];
-                        tint += 1;
-                        hashCode[prizeCodes[i]] = tint;
+                        int repeatCount = hashCode[prizeCodes[i]];
+                        repeatCount += 1;
+                        hashCode[prizeCodes[i]] = repeatCount;
                     }
                     else
                     {
@@ -4322,8 +4322,8 @@ namespace GameBot
                     List<string> oldList = new List<string>();
                     for (int i = 0; i < status1.Length; i++)
                     {
-                        int tuch = Array.IndexOf(prizeCode, status1[i]);
-                        if (tuch != -1)
+                        int foundIndex = Array.IndexOf(prizeCode, status1[i]);
+                        if (foundIndex != -1)
                         {
                             oldList.Add(status1[i]);
                         }
@@ -4349,8 +4349,8 @@ namespace GameBot
                         bool checkBall = false;
                         for (int j = 0; j < prizeCode.Length; j++)
                         {
-                            int tuch = Array.IndexOf(newList, prizeCode[j]);
-                            if (tuch != -1)
+                            int foundIndex = Array.IndexOf(newList, prizeCode[j]);
+                            if (foundIndex != -1)
                             {
                                 checkBall = true;
                             }
@@ -4394,8 +4394,8 @@ namespace GameBot
                         bool checkBall = false;
                         for (int k = 0; k < duplexList[i].Length; k++)
                         {
-                            int tuch = Array.IndexOf(prizeCode, duplexList[i][k]);
-                            if (tuch != -1)
+                            int foundIndex = Array.IndexOf(prizeCode, duplexList[i][k]);
+                            if (foundIndex != -1)
                             {
                                 checkBall = true;
                             }
@@ -4854,11 +4854,11 @@ namespace GameBot
             for (int i = 0; i < prizeCode.Length; i++)
             {
                 // Per digit, 5–9 is big and odd is 单.
-                bool tmp = (Convert.ToInt32(prizeCode[i]) % 2) == 1 ? true : false;
-                isSin.Add(tmp);
+                bool isOdd = (Convert.ToInt32(prizeCode[i]) % 2) == 1 ? true : false;
+                isSin.Add(isOdd);
 
-                bool tmp2 = (Convert.ToInt32(prizeCode[i]) >= 5) ? true : false;
-                isBig.Add(tmp2);
+                bool isBigNumber = (Convert.ToInt32(prizeCode[i]) >= 5) ? true : false;
+                isBig.Add(isBigNumber);
             }
 
             //提取玩家設定
@@ -4991,11 +4991,11 @@ namespace GameBot
             //轉換成文字
             for (int i = 0; i < prizeCode.Length; i++)
             {
-                bool tmp = (Convert.ToInt32(prizeCode[i]) % 2) == 1 ? true : false;
-                isSin.Add(tmp);
+                bool isOdd = (Convert.ToInt32(prizeCode[i]) % 2) == 1 ? true : false;
+                isSin.Add(isOdd);
 
-                bool tmp2 = (Convert.ToInt32(prizeCode[i]) >= 5) ? true : false;
-                isBig.Add(tmp2);
+                bool isBigNumber = (Convert.ToInt32(prizeCode[i]) >= 5) ? true : false;
+                isBig.Add(isBigNumber);
             }
 
             //提取玩家設定
@@ -5089,13 +5089,13 @@ namespace GameBot
             //轉換成文字
             for (int i = 0; i < prizeCode.Length; i++)
             {
-                bool tmp = (Convert.ToInt32(prizeCode[i]) % 2) == 1 ? true : false;
-                isSin.Add(tmp);
+                bool isOdd = (Convert.ToInt32(prizeCode[i]) % 2) == 1 ? true : false;
+                isSin.Add(isOdd);
 
                 // Above 5 is big here (6–10), unlike the digit games, where 5 already counts as
                 // big.
-                bool tmp2 = (Convert.ToInt32(prizeCode[i]) > 5) ? true : false;
-                isBig.Add(tmp2);
+                bool isBigNumber = (Convert.ToInt32(prizeCode[i]) > 5) ? true : false;
+                isBig.Add(isBigNumber);
             }
 
             //提取玩家設定
@@ -5446,11 +5446,11 @@ namespace GameBot
                                     // allTmp is reused by the inner loops, so each result is
                                     // stored as a copy; storing allTmp itself would make every
                                     // entry show the last values written.
-                                    string[] test = new string[allTmp.Length];
+                                    string[] combinationCopy = new string[allTmp.Length];
 
-                                    Array.Copy(allTmp, test, allTmp.Length);
+                                    Array.Copy(allTmp, combinationCopy, allTmp.Length);
 
-                                    all.Add(test);
+                                    all.Add(combinationCopy);
                                 }
                             }
                         }
@@ -5487,11 +5487,11 @@ namespace GameBot
 
                                             if (recordCount == selectCount)
                                             {
-                                                string[] test = new string[allTmp.Length];
+                                                string[] combinationCopy = new string[allTmp.Length];
 
-                                                Array.Copy(allTmp, test, allTmp.Length);
+                                                Array.Copy(allTmp, combinationCopy, allTmp.Length);
 
-                                                all.Add(test);
+                                                all.Add(combinationCopy);
                                             }
                                         }
                                     }
@@ -5538,11 +5538,11 @@ namespace GameBot
 
                                                     if (recordCount == selectCount)
                                                     {
-                                                        string[] test = new string[allTmp.Length];
+                                                        string[] combinationCopy = new string[allTmp.Length];
 
-                                                        Array.Copy(allTmp, test, allTmp.Length);
+                                                        Array.Copy(allTmp, combinationCopy, allTmp.Length);
 
-                                                        all.Add(test);
+                                                        all.Add(combinationCopy);
                                                     }
                                                 }
                                             }
