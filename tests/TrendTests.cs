@@ -164,7 +164,7 @@ public class TrendTests
     }
 
     // The program's reference table for one trend choice, each row as "name n n n ...".
-    // The first commit takes the reference tab off the window (MainForm.3.cs:61), so its handlers are called as Windows would.
+    // MainForm takes the reference tab off the window as it sets up its view (MainForm.ViewSettingAndProgramList.cs), so its handlers are called as Windows would.
     List<string> Reference(string id, DateTime date, int choice)
     {
         bot.Ui(() =>
