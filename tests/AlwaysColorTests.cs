@@ -197,6 +197,17 @@ public class AlwaysColorTests
     }
 
     [Fact]
+    public void RandNumberSizeCountUntickingOneBoxUnticksAll()
+    {
+        Play("随机出号", "大小单双", "大小个数", "五星大小个数");
+        bot.Ui(() => Call(Box("chkSizeNumberAllSelect"), "OnClick", EventArgs.Empty));
+        Assert.True(bot.Ui(() => Enumerable.Range(0, 6).All(i => Box("chkSizeNumber" + i).Checked)));
+        bot.Ui(() => Call(Box("chkSizeNumber0"), "OnClick", EventArgs.Empty));
+        Assert.False(bot.Ui(() => Box("chkSizeNumber0").Checked));
+        Assert.False(bot.Ui(() => Box("chkSizeNumberAllSelect").Checked));
+    }
+
+    [Fact]
     public void OpenVoteGridTakesDigitsAndDropsRepeats()
     {
         Play("开某投某", null, null, "千");

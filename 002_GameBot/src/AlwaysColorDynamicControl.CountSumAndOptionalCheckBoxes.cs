@@ -42,7 +42,7 @@ namespace GameBot
                 // runs twice, the lookup still returns the first-created box, which would receive
                 // the handler again.
                 m_oFormControl = m_oMainFormObject.Controls.Find("chkSizeNumber" + i.ToString(), true).FirstOrDefault() as CheckBox;
-                m_oFormControl.Click += new EventHandler(chkSingleDoubleNumberCancelAllSelect_CheckedChanged);
+                m_oFormControl.Click += new EventHandler(chkSizelAllSelect_CheckedChanged);
                 m_oFormControl.Visible = false;
             }
         }
