@@ -208,6 +208,20 @@ public class AlwaysColorTests
     }
 
     [Fact]
+    public void SingleDoubleCountThreeStarBoxBetsWhatItReads()
+    {
+        Func<string, string> labelled = text => bot.Ui(() => Enumerable.Range(0, 4).Select(i => Box("chkSingleDoubleNumber" + i)).Single(b => b.Text == text).Name);
+        Play("随机出号", "大小单双", "单双个数", "前三单双个数");
+        Tick(labelled("全双"));
+        Assert.Empty(Click("btnRefreshRandNumber"));
+        Assert.Equal("全双", bot.Ui(() => Find<RichTextBox>("rtfPreviewNumber").Text));
+        Play("定码轮换", "大小单双", "单双个数", "后三单双个数");
+        Tick(labelled("全双"));
+        Assert.Empty(Click("btnAddCodeRotationNumber"));
+        Assert.Equal("全双", Cell("dgvCodeRotationNumberList", bot.Ui(() => Grid("dgvCodeRotationNumberList").RowCount) - 1, 1));
+    }
+
+    [Fact]
     public void OpenVoteGridTakesDigitsAndDropsRepeats()
     {
         Play("开某投某", null, null, "千");

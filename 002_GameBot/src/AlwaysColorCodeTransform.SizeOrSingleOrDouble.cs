@@ -252,7 +252,7 @@ namespace GameBot
                         chkIsTimesVote.Text = "1单2双";
                         chkIsTimesVote.Visible = true;
                         chkIsTimesVote = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber3", true).FirstOrDefault() as System.Windows.Forms.CheckBox;
-                        chkIsTimesVote.Text = "全单";
+                        chkIsTimesVote.Text = "全双";
                         chkIsTimesVote.Visible = true;
                         chkIsTimesVote = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber4", true).FirstOrDefault() as System.Windows.Forms.CheckBox;
                         chkIsTimesVote.Visible = false;
@@ -269,7 +269,7 @@ namespace GameBot
                         chkIsTimesVote.Text = "1单2双";
                         chkIsTimesVote.Visible = true;
                         chkIsTimesVote = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber3", true).FirstOrDefault() as System.Windows.Forms.CheckBox;
-                        chkIsTimesVote.Text = "全单";
+                        chkIsTimesVote.Text = "全双";
                         chkIsTimesVote.Visible = true;
                         chkIsTimesVote = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber4", true).FirstOrDefault() as System.Windows.Forms.CheckBox;
                         chkIsTimesVote.Visible = false;
@@ -286,7 +286,7 @@ namespace GameBot
                         chkIsTimesVote.Text = "1单2双";
                         chkIsTimesVote.Visible = true;
                         chkIsTimesVote = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber3", true).FirstOrDefault() as System.Windows.Forms.CheckBox;
-                        chkIsTimesVote.Text = "全单";
+                        chkIsTimesVote.Text = "全双";
                         chkIsTimesVote.Visible = true;
                         chkIsTimesVote = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber4", true).FirstOrDefault() as System.Windows.Forms.CheckBox;
                         chkIsTimesVote.Visible = false;

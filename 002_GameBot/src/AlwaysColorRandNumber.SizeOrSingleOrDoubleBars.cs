@@ -187,7 +187,7 @@ namespace GameBot
                         oCheckBox.Text = "1单2双";
                         oCheckBox.Visible = true;
                         oCheckBox = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber3", true).FirstOrDefault() as CheckBox;
-                        oCheckBox.Text = "全单";
+                        oCheckBox.Text = "全双";
                         oCheckBox.Visible = true;
                         oCheckBox = m_oMainFormObject.Controls.Find("chkSingleDoubleNumber4", true).FirstOrDefault() as CheckBox;
                         oCheckBox.Visible = false;
