@@ -79,7 +79,7 @@ public class InstallerTests : IDisposable
         RunInstaller();
         Assert.True(installer.WaitForExit(60000));
         Assert.False(File.Exists(Path.Combine(app, "ZenviLin2.zip")));
-        foreach (string link in new[] { Path.Combine(parent, "ZenviLinAI.exe"), Path.Combine(home, "Desktop", "ZenviLinAI.exe") })
+        foreach (string link in new[] { Path.Combine(parent, "ZenviLinAI.lnk"), Path.Combine(home, "Desktop", "ZenviLinAI.lnk") })
         {
             Assert.True(File.GetAttributes(link).HasFlag(FileAttributes.ReparsePoint), link);
             Assert.Equal(File.ReadAllBytes(manager), File.ReadAllBytes(link));
@@ -94,7 +94,7 @@ public class InstallerTests : IDisposable
         RunInstaller();
         Assert.True(desktop.ClickOKUntilExit(installer));
         Assert.Contains("Donwload failed", Log());
-        Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.exe")));
+        Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.lnk")));
     }
 
     [Fact]
@@ -107,7 +107,7 @@ public class InstallerTests : IDisposable
         Assert.True(desktop.ClickOKUntilExit(installer));
         Assert.True(File.Exists(Path.Combine(app, "readme.txt")));
         Assert.False(File.Exists(Path.Combine(app, "ZenviLin2.zip")));
-        Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.exe")));
+        Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.lnk")));
     }
 
     [Fact]

@@ -253,7 +253,7 @@ namespace InstallPrograme {
 
                     CreateShortcut ();
 
-                    Process.Start (directory.Parent.FullName + @"\" + stProjectName + ".exe");
+                    Process.Start (directory.Parent.FullName + @"\" + stProjectName + ".lnk");
 
                     Environment.Exit (Environment.ExitCode);
                 } else {
@@ -272,8 +272,8 @@ namespace InstallPrograme {
         private void CreateShortcut () {
             DirectoryInfo directory = new DirectoryInfo (Application.StartupPath);
             IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShell ();
-            string strCurDir = directory.Parent.FullName + @"\" + stProjectName + ".exe";
-            string strDesktopDir = Environment.GetFolderPath (Environment.SpecialFolder.Desktop) + @"\" + stProjectName + ".exe";
+            string strCurDir = directory.Parent.FullName + @"\" + stProjectName + ".lnk";
+            string strDesktopDir = Environment.GetFolderPath (Environment.SpecialFolder.Desktop) + @"\" + stProjectName + ".lnk";
 
             if (File.Exists (strDesktopDir)) {
                 File.Delete (strDesktopDir);
