@@ -305,7 +305,7 @@ namespace GameBot
                 // RowIndex is -1 for a header click, which loads nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetnum = "";
