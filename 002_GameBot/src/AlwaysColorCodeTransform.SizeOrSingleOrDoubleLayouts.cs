@@ -235,8 +235,8 @@ namespace GameBot
                 Label labFreeDoublePrompt_ = m_oMainFormObject.Controls.Find("labFreeDoublePrompt", true).FirstOrDefault() as Label;//原本輸入的"免倍提示"
                 Label labPlayName_ = m_oMainFormObject.Controls.Find("labPlayName", true).FirstOrDefault() as Label;//原本輸入的"玩法名稱"
 
-                // This sits outside the switch, so two- and three-digit plays place the
-                // double-mode label at the same Y + 338. It is the same spot used for count plays.
+                // This sits outside the switch and places the double-mode label at Y + 338, the
+                // spot used for count plays. Three-digit plays move it 30 px lower below.
                 labDoubleMode_.Location = new Point(labPlayName_.Location.X + 4, labPlayName_.Location.Y + 338);//復倍方式
                 // These three positions are absolute, 30 px apart, while every other label here is
                 // placed relative to labPlayName.
@@ -274,6 +274,7 @@ namespace GameBot
                         labDigits_.Visible = false;
                         //非發送號碼的物件
                         labChangeNumberRule_.Location = new Point(labPlayName_.Location.X + 4, labPlayName_.Location.Y + 308 + 30);//改號規則
+                        labDoubleMode_.Location = new Point(labPlayName_.Location.X + 4, labPlayName_.Location.Y + 338 + 30);//復倍方式
                         labTimeVoteSelect_.Location = new Point(labPlayName_.Location.X + 375, labPlayName_.Location.Y + 363 + 30);//點數方式跟倍數的label
                         labTimesVoteInfo_.Location = new Point(labPlayName_.Location.X + 320, labPlayName_.Location.Y + 398 + 30);//點數方式/1
                         labTimesVoteInfo2_.Location = new Point(labPlayName_.Location.X + 450, labPlayName_.Location.Y + 398 + 30);//點數方式/2
