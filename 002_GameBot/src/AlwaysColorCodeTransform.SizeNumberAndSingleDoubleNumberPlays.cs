@@ -255,9 +255,9 @@ namespace GameBot
                 }
                 else
                 {
-                    // With one row or fewer, the boxes are only cleared and not restored from the
+                    // With no rows, the boxes are only cleared and not restored from the
                     // list.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         string stCheckboxStringFristArrayRange = "";//放置轉成字串的數字，第一欄為陣列的範圍
                         int iCheckboxRangeFristCodeRotationNumberRule = 0;
@@ -643,8 +643,8 @@ namespace GameBot
                 }
                 else
                 {
-                    // With one row or fewer, the boxes are only cleared.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // With no rows, the boxes are only cleared.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         string stCheckboxStringFristArrayRange = "";//放置轉成字串的數字，第一欄為陣列的範圍
                         int iCheckboxRangeFristCodeRotationNumberRule = 0;
