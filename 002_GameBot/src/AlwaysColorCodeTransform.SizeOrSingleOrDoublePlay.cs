@@ -69,7 +69,7 @@ namespace GameBot
                 // are.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgv.RowCount > 1)
+                    if (dgv.RowCount > 0)
                     {
                         string strNumeric = "";
                         int iChkNumber = 0;
