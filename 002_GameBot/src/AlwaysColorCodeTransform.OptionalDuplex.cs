@@ -178,9 +178,9 @@ namespace GameBot
                 // A row index of -1 is the column header, which is ignored.
                 if(!e.RowIndex.Equals(-1))
                 {
-                    // The boxes are restored from the line only when the grid has more than one
+                    // The boxes are restored from the line only when the grid has at least one
                     // row; otherwise they are just cleared.
-                    if (tempDataGridView.RowCount > 1)
+                    if (tempDataGridView.RowCount > 0)
                     {
                         CheckBox targetCheckBox;
                         string tempBetNumberLine = "";
