@@ -72,7 +72,7 @@ namespace GameBot
                     }
 
 
-                    if (dgv.RowCount > 1)
+                    if (dgv.RowCount > 0)
                     {
                         CheckBox m_oCheckBox;
 
