@@ -189,8 +189,8 @@ namespace GameBot
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (e.RowIndex.Equals(-1))
                     return;
-                // With one row or none, a click only clears the ticks and never reloads that row.
-                if (dgvCodeRotationNumberList.RowCount <= 1)
+                // With no rows, a click only clears the ticks.
+                if (dgvCodeRotationNumberList.RowCount < 1)
                 {
                     ClearCheckBoxValue();
                     return;
