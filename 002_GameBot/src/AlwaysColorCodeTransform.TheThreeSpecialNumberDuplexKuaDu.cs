@@ -40,7 +40,7 @@ namespace GameBot
                 if (!e.RowIndex.Equals(-1))
                 {
                     //編輯
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox Cb;
                         string stTemp = "";
@@ -278,7 +278,7 @@ namespace GameBot
                 if (!e.RowIndex.Equals(-1))
                 {
                     //編輯
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox Cb;
                         string stTemp = "";
@@ -630,7 +630,7 @@ namespace GameBot
                 if (!e.RowIndex.Equals(-1))
                 {
                     //編輯
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox Cb;
                         string stTemp = "";
@@ -935,7 +935,7 @@ namespace GameBot
                 if (!e.RowIndex.Equals(-1))
                 {
                     //編輯
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox Cb;
                         string stTemp = "";
