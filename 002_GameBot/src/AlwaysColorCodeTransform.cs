@@ -226,10 +226,9 @@ namespace GameBot
                 // A row index of -1 is the column header, so header clicks are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With only one row in the grid, clicking it clears the picks instead of
-                    // loading them back. Only a grid with two or more rows reloads the clicked
-                    // bet.
-                    if (dgvGridView.RowCount > 1)
+                    // Clicking any row loads its bet back into the picks. Only an empty grid
+                    // clears the picks instead.
+                    if (dgvGridView.RowCount > 0)
                     {
                         CheckBox chkCheckBox;
                         string stBetnumber = "";
@@ -646,9 +645,9 @@ namespace GameBot
                 // Header clicks, with row index -1, are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // As in the duplex play, a single-row grid clears the picks rather than
+                    // As in the duplex play, an empty grid clears the picks rather than
                     // reloading them.
-                    if (dgvGridView.RowCount > 1)
+                    if (dgvGridView.RowCount > 0)
                     {
                         CheckBox chkCheckBox;
                         string stBetnumber = "";
