@@ -206,8 +206,8 @@ namespace GameBot
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    // With one row or fewer, the ticks are only cleared.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // With no rows, the ticks are only cleared.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chkBox;
                         string stBetNumber = "";
