@@ -302,7 +302,7 @@ namespace GameBot
                 // untouched.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dataGridView.RowCount > 1)
+                    if (dataGridView.RowCount > 0)
                     {
                         CheckBox chk;
                         String stCurrentValue = "";
