@@ -37,7 +37,7 @@ namespace GameBot
             if (this.m_oMainFormObject.m_isControlsCreate == false)
             {
                 //清空pnlProgramDetail包含的所有控件
-                for (int i = 0; i < this.m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
+                for (int i = this.m_oMainFormObject.pnlProgramDetail.Controls.Count - 1; i >= 0; i--)
                 {
                     var m_oGameControl = this.m_oMainFormObject.pnlProgramDetail.Controls[i];
                     if (m_oGameControl != null)
