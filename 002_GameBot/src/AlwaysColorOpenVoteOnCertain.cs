@@ -248,6 +248,7 @@ namespace GameBot
                                 // Duplicates are dropped after trimming, so " 3, 1,3 " is written
                                 // back as "3,1".
                                 l_nLstNumber = l_nLstNumber.Distinct().ToList();
+                                m_nLstOldBetNumber = new List<string>(l_nLstNumber);
 
                                 for (int i = 0; i < l_nLstNumber.Count; i++)
                                 {
@@ -263,9 +264,8 @@ namespace GameBot
                             }
                             else
                             {
-                                // This restores the snapshot taken by CellClick. Entering the cell
-                                // without a click leaves that snapshot from an earlier cell, or
-                                // empty, which writes back "". The restored parts are neither
+                                // This restores the snapshot taken when the cell was entered,
+                                // clicked or last accepted. The restored parts are neither
                                 // trimmed nor checked.
                                 for (int i = 0; i < m_nLstOldBetNumber.Count; i++)
                                 {
@@ -296,7 +296,7 @@ namespace GameBot
                         if (l_DataGridView.CurrentCell.ColumnIndex == 2 || l_DataGridView.CurrentCell.ColumnIndex == 3)
                         {
                             // This saves the value as it was before editing, so an invalid edit
-                            // can be rolled back. It runs only on a mouse click.
+                            // can be rolled back. It runs on a mouse click and on entering the cell.
                             this.m_nLstOldBetNumber.Clear();
 
                             if (l_DataGridView.CurrentCell.Value != null)
@@ -327,6 +327,7 @@ namespace GameBot
                             // the row stripe back.
                             l_DataGridView.CurrentCell.Style.BackColor = System.Drawing.Color.White;
                             l_DataGridView.CurrentCell.Style.ForeColor = System.Drawing.Color.Black;
+                            dgvOpenVoteBetNumberList_CellClick(sender, e);
                         }
                     }
                 }
