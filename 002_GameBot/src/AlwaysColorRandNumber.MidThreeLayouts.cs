@@ -83,14 +83,17 @@ namespace GameBot
                 }
 
                 NumericUpDown tempNud;
-                // This loop runs once and touches only nudRandNumber1, placing it at the left of
-                // the single row at y 35.
-                for (int intCounter = 1; intCounter <= 1; ++intCounter)
+                // This loop places nudRandNumber1 at the left of the single row at y 35 and
+                // hides spinners 2 and 3.
+                for (int intCounter = 1; intCounter <= 3; ++intCounter)
                 {
 
                     tempNud = (NumericUpDown)m_oMainFormObject.Controls.Find("nudRandNumber" + intCounter, true).FirstOrDefault();
-                    tempNud.Location = new System.Drawing.Point(7, 35);
-                    tempNud.Visible = true;
+                    if (intCounter == 1)
+                    {
+                        tempNud.Location = new System.Drawing.Point(7, 35);
+                    }
+                    tempNud.Visible = intCounter == 1;
                 }
 
                 for (int intCounter = 0; intCounter < 3; ++intCounter)
@@ -183,14 +186,17 @@ namespace GameBot
                 }
 
                 NumericUpDown tempNud;
-                // This loop runs once and touches only nudRandNumber1, placing it at the left of
-                // the single row at y 35.
-                for (int intCounter = 1; intCounter <= 1; ++intCounter)
+                // This loop places nudRandNumber1 at the left of the single row at y 35 and
+                // hides spinners 2 and 3.
+                for (int intCounter = 1; intCounter <= 3; ++intCounter)
                 {
 
                     tempNud = (NumericUpDown)m_oMainFormObject.Controls.Find("nudRandNumber" + intCounter, true).FirstOrDefault();
-                    tempNud.Location = new System.Drawing.Point(7, 35);
-                    tempNud.Visible = true;
+                    if (intCounter == 1)
+                    {
+                        tempNud.Location = new System.Drawing.Point(7, 35);
+                    }
+                    tempNud.Visible = intCounter == 1;
                 }
                 
                 // The three special-number boxes are spaced 60 px apart, at x 85, 145 and 205, on
