@@ -92,11 +92,11 @@ namespace GameBot
                 }
 
                 // 顯示共用元件
-                for (int l_iCount = 1; l_iCount <= 1; l_iCount++)
+                for (int l_iCount = 1; l_iCount <= 3; l_iCount++)
                 {
                     l_nudObj = m_oMainFormObject.Controls.Find("nudRandNumber" + l_iCount.ToString(), true).FirstOrDefault() as NumericUpDown;
                     l_nudObj.Location = new System.Drawing.Point(7, 35);
-                    l_nudObj.Visible = true;
+                    l_nudObj.Visible = (l_iCount == 1);
                 }
                 for (int l_iCount = 0; l_iCount < 3; l_iCount++)
                 {
@@ -184,11 +184,11 @@ namespace GameBot
                 }
 
                 // 顯示共用元件
-                for (int l_iCount = 1; l_iCount <= 1; l_iCount++)
+                for (int l_iCount = 1; l_iCount <= 3; l_iCount++)
                 {
                     l_nudObj = m_oMainFormObject.Controls.Find("nudRandNumber" + l_iCount.ToString(), true).FirstOrDefault() as NumericUpDown;
                     l_nudObj.Location = new System.Drawing.Point(7, 35);
-                    l_nudObj.Visible = true;
+                    l_nudObj.Visible = (l_iCount == 1);
                 }
                 for (int l_iCount = 0; l_iCount < 3; l_iCount++)
                 {
