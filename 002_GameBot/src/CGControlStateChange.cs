@@ -186,7 +186,7 @@ namespace GameBot
                     dgvOpenVoteBetNumberList.Rows.Add(false, "幸", "黑2,红2", "幸2");
                     break;
                 case "77":
-                    dgvOpenVoteBetNumberList.Rows.Add(false, "庄", "庄2", "闲2,庄2");
+                    dgvOpenVoteBetNumberList.Rows.Add(false, "庄", "庄2", "闲2");
                     dgvOpenVoteBetNumberList.Rows.Add(false, "闲", "闲2", "庄2");
                     break;
             }
