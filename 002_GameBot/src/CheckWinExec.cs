@@ -3181,7 +3181,7 @@ namespace GameBot
 
             for (int i = 0; i < streights.Length; i++)
             {
-                if (streights[i] == prizeMix)
+                if (string.Concat(streights[i].OrderBy(c => c)) == prizeMix)
                 {
                     whoWins = "顺子";
                     break;
@@ -5136,12 +5136,11 @@ namespace GameBot
             string[] prAns = new string[p_iCheckNum];
             switch (p_eCheckType)
             {
-                // A three-code draw is used whole; otherwise the last p_iCheckNum codes of a
-                // five-code draw are used.
+                // The last p_iCheckNum codes of a three-code or five-code draw are used.
                 case eCheckType.BackDirectSelect:
                     if (prizeCode.Length == 3)
                     {
-                        Array.Copy(prizeCode, prAns, 3);
+                        Array.Copy(prizeCode, prizeCode.Length - p_iCheckNum, prAns, 0, p_iCheckNum);
                     }
                     else
                     {
