@@ -78,7 +78,7 @@ namespace GameBot
                 // RowIndex -1 is the header row, and clicks there do nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         string stBetNumber = "";
                         string stNumber = "";
