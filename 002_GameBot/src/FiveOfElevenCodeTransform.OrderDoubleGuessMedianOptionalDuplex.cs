@@ -78,7 +78,7 @@ namespace GameBot
                 // Header clicks report row -1 and are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dataGridView.RowCount > 1)
+                    if (dataGridView.RowCount > 0)
                     {
                         string stNumberArea = "";
                         string stOddEvenNumber = "";
@@ -307,7 +307,7 @@ namespace GameBot
                 DataGridView dataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dataGridView.RowCount > 1)
+                    if (dataGridView.RowCount > 0)
                     {
                         string stNumberArea = "";
                         int stNumber = 0;
