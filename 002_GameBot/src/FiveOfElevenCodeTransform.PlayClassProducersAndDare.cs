@@ -169,8 +169,8 @@ namespace GameBot
                 // Row index -1 is the header row, which holds no bet.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With at most one grid row, the boxes are only cleared and nothing is loaded.
-                    if (l_dgvCodeRotationNumberList.RowCount > 1)
+                    // With an empty grid, the boxes are only cleared and nothing is loaded.
+                    if (l_dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox l_chkTemp = null;
                         string l_stCellValue = ""; //临时存放选择的值。每次一排
