@@ -367,9 +367,9 @@ namespace GameBot
                 // RowIndex is -1 for a click on the column header, which loads nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // The current row's bet is loaded back into the check boxes only when the grid
-                    // has more than one row. With a single row the picks are just cleared.
-                    if (dgv.RowCount > 1)
+                    // The current row's bet is loaded back into the check boxes whenever the grid
+                    // has a row. With no rows the picks are just cleared.
+                    if (dgv.RowCount > 0)
                     {
                         CheckBox chkBarCheckbox;
                         var chkControlName_0 = string.Empty;
