@@ -41,8 +41,8 @@ namespace GameBot
                 // Row index -1 is the header row, so clicks there are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the boxes are only cleared and nothing is loaded.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // With no rows, the boxes are only cleared and nothing is loaded.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk = null;
                         string stBetNumber = "";
