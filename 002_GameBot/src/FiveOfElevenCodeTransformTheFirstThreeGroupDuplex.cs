@@ -32,7 +32,7 @@ namespace GameBot
                 //選擇Header會是-1
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         string stBetNumber = "";
                         string stResult = "";
@@ -63,7 +63,7 @@ namespace GameBot
                             chk_.Checked = true;
                         }
                     }
-                    else if (dgvCodeRotationNumberList.RowCount <= 1)
+                    else if (dgvCodeRotationNumberList.RowCount <= 0)
                     {
                         ClearCheckBoxValue();
                     }
