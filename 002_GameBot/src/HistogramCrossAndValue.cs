@@ -90,7 +90,7 @@ namespace GameBot
                         listArrResult.Clear();
                         break;
                     default:
-                        break;
+                        continue;
                 }
 
                 for (int j = 0; j < arrResult.Length; j++)
@@ -98,9 +98,8 @@ namespace GameBot
                     numberOfSum += Convert.ToInt32(arrResult[j]);
                 }
 
-                // Max and Min compare the strings, not the numbers. For single-character tokens,
-                // as in types 0, 1 and 4, that matches numeric order.
-                numberOfCross = Math.Abs(Convert.ToInt32(arrResult.Max()) - Convert.ToInt32(arrResult.Min()));
+                // Max and Min compare the numeric values of the tokens.
+                numberOfCross = Math.Abs(arrResult.Max(s => Convert.ToInt32(s)) - arrResult.Min(s => Convert.ToInt32(s)));
                 // Only the sum is reduced mod 10, and the spread is added in full. Digits
                 // 1,2,3,4,5 sum to 15, which gives 5, plus a spread of 4 makes 9. Digits 9,9,0 sum
                 // to 18, which gives 8, plus a spread of 9 makes 17.
@@ -153,7 +152,7 @@ namespace GameBot
             {
                 // The bucket count must match the offsets in the counter and in the labels. Types
                 // 0 and 1 cover 0..18, type 2 covers 4..19, type 4 covers 0..14, type 5 covers
-                // 0..16 and type 6 covers 1..57.
+                // 0..21 and type 6 covers 1..57.
                 case "0":
                 case "1":
                     value = new int[19];
@@ -165,7 +164,7 @@ namespace GameBot
                     value = new int[15];
                     break;
                 case "5":
-                    value = new int[17];
+                    value = new int[22];
                     break;
                 case "6":
                     value = new int[57];
@@ -201,8 +200,8 @@ namespace GameBot
         /// <param name="p_nAinNubmerCount">号码总和集合</param>
         private void CGAndValueCountLongHu(int p_iSum, int[] p_nAinNubmerCount)
         {
-            // Values 0..16 go to the bucket of the same index. Type 5 numbers lie in 1..13, so
-            // values can reach 21, and values above 16 are not counted.
+            // Values 0..21 go to the bucket of the same index. Type 5 numbers lie in 1..13, so
+            // values can reach 21.
             switch (p_iSum)
             {
                 case 0:
@@ -255,6 +254,21 @@ namespace GameBot
                     break;
                 case 16:
                     p_nAinNubmerCount[16]++;
+                    break;
+                case 17:
+                    p_nAinNubmerCount[17]++;
+                    break;
+                case 18:
+                    p_nAinNubmerCount[18]++;
+                    break;
+                case 19:
+                    p_nAinNubmerCount[19]++;
+                    break;
+                case 20:
+                    p_nAinNubmerCount[20]++;
+                    break;
+                case 21:
+                    p_nAinNubmerCount[21]++;
                     break;
             }
         }
