@@ -87,6 +87,8 @@ namespace GameBot
                         nAstCode = iListCode.ToArray();
                         iListCode.Clear();
                         break;
+                    default:
+                        continue;
                 }
 
                 for (int j = 0; j < nAstCode.Length; j++)
@@ -94,7 +96,7 @@ namespace GameBot
                     iSum += Convert.ToInt32(nAstCode[j]);
                 }
 
-                iMaximum = Math.Abs(Convert.ToInt32(nAstCode.Max()) - Convert.ToInt32(nAstCode.Min()));  //计算跨度
+                iMaximum = Math.Abs(nAstCode.Max(s => Convert.ToInt32(s)) - nAstCode.Min(s => Convert.ToInt32(s)));  //计算跨度
                 // Only the last digit of the sum is kept before the span is subtracted. For type 0
                 // with code "12345" the sum is 15, the tail is 5 and the span is 5 - 1 = 4, so the
                 // result is |5 - 4| = 1 and it is counted at index 1.
@@ -154,12 +156,12 @@ namespace GameBot
                     nTemp = new int[11];
                     break;
                 case "5":
-                    nTemp = new int[9];
+                    nTemp = new int[13];
                     break;
                 case "6":
-                    // Type 6 needs 48 slots because its counter stores value v at index v - 1 and
-                    // its bars are labelled 1 to 48.
-                    nTemp = new int[48];
+                    // Type 6 needs 49 slots because its counter stores value v at index v and
+                    // its bars are labelled 0 to 48.
+                    nTemp = new int[49];
                     break;
             }
             for (int i = 0; i < nTemp.Length; i++)
@@ -176,9 +178,9 @@ namespace GameBot
         /// <param name="p_nAinNubmerCount">期号中已经和值为索引的次数</param>
         private void LHCAndValueCount(int p_iSum, int[] p_nAinNubmerCount)
         {
-            // Value v is stored at index v - 1, so the bar labelled v holds it. p_iSum must lie
-            // between 1 and 48.
-            p_nAinNubmerCount[p_iSum - 1]++;
+            // Value v is stored at index v, so the bar labelled v holds it. p_iSum must lie
+            // between 0 and 48.
+            p_nAinNubmerCount[p_iSum]++;
         }
         /// <summary>
         /// 长虎碰胜和值统计
@@ -187,7 +189,7 @@ namespace GameBot
         /// <param name="p_nAinNubmerCount">期号中已经和值为索引的次数</param>
         private void CGAndValueCountLongHu(int p_iSum, int[] p_nAinNubmerCount)
         {
-            // Values 0 to 8 fill the nine slots; any other value is not counted.
+            // Values 0 to 12 fill the thirteen slots.
             switch (p_iSum)
             {
                 case 0:
@@ -216,6 +218,18 @@ namespace GameBot
                     break;
                 case 8:
                     p_nAinNubmerCount[8]++;
+                    break;
+                case 9:
+                    p_nAinNubmerCount[9]++;
+                    break;
+                case 10:
+                    p_nAinNubmerCount[10]++;
+                    break;
+                case 11:
+                    p_nAinNubmerCount[11]++;
+                    break;
+                case 12:
+                    p_nAinNubmerCount[12]++;
                     break;
             }
         }
@@ -431,9 +445,9 @@ namespace GameBot
                     for (int i = 0; i < p_nAinNubmerCount.Length; i++)
                     {
                         iPon = new DataPoint(0, p_nAinNubmerCount[i]);
-                        // Labels are shifted by one to match LHCAndValueCount, which stores value
-                        // v at index v - 1.
-                        iPon.AxisLabel = (i + 1).ToString();
+                        // Labels match LHCAndValueCount, which stores value
+                        // v at index v.
+                        iPon.AxisLabel = i.ToString();
                         p_chartHistogram.Series[p_iSeriesIndex].Points.Add(iPon);
                     }
                     break;
