@@ -71,6 +71,8 @@ namespace GameBot
                         arrayCodeSplit = lstNumber.ToArray();
                         lstNumber.Clear();
                         break;
+                    default:
+                        continue;
                 }
 
                 // Only the first and last entries count, so "40917" gives 4 + 7 = 11. A draw with
