@@ -146,6 +146,10 @@ namespace GameBot
         /// </summary>
         private bool IsPrime(int p_iBetNubmer)
         {
+            if (p_iBetNubmer == 0)
+            {
+                return false;
+            }
             if (p_iBetNubmer == 1 || p_iBetNubmer == 2 || p_iBetNubmer == 3)
             {
                 return true;
