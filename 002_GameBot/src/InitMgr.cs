@@ -258,7 +258,15 @@ namespace GameBot
             if (aHostAndPort.Length == 2)
                 url = aHostAndPort[0];
 
-            System.Net.NetworkInformation.PingReply reply = ping.Send(url, timeout, buffer, options);
+            System.Net.NetworkInformation.PingReply reply;
+            try
+            {
+                reply = ping.Send(url, timeout, buffer, options);
+            }
+            catch (Exception)
+            {
+                return -1;  //不成功返回-1
+            }
             if (reply.Status.ToString() == "Success")
             {
                 return (int)reply.RoundtripTime;  //如果成功返回响应时间
@@ -501,6 +509,7 @@ namespace GameBot
                 
             }
 
+            isDownloadingFile = false;
             m_viewStr = viewStr;
             m_param.infoContent = m_viewStr;
 
