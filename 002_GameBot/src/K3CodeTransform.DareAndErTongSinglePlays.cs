@@ -298,7 +298,8 @@ namespace GameBot
         public class K3CodeTransformErBuTongDarePlay : iPlayGameStrategy, iCodeTransformCellClick, iDareCodeCheckedChanged
         {
             MainForm m_oMainFormObject;
-            CheckBox m_chkLastGutCodeNumber;
+            // Static, as the grid-click and the checkbox handlers are separate instances.
+            static CheckBox m_chkLastGutCodeNumber;
 
             /// <summary>
             /// Keeps the main form, through which every control here is looked up by name.
@@ -315,8 +316,8 @@ namespace GameBot
                 // RowIndex -1 is the header row, and clicks on it are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the boxes are only cleared and not ticked again.
-                    if (m_dgvLastRecordDataGridView.RowCount > 1)
+                    // With no rows, the boxes are only cleared and not ticked again.
+                    if (m_dgvLastRecordDataGridView.RowCount > 0)
                     {
                         CheckBox m_chkCodeRotationNumber;
                         string m_stNumber = "";
@@ -357,13 +358,18 @@ namespace GameBot
                                     m_chkCodeRotationNumber = m_oMainFormObject.Controls.Find(m_stCheckBoxType + (Convert.ToInt32(m_stNumberArry[j]) - 1).ToString(), true).FirstOrDefault() as CheckBox;
 
                                     // The dare handler is detached while ticking, so restoring a
-                                    // row does not run the limit checks or change
-                                    // s_iCurrentlyCount. Removing it before adding it back keeps
-                                    // the box at one subscription.
+                                    // row does not run the limit checks; a restored first-row box
+                                    // is counted in s_iCurrentlyCount by hand. Removing it before
+                                    // adding it back keeps the box at one subscription.
                                     if (MainForm.m_I_DareCodeCheckedChanged != null)
                                         m_chkCodeRotationNumber.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
 
                                     m_chkCodeRotationNumber.Checked = true;
+                                    if (m_stCheckBoxType == "chkDareFirst")
+                                    {
+                                        s_iCurrentlyCount++;
+                                        m_chkLastGutCodeNumber = m_chkCodeRotationNumber;
+                                    }
                                     m_chkCodeRotationNumber.CheckedChanged += MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                                 }
                             }
@@ -617,7 +623,7 @@ namespace GameBot
                 DataGridView m_dgvLastRecordDataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (m_dgvLastRecordDataGridView.RowCount > 1)
+                    if (m_dgvLastRecordDataGridView.RowCount > 0)
                     {
                         CheckBox m_chkCodeRotationNumber;
                         string m_stNumber = "";
