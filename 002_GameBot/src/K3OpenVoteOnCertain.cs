@@ -186,6 +186,7 @@ namespace GameBot
                                 // Distinct keeps the first occurrence, so "3,1,3" is written back
                                 // as "3,1".
                                 nLstBetNumber = nLstBetNumber.Distinct().ToList();
+                                m_nLstOldBetNumber = new List<string>(nLstBetNumber);
 
                                 for (int i = 0; i < nLstBetNumber.Count; i++)
                                 {
@@ -203,9 +204,9 @@ namespace GameBot
                             }
                             else
                             {
-                                // Restores the text captured by the last CellClick in column 2 or
-                                // 3. With nothing captured yet, the list is empty and the cell
-                                // becomes an empty string.
+                                // Restores the text captured when a cell in column 2 or 3 was
+                                // last entered, clicked or accepted. With nothing captured yet,
+                                // the list is empty and the cell becomes an empty string.
                                 for (int i = 0; i < m_nLstOldBetNumber.Count; i++)
                                 {
                                     stNewBetNumber += m_nLstOldBetNumber[i];
@@ -268,6 +269,8 @@ namespace GameBot
                             // edited. CellLeave restores the row colours.
                             oSender.CurrentCell.Style.BackColor = Color.White;
                             oSender.CurrentCell.Style.ForeColor = Color.Black;
+
+                            dgvOpenVoteBetNumberList_CellClick(sender, e);
                         }
 
                     }
