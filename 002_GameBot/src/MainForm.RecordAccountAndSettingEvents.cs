@@ -279,7 +279,7 @@ namespace GameBot
         {
             // During Selecting, SelectedIndex is still the tab being left. The tab being entered
             // is e.TabPageIndex.
-            switch (tctlFunctionSelect.SelectedIndex)
+            switch (e.TabPageIndex)
             {
                 case 0://自动投注
 
