@@ -383,6 +383,12 @@ namespace GameBot
                 }
 
 
+                if (this.chartKtrend.Series[0].Points.Count == 0)
+                {
+                    this.pnlKTrendDataPointPrompt.Visible = false;
+                    return;
+                }
+
                 //当悬停点为第一个坐标时
                 if (e.HitTestResult.PointIndex < 1)
                 {
@@ -816,7 +822,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -856,7 +862,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -880,7 +886,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -904,7 +910,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -928,7 +934,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -952,7 +958,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -976,7 +982,7 @@ namespace GameBot
                 }
                 else
                 {
-                    this.SeriesDataPointClear();
+                    this.chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
