@@ -189,9 +189,9 @@ namespace GameBot
                     labKTrendDescription.Text = TrendData.Instance.P_R_D_ST_KTRENDLEGEND["LHCKTrendTheFirst"];
                     break;
             }
-            if (BetData.Instance.P_RW_NL_O_PREVIOUS_ISSUE_INFO != null)
+            if (BetData.Instance.P_RW_ISSUE_INFO != null)
             {
-                if (BetData.Instance.P_RW_NL_O_PREVIOUS_ISSUE_INFO.Count > 0 && !SeriesDataPointIsNull())
+                if (BetData.Instance.P_RW_ISSUE_INFO.Count > 0 && !SeriesDataPointIsNull())
                 {
                     // ToList builds a new list, so Reverse changes only m_nLoPreviouslist.
                     // ExecuteDraw still receives P_RW_ISSUE_INFO in its original order.
