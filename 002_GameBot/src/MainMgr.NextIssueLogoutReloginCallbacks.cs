@@ -204,6 +204,7 @@ namespace GameBot
 
                         if ((BetData.Instance.P_RW_NL_O_PREVIOUS_ISSUE_INFO_FIRST.issue != null &&
                             BetData.Instance.P_RW_NL_O_PREVIOUS_ISSUE_INFO_FIRST.issue != "") &&
+                            !string.IsNullOrEmpty(getissue.app_previousdata.code) &&
                             !daPriceData.ContainsKey(getissue.app_previousdata.issue))
                         {
                             daPriceData.Add(getissue.app_previousdata.issue, getissue.app_previousdata.code);
