@@ -138,6 +138,7 @@ namespace GameBot
                                     {
                                         m_ovMainForm.Set( eMainForm_Set.StopAutoBet, new Object[] { false } );
                                         m_ovMainForm.Alert( "方案设置错误" );
+                                        return;
                                     }
                                 }
                                 if ( fRemainMoney < iBetMoney && m_ovMainForm.chkRealBet.Checked )
