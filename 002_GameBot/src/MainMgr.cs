@@ -28,7 +28,7 @@ namespace GameBot {
 			// e.g. "D:\Bet\" + "acc1" + "\" + "Rec" gives "D:\Bet\acc1\Rec".
 			UserData.Instance.P_RW_ST_PROJECT_FOLDER = UserData.Instance.P_RW_ST_PROJECT_DEFAULT_FOLDER + UserData.Instance.P_RW_ST_PROJECT_FOLDER_NAME;
 			UserData.Instance.P_RW_ST_TOTAL_BET_FOLDER = UserData.Instance.P_RW_ST_TOTAL_BET_DEFAULT_FOLDER + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\" + UserData.Instance.P_RW_ST_TOTAL_BET_FOLDER_NAME;
-			UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER = UserData.Instance.P_RW_ST_PROJECT_DEFAULT_FOLDER + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\" + UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER_NAME;
+			UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER = UserData.Instance.P_RW_ST_TOTAL_BET_DEFAULT_FOLDER + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\" + UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER_NAME;
 
 			Debug.Log("目前連接雲網址:" + UserData.Instance.P_RW_ST_NOW_LINK_COULD);
 			Debug.Log("目前連接網域:" + UserData.Instance.P_RW_ST_NOW_LINK_URL);
