@@ -104,7 +104,7 @@ namespace GameBot
                         // The path is the default folder, the account, a backslash, then the
                         // folder name. The default folder must end with its own separator, since
                         // none is added before the account.
-                        UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER = UserData.Instance.P_RW_ST_PROJECT_DEFAULT_FOLDER + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\" + UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER_NAME;
+                        UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER = UserData.Instance.P_RW_ST_TOTAL_BET_DEFAULT_FOLDER + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\" + UserData.Instance.P_RW_ST_TOTAL_BET_RECORD_FOLDER_NAME;
 
                         // The open flags and remapping come before the grouping, so each lottery
                         // is filed under its final type.
@@ -342,7 +342,18 @@ namespace GameBot
                         //假設一進來的ＩＤ沒有玩法現在這個彩種的話
                         if (!BetData.Instance.P_RW_ND_ST_LOTTERYNAME_BY_ID.ContainsKey(UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID))
                         {
-                            UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID = BetData.Instance.P_RW_ND_ST_LOTTERY_LIST["0"][0].lotteryid;
+                            if (BetData.Instance.P_RW_ND_ST_LOTTERY_LIST.ContainsKey("0"))
+                            {
+                                UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID = BetData.Instance.P_RW_ND_ST_LOTTERY_LIST["0"][0].lotteryid;
+                            }
+                            else
+                            {
+                                foreach (KeyValuePair<string, List<LotteryData>> vKVP in BetData.Instance.P_RW_ND_ST_LOTTERY_LIST)
+                                {
+                                    UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID = vKVP.Value[0].lotteryid;
+                                    break;
+                                }
+                            }
                         }
                         // With no lottery types received, the form is not updated, but the flags
                         // below are still set.
@@ -468,7 +479,10 @@ namespace GameBot
                                                     vTempProjectMethodData.oSelectMethodData.stMethodType +
                                                     vTempProjectMethodData.oSelectMethodData.stMethodName;
                                 //加入表單
-                                vTempProjectMethodDataDic.Add(stTempKey, vTempProjectMethodData);
+                                if (!vTempProjectMethodDataDic.ContainsKey(stTempKey))
+                                {
+                                    vTempProjectMethodDataDic.Add(stTempKey, vTempProjectMethodData);
+                                }
                             }
                         }
                         //尚未存在的時候加入
@@ -596,6 +610,11 @@ namespace GameBot
                             // overwritten. The game list must already hold this lottery ID, or the
                             // indexer throws.
                             vLotteryDetail.app_lotterytype = BetData.Instance.P_RW_ND_ST_LOTTERYTYPE_BY_ID[vLotteryDetail.app_lotteryid];
+                            string stLastPreviousIssue = null;
+                            if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_previouslist != null && BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_previouslist.Count > 0)
+                            {
+                                stLastPreviousIssue = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_previouslist[0].issue;
+                            }
                             // The stored detail is replaced only here, on success. The failure
                             // branches below therefore revert the selection to the lottery of the
                             // last successful load, not to the one just requested.
@@ -765,7 +784,7 @@ namespace GameBot
                                     }
                                     else
                                     {
-                                        if (vLotteryDetail.app_previouslist[0].issue == BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_previouslist[0].issue)
+                                        if (vLotteryDetail.app_previouslist[0].issue == stLastPreviousIssue)
                                         {
                                             Debug.Log("---------獎期不是上一筆,10秒後要求,issue:" + vLotteryDetail.app_currentissue + "," + vLotteryDetail.app_previouslist[0].issue);
                                             m_oNextBetTimer = new GloryTimer(10 * 1000, true, 1, RequestNextIssue, null);
