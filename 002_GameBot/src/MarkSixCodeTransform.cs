@@ -1636,7 +1636,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
@@ -2477,7 +2477,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
@@ -2733,7 +2733,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
@@ -2985,7 +2985,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
@@ -3243,7 +3243,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
@@ -3504,7 +3504,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
@@ -3751,7 +3751,7 @@ namespace GameBot
                 //若存在清單，並且目前所點擊的內容必須大於0進入投注內容
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    if (dgvBetHistoryList.RowCount > 1)  //表格長度 > 1 兩種情況
+                    if (dgvBetHistoryList.RowCount > 0)  //表格長度 > 0 兩種情況
                     {
                         //在下注的玩法中選擇你要的投注號碼所佔據的Object---
                         CheckBox oVariety;
