@@ -149,6 +149,7 @@ namespace GameBot
                             if (boCanInvoke)
                             {
                                 stNewBetNumber = stNewBetNumber.Distinct().ToList();
+                                m_nLstOldBetNumber = new List<string>(stNewBetNumber);
                                 for (int i = 0; i < stNewBetNumber.Count; i++)
                                 {
                                     stNewStringNumber += stNewBetNumber[i];
@@ -174,8 +175,8 @@ namespace GameBot
                                         stNewStringNumber += ",";
                                     }
                                 }
-                                // Invalid input reverts to the snapshot taken in CellClick,
-                                // rejoined with commas. If no click has recorded one, the list is
+                                // Invalid input reverts to the last snapshot or accepted value,
+                                // rejoined with commas. If none has been recorded, the list is
                                 // empty and the cell is set to "".
                                 if (!stNewStringNumber.Equals(dgv.CurrentCell.Value)) dgv.CurrentCell.Value = stNewStringNumber;
                                 this.m_oMainFormObject.Alert("请输入01-49区间的数字，数字之间用,区隔，并请勿输入非数字的符号。");
@@ -199,8 +200,8 @@ namespace GameBot
                         if (dgv.CurrentCell.ColumnIndex == 2 ||
                             dgv.CurrentCell.ColumnIndex == 3)
                         {
-                            // Only this handler records the value that invalid input reverts to.
-                            // The tokens are kept untrimmed, as split.
+                            // This handler, also called from CellEnter, records the value that
+                            // invalid input reverts to. The tokens are kept untrimmed, as split.
                             m_nLstOldBetNumber.Clear();
                             if (dgv.CurrentCell.Value != null)
                             {
@@ -231,6 +232,7 @@ namespace GameBot
                         {
                             dgv.CurrentCell.Style.BackColor = System.Drawing.Color.White;
                             dgv.CurrentCell.Style.ForeColor = System.Drawing.Color.Black;
+                            this.dgvOpenVoteBetNumberList_CellClick(sender, e);
                             // Passing true selects the cell's whole text, so typing replaces the
                             // old entry.
                             dgv.BeginEdit(true);
