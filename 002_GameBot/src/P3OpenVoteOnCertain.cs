@@ -163,6 +163,7 @@ namespace GameBot
                             // Duplicates are removed and the list is rejoined without spaces, e.g.
                             // "3, 5,3" becomes "3,5".
                             NumberList = NumberList.Distinct().ToList();
+                            m_nLstOldBetNumber = new List<string>(NumberList);
                             for (int i = 0; i < NumberList.Count; i++)
                             {
                                 key += NumberList[i] ;
@@ -178,7 +179,8 @@ namespace GameBot
                         }
                         else
                         {
-                            // Restores the snapshot from the last CellClick in column 2 or 3. If
+                            // Restores the snapshot taken when the cell was entered, clicked or last
+                            // accepted in column 2 or 3. If
                             // that snapshot is empty, the cell becomes an empty string.
                             for (int i = 0; i < m_nLstOldBetNumber.Count; i++)
                             {
@@ -243,6 +245,7 @@ namespace GameBot
                         //此为获取焦点时设置前景色和背景色                    
                         dataGridView.CurrentCell.Style.BackColor = Color.White;
                         dataGridView.CurrentCell.Style.ForeColor = Color.Black;
+                        dgvOpenVoteBetNumberList_CellClick(sender, e);
                     }
                 }
             }
