@@ -90,9 +90,9 @@ namespace GameBot
                 // never changes the picks.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer, the pickers are only cleared and no bet string is
+                    // With no rows, the pickers are only cleared and no bet string is
                     // read back.
-                    if (dgvTemp.RowCount > 1)
+                    if (dgvTemp.RowCount > 0)
                     {
                         string stLnBetNumberTemp = "";
                         string stLnselectNumber = "";
