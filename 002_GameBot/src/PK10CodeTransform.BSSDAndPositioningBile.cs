@@ -180,8 +180,8 @@ namespace GameBot
                 // Row index -1 is the column header; clicks there change nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer the boxes are only cleared, not filled from the grid.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // With no rows the boxes are only cleared, not filled from the grid.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chkCheckBox;
                         string stRowNumberValue_ = "";
