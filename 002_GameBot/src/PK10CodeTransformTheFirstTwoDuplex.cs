@@ -46,9 +46,9 @@ namespace GameBot
                 //防止表头选择行操作
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // RowCount counts every row, so a grid holding a single row takes the else
-                    // branch and only clears the boxes.
-                    if (dgvCodeRotationNumberList.RowCount > 1)                                     //在datagridview控件不为空
+                    // RowCount counts every row, so an empty grid takes the else branch and only
+                    // clears the boxes.
+                    if (dgvCodeRotationNumberList.RowCount > 0)                                     //在datagridview控件不为空
                     {
                         //声明
                         string m_stBetSaveString_1 = "";
