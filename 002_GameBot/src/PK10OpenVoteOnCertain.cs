@@ -166,6 +166,7 @@ namespace GameBot
                                // Distinct keeps the first occurrence of each number in its entered
                                // order.
                                lstBetNumber= lstBetNumber.Distinct().ToList();
+                               m_nLstOldBetNumber = new List<string>(lstBetNumber);
                                  for (int i = 0; i < lstBetNumber.Count; i++)
                                 {
                                     
@@ -182,8 +183,9 @@ namespace GameBot
                             }
                             else
                             {
-                                // Roll back to the text captured on the last CellClick; if no
-                                // snapshot was taken the cell becomes empty.
+                                // Roll back to the text captured when the cell was last
+                                // entered, clicked or accepted; if no snapshot was taken the cell
+                                // becomes empty.
                                 for (int i = 0; i < m_nLstOldBetNumber.Count; i++)
                                 {
 
@@ -243,6 +245,7 @@ namespace GameBot
                             // row's stripe colour.
                             dgv.CurrentCell.Style.BackColor = Color.White;
                             dgv.CurrentCell.Style.ForeColor = Color.Black;
+                            dgvOpenVoteBetNumberList_CellClick(sender, e);
                         }
                     }
                 }
