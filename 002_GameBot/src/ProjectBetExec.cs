@@ -1804,7 +1804,7 @@ namespace GameBot
 
                                 if (m_stContexts[i] != "")
                                 {
-                                    m_Temp = ProjectCodeToUrlCode(m_stContexts[i], System.Convert.ToInt32(m_stRandoms[i]), eBetFormatType.Normal);
+                                    m_Temp = ProjectCodeToUrlCode(m_stContexts[i], Math.Min(System.Convert.ToInt32(m_stRandoms[i]), m_stContexts[i].Trim().Split(' ').Length), eBetFormatType.Normal);
                                 }
                                 // Kept for the next segment. m_Temp is not reset, so it always
                                 // holds the latest code that was built.
