@@ -52,6 +52,7 @@ namespace GameBot
                     }
                     else if (theEntry.Name != "")
                     {
+                        CreateDirectory(Path.GetDirectoryName(fullFileName));
                         fileWriter = File.Create(fullFileName);
                         int size = 0;
                         byte[] data = new byte[2048];
