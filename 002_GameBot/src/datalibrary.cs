@@ -359,14 +359,14 @@ namespace GameBot
                 Result[0] = 4;
                 Result[1] = SortedCards[4];
                 // identifyAllCard sorts ascending, so [4] is the highest unique number (1..52),
-                // and dividing by 13 gives 0..4. Example: 49 / 13 = 3.
-                Result[2] = identifyAllCard(hands)[4] / 13;
+                // which orders by face first and then by suit code.
+                Result[2] = identifyAllCard(hands)[4];
             }
             else if (checkHuaNiu(SortedCards))              //花牛
             {
                 Result[0] = 3;
                 Result[1] = SortedCards[4];
-                Result[2] = identifyAllCard(hands)[4] / 13;
+                Result[2] = identifyAllCard(hands)[4];
             }
             else if (checkSiZha(SortedCards))               //炸弹
             {
