@@ -16,7 +16,7 @@ namespace GameBot
         private TcpClient TcpClient1;
         public static string FastestHost;
         /// <summary>
-        /// Milliseconds of the fastest accepted download so far; 0 means no host is recorded yet.
+        /// Milliseconds of the fastest accepted download so far.
         /// </summary>
         public static long PingTime = 0;
         /// <summary>
@@ -136,13 +136,10 @@ namespace GameBot
 
         void CompareDNSTimeAndSetHost(host_and_ipport hostIPport, int currentTime)
         {
-            if(PingTime == 0)
+            if(FastestHost == null)
             {
-                if(currentTime > 100)
-                {
-                    FastestHost = hostIPport.inputhost;
-                    PingTime = currentTime;
-                }
+                FastestHost = hostIPport.inputhost;
+                PingTime = currentTime;
             }
             else if(currentTime <= PingTime)
             {
