@@ -37,6 +37,11 @@ namespace GameBot
         {
             // Throws on non-numeric text or values outside the bar's Minimum to Maximum, 0 to 100
             // by default.
+            if (progressBarFileDisplay.InvokeRequired)
+            {
+                progressBarFileDisplay.Invoke(new MethodInvoker(() => setProgressBarValue(num)));
+                return;
+            }
             progressBarFileDisplay.Value = Convert.ToInt32(num);
         }
 
