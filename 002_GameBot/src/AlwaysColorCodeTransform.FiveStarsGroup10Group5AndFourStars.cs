@@ -243,8 +243,8 @@ namespace GameBot
                 // RowIndex -1 is the header row, and clicks there are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer the ticks are only cleared, not restored.
-                    if (dgv.RowCount > 1)
+                    // With no rows the ticks are only cleared, not restored.
+                    if (dgv.RowCount > 0)
                     {
                         CheckBox chk;
                         string stNumber = "";

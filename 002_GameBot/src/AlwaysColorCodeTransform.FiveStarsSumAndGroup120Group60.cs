@@ -272,10 +272,10 @@ namespace GameBot
                 // Cell may be not selected.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // A row index of -1 is the header and is ignored. With more than one row, the
+                    // A row index of -1 is the header and is ignored. With at least one row, the
                     // current row is loaded back into the boxes; otherwise the boxes are only
                     // cleared.
-                    if (p_oDataGridView.RowCount > 1)
+                    if (p_oDataGridView.RowCount > 0)
                     {
                         string p_stBetNumber = "";
                         List<string[]> p_nLiAstSelectedNumber = new List<string[]>();
@@ -537,7 +537,7 @@ namespace GameBot
                 // Cell may be not selected.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (p_oDataGridView.RowCount > 1)
+                    if (p_oDataGridView.RowCount > 0)
                     {
                         string p_stBetNumber = "";
                         string p_stCheckBoxName = "";
@@ -883,7 +883,7 @@ namespace GameBot
                 // Cell may be not selected.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (p_oDataGridView.RowCount > 1)
+                    if (p_oDataGridView.RowCount > 0)
                     {
                         string p_stBetNumber = "";
                         string p_stCheckBoxName = "";

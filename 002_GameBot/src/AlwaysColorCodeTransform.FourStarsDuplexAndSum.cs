@@ -93,9 +93,8 @@ namespace GameBot
                 // Row index -1 is the column header. Header clicks change nothing.
                 if (!e.RowIndex.Equals(-1))  //有點選到資料
                 {
-                    // When the grid holds only one row, a click clears the ticks instead of
-                    // loading that row.
-                    if (l_oDataGridView.RowCount > 1)  //有資料列
+                    // When the grid holds no rows, a click only clears the ticks.
+                    if (l_oDataGridView.RowCount > 0)  //有資料列
                     {
                         CheckBox l_oCheckBoxObject;
                         String l_stStrNumberList = "", l_stRows = "";
@@ -454,7 +453,7 @@ namespace GameBot
                 DataGridView l_oDataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))  //有點選到資料
                 {
-                    if (l_oDataGridView.RowCount > 1)  //有資料列
+                    if (l_oDataGridView.RowCount > 0)  //有資料列
                     {
                         CheckBox l_oCheckBoxObject;
                         String l_stStrNumberList = "", l_stRows = "";
@@ -799,7 +798,7 @@ namespace GameBot
                 DataGridView l_oDataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))  //有點選到資料
                 {
-                    if (l_oDataGridView.RowCount > 1)  //有資料列
+                    if (l_oDataGridView.RowCount > 0)  //有資料列
                     {
                         CheckBox l_oCheckBoxObject;
                         String l_stStrNumberList = "", l_stRows = "";

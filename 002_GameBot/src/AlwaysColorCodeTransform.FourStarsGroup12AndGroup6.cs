@@ -151,8 +151,8 @@ namespace GameBot
                 // A row index of -1 is the column header, which carries no bet.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer the board is only cleared, not loaded.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // With no rows the board is only cleared, not loaded.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox m_cbNumber;
                         string NumberTextArea = "";
@@ -525,7 +525,7 @@ namespace GameBot
                 var dgvCodeRotationNumberList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox m_cbNumber;
                         string NumberTextArea = "";
@@ -775,7 +775,7 @@ namespace GameBot
                 var dgvCodeRotationNumberList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox m_cbNumber;
                         string NumberTextArea = "";

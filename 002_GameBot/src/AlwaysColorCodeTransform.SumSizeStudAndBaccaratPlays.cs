@@ -102,7 +102,7 @@ namespace GameBot
 
             /// <summary>
             /// Ticks again the options stored in the clicked row. Row index -1 is the header and is
-            /// ignored. With only one row in the grid the click clears the boxes instead of
+            /// ignored. With no rows in the grid the click clears the boxes instead of
             /// restoring them.
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -110,7 +110,7 @@ namespace GameBot
                 DataGridView Temp_DataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (Temp_DataGridView.RowCount > 1)
+                    if (Temp_DataGridView.RowCount > 0)
                     {
                         CheckBox cb;
                         string Temp_DataGridViewCellValue = "";
@@ -394,7 +394,7 @@ namespace GameBot
                 DataGridView Temp_DataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (Temp_DataGridView.RowCount > 1)
+                    if (Temp_DataGridView.RowCount > 0)
                     {
                         CheckBox cb;
                         string Temp_DataGridViewCellValue = "";
@@ -650,7 +650,7 @@ namespace GameBot
                 DataGridView Temp_DataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (Temp_DataGridView.RowCount > 1)
+                    if (Temp_DataGridView.RowCount > 0)
                     {
                         CheckBox cb;
                         string Temp_DataGridViewCellValue = "";
@@ -902,7 +902,7 @@ namespace GameBot
                 DataGridView Temp_DataGridView = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (Temp_DataGridView.RowCount > 1)
+                    if (Temp_DataGridView.RowCount > 0)
                     {
                         CheckBox cb;
                         string Temp_DataGridViewCellValue = "";

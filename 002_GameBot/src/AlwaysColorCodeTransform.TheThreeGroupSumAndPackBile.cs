@@ -35,9 +35,9 @@ namespace GameBot
                 // Row index -1 is the header row; clicks there change nothing.
                 if (!(e.RowIndex.Equals(-1)))
                 {
-                    // Only with more than one row are the row's values ticked again; with one row
-                    // the boxes are just cleared.
-                    if (m_dgvCodeRotationNumberList.RowCount > 1)
+                    // With at least one row the row's values are ticked again; with no rows the
+                    // boxes are just cleared.
+                    if (m_dgvCodeRotationNumberList.RowCount > 0)
                     {
                         // Column 1 holds the bet string written by AddBetNumber or EditBetNumber,
                         // with values joined by "&".
@@ -273,7 +273,7 @@ namespace GameBot
 
                 if (!(e.RowIndex.Equals(-1)))
                 {
-                    if (m_dgvCodeRotationNumberList.RowCount > 1)
+                    if (m_dgvCodeRotationNumberList.RowCount > 0)
                     {
                         m_stNumber = m_dgvCodeRotationNumberList.CurrentRow.Cells[1].Value.ToString();
                         m_nLnLtSelectNumber.Add(m_stNumber.Split('&'));

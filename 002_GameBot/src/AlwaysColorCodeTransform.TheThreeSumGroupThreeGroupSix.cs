@@ -218,9 +218,9 @@ namespace GameBot
                 // Row index -1 is the column header, so a header click restores nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With no more than one row, the ticks are only cleared and not restored from
+                    // With no rows, the ticks are only cleared and not restored from
                     // the row.
-                    if (oDgv.RowCount > 1)
+                    if (oDgv.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -523,7 +523,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (oDgv.RowCount > 1)
+                    if (oDgv.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -804,7 +804,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (oDgv.RowCount > 1)
+                    if (oDgv.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";

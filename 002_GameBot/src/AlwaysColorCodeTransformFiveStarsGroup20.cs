@@ -44,10 +44,10 @@ namespace GameBot
                 DataGridView dataGirdView = sender as DataGridView;
 
                 // Header clicks (row -1) are ignored. The entry is read from CurrentRow, and with
-                // only one row the form is cleared instead of reloaded.
+                // no rows the form is cleared instead of reloaded.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dataGirdView.RowCount > 1)
+                    if (dataGirdView.RowCount > 0)
                     {
                         string stCodeData = "";
                         string stPrefix = "";

@@ -34,9 +34,9 @@ namespace GameBot
                 // RowIndex -1 is the column header row, so header clicks are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // The boxes are reloaded from the row only when the list has more than one
-                    // row. With a single row, the click just clears them.
-                    if (dgv.RowCount > 1)
+                    // The boxes are reloaded from the row whenever the list has a row. With no
+                    // rows, the click just clears them.
+                    if (dgv.RowCount > 0)
                     {
                         string stSelectNumber = "";
                         string stKeyencesName = "";

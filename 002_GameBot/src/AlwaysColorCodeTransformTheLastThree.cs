@@ -277,9 +277,9 @@ namespace GameBot
                 // RowIndex is -1 for a click on the column header, and such clicks are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer no ticks are restored, and the current ticks are only
+                    // With no rows no ticks are restored, and the current ticks are only
                     // cleared.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         String stCellValue = "";
                         List<String[]> p_nLnAstBetNumberValue = new List<String[]>(); //获取下注组的里的下注号码
@@ -515,7 +515,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         String stCellValue = "";
                         List<String[]> p_nLnAstBetNumberValue = new List<String[]>(); //获取下注组的里的下注号码

@@ -27,7 +27,7 @@ namespace GameBot
                 DataGridView l_oDgvCodeRotationNumberList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (l_oDgvCodeRotationNumberList.RowCount > 1)
+                    if (l_oDgvCodeRotationNumberList.RowCount > 0)
                     {
                         string l_stBetNumber = "";
                         List<string[]> l_iAstBetnumber = new List<string[]>();

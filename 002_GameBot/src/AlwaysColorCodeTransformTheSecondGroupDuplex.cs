@@ -28,7 +28,7 @@ namespace GameBot
                 // Row index -1 is the header row, which loads nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (l_oDgvCodeRotationNumberList.RowCount > 1)
+                    if (l_oDgvCodeRotationNumberList.RowCount > 0)
                     {
                         string l_stBetNumber = "";
                         List<string[]> l_iAstBetnumber = new List<string[]>();

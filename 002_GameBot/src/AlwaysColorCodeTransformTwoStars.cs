@@ -286,9 +286,9 @@ namespace GameBot
                 // Row index -1 is the header row, so clicks on the header change nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Digits are ticked again only when the grid holds more than one row;
+                    // Digits are ticked again whenever the grid holds a row;
                     // otherwise the boxes are just cleared.
-                    if (dgwBetList.RowCount > 1)
+                    if (dgwBetList.RowCount > 0)
                     {
                         CheckBox chkOptional;
                         string stBetNumber = "",
@@ -578,7 +578,7 @@ namespace GameBot
                 DataGridView dgwBetList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgwBetList.RowCount > 1)
+                    if (dgwBetList.RowCount > 0)
                     {
                         CheckBox chkOptional;
                         string stBetNumber = "";

@@ -872,8 +872,8 @@ namespace GameBot
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With only one row in the list the form is cleared, not loaded from that row.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // With no rows in the list the form is cleared, not loaded from a row.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chkNumber;
                         NumericUpDown nudNumber;
@@ -1136,9 +1136,9 @@ namespace GameBot
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With a single row the form is cleared, not loaded. A header click (RowIndex
+                    // With no rows the form is cleared, not loaded. A header click (RowIndex
                     // -1) is ignored.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chkNumber;
                         NumericUpDown nudNumber;
@@ -1390,9 +1390,9 @@ namespace GameBot
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With a single row the form is cleared, not loaded. A header click (RowIndex
+                    // With no rows the form is cleared, not loaded. A header click (RowIndex
                     // -1) is ignored.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chkNumber;
                         NumericUpDown nudNumber;

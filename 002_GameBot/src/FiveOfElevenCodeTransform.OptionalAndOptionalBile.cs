@@ -59,9 +59,8 @@ namespace GameBot
                 // A RowIndex of -1 is the column header row.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer, the boxes are only cleared and not reloaded from the
-                    // clicked row.
-                    if (dgvCodeRotationNumberList_.RowCount > 1)
+                    // With no rows, the boxes are only cleared and not reloaded from a row.
+                    if (dgvCodeRotationNumberList_.RowCount > 0)
                     {
                         CheckBox chkbox_;
                         string stNumber_ = "";

@@ -115,9 +115,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, a click only clears the ticks and does not restore
-                    // that row's numbers.
-                    if (dgvFiveOfElevenCodeTransform_.RowCount > 1)
+                    // With no rows, a click only clears the ticks.
+                    if (dgvFiveOfElevenCodeTransform_.RowCount > 0)
                     {
                         CheckBox chkCheckBoxState_;
                         String stSelectNumber_ = "";
@@ -499,8 +498,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, a click only clears the ticks.
-                    if (dgvFiveOfElevenCodeTransform_.RowCount > 1)
+                    // With no rows, a click only clears the ticks.
+                    if (dgvFiveOfElevenCodeTransform_.RowCount > 0)
                     {
                         CheckBox chkCheckBoxState_;
                         String stSelectNumber_ = "";

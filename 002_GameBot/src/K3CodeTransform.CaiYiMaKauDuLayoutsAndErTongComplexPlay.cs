@@ -381,9 +381,9 @@ namespace GameBot
                 // A RowIndex of -1 is the column header, and a click there is ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Numbers are reloaded only when the grid has more than one row. Otherwise the
+                    // Numbers are reloaded whenever the grid has a row. Otherwise the
                     // boxes are just cleared.
-                    if (l_oDataGridView.RowCount > 1)
+                    if (l_oDataGridView.RowCount > 0)
                     {
                         string l_stRowdata = "";
                         string l_strThradeyName = "";

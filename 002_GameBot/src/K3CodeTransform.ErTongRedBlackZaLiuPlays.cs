@@ -69,9 +69,8 @@ namespace GameBot
                 // Row index -1 is the column header, which holds no bet.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Only a grid reporting more than one row is read back. With one row or none,
-                    // the boxes are just cleared.
-                    if (l_oTargetGridView.RowCount > 1)
+                    // Any row of the grid is read back. With no rows, the boxes are just cleared.
+                    if (l_oTargetGridView.RowCount > 0)
                     {
                         string l_stBetNumber = "";
                         string l_stTargName = "";
@@ -402,7 +401,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (l_oTargetGridView.RowCount > 1)
+                    if (l_oTargetGridView.RowCount > 0)
                     {
                         string l_stBetNumber = "";
                         string l_stTargName = "";
@@ -610,7 +609,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (l_oTargetGridView.RowCount > 1)
+                    if (l_oTargetGridView.RowCount > 0)
                     {
                         string l_stBetNumber = "";
                         string l_stTargName = "";
@@ -814,7 +813,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (l_oTargetGridView.RowCount > 1)
+                    if (l_oTargetGridView.RowCount > 0)
                     {
                         string l_stBetNumber = "";
                         string l_stTargName = "";

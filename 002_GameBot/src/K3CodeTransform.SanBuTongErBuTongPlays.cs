@@ -215,9 +215,9 @@ namespace GameBot
                 // Row index -1 is the column header, and clicks there change nothing.
                 if (!(e.RowIndex.Equals(-1)))
                 {
-                    // The boxes are refilled only when the list holds more than one row; otherwise
+                    // The boxes are refilled whenever the list holds a row; otherwise
                     // they are just cleared.
-                    if (p_DataGridView.RowCount > 1)
+                    if (p_DataGridView.RowCount > 0)
                     {
                         CheckBox p_oSaveControl;
                         string p_stSelectedNumber = "";
@@ -489,7 +489,7 @@ namespace GameBot
                 if (!(e.RowIndex.Equals(-1)))
                 {
                     
-                    if (p_DataGridView.RowCount > 1)
+                    if (p_DataGridView.RowCount > 0)
                     {
                         CheckBox p_oSaveControl;
                         string p_stSelectedNumber = "";
@@ -731,7 +731,7 @@ namespace GameBot
 
                 if (!(e.RowIndex.Equals(-1)))
                 {
-                    if (p_DataGridView.RowCount > 1)
+                    if (p_DataGridView.RowCount > 0)
                     {
                         CheckBox p_oSaveControl;
                         string p_stSelectedNumber = "";
@@ -971,7 +971,7 @@ namespace GameBot
 
                 if (!(e.RowIndex.Equals(-1)))
                 {
-                    if (p_DataGridView.RowCount > 1)
+                    if (p_DataGridView.RowCount > 0)
                     {
                         CheckBox p_oSaveControl;
                         string p_stSelectedNumber = "";

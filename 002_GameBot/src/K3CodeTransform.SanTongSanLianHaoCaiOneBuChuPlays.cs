@@ -26,9 +26,8 @@ namespace GameBot
                 // RowIndex -1 is a click on the column header, which changes nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, a click only clears the boxes and ticks nothing back,
-                    // even for that single row.
-                    if (dgdView.RowCount > 1)
+                    // With no rows, a click only clears the boxes and ticks nothing back.
+                    if (dgdView.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -333,8 +332,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the click only clears the boxes.
-                    if (dgdView.RowCount > 1)
+                    // With no rows, the click only clears the boxes.
+                    if (dgdView.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -612,8 +611,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the click only clears the boxes.
-                    if (dgdView.RowCount > 1)
+                    // With no rows, the click only clears the boxes.
+                    if (dgdView.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -884,8 +883,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the click only clears the boxes.
-                    if (dgdView.RowCount > 1)
+                    // With no rows, the click only clears the boxes.
+                    if (dgdView.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -1141,8 +1140,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the click only clears the boxes.
-                    if (dgdView.RowCount > 1)
+                    // With no rows, the click only clears the boxes.
+                    if (dgdView.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";

@@ -22,8 +22,8 @@ namespace GameBot
                 {
                     return;
                 }
-                // With one row or fewer, the click only clears the boxes and restores nothing.
-                if (dgvDisplayRow.RowCount > 1)
+                // With no rows, the click only clears the boxes and restores nothing.
+                if (dgvDisplayRow.RowCount > 0)
                 {
                     CheckBox code = null;
                     string stCode = "";
@@ -262,9 +262,9 @@ namespace GameBot
                 {
                     return;
                 }
-                // Boxes are restored only when the grid has more than one row; otherwise they are
+                // Boxes are restored whenever the grid has a row; otherwise they are
                 // cleared.
-                if (dgvDisplayRow.RowCount > 1)
+                if (dgvDisplayRow.RowCount > 0)
                 {
                     CheckBox code = null;
                     string stCode = "";
@@ -469,7 +469,7 @@ namespace GameBot
                 {
                     return;
                 }
-                if (dgvDisplayRow.RowCount > 1)
+                if (dgvDisplayRow.RowCount > 0)
                 {
                     CheckBox code = null;
                     string stCode = "";
@@ -699,7 +699,7 @@ namespace GameBot
                 {
                     return;
                 }
-                if (dgvDisplayRow.RowCount > 1)
+                if (dgvDisplayRow.RowCount > 0)
                 {
                     CheckBox code = null;
                     string stCode = "";
@@ -958,9 +958,9 @@ namespace GameBot
                 {
                     return;
                 }
-                // Boxes are restored only when the grid has more than one row; otherwise they are
+                // Boxes are restored whenever the grid has a row; otherwise they are
                 // cleared.
-                if (dgvDisplayRow.RowCount > 1)
+                if (dgvDisplayRow.RowCount > 0)
                 {
                     CheckBox code = null;
                     string stCode = "";

@@ -170,9 +170,9 @@ namespace GameBot
                 // RowIndex -1 is the column header, and clicks there leave the panel unchanged.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the panel is only cleared and no picks are loaded from
-                    // the grid.
-                    if (dgv.RowCount > 1)
+                    // With no rows, the panel is only cleared and no picks are loaded from the
+                    // grid.
+                    if (dgv.RowCount > 0)
                     {
                         #region-------------- 值宣告区---------------
                         CheckBox cboxNumber = null;
@@ -511,8 +511,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the panel is only cleared.
-                    if (dgv.RowCount > 1)
+                    // With no rows, the panel is only cleared.
+                    if (dgv.RowCount > 0)
                     {
                         #region-------------- 值宣告区---------------
                         CheckBox cboxNumber = null;
@@ -816,8 +816,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the panel is only cleared.
-                    if (dgv.RowCount > 1)
+                    // With no rows, the panel is only cleared.
+                    if (dgv.RowCount > 0)
                     {
                         #region-------------- 值宣告区---------------
                         CheckBox cboxNumber = null;
@@ -1098,8 +1098,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none, the panel is only cleared.
-                    if (dgv.RowCount > 1)
+                    // With no rows, the panel is only cleared.
+                    if (dgv.RowCount > 0)
                     {
                         #region-------------- 值宣告区---------------
                         CheckBox cboxNumber = null;

@@ -521,9 +521,9 @@ namespace GameBot
                 // are.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Boxes are reloaded from the current row only when the grid holds more than
-                    // one row. With one row the click just clears them.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    // Boxes are reloaded from the current row whenever the grid holds a row. With
+                    // no rows the click just clears them.
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -845,7 +845,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -1078,7 +1078,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -1313,7 +1313,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -1552,7 +1552,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -2098,7 +2098,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -2374,7 +2374,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -2808,7 +2808,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";
@@ -3262,7 +3262,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox chk;
                         string stBetNumber = "";

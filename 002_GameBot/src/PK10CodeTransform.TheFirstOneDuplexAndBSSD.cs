@@ -21,9 +21,9 @@ namespace GameBot
                 {
                     return;
                 }
-                // Picks are reloaded only when the grid holds more than one row. Otherwise the
+                // Picks are reloaded whenever the grid holds a row. Otherwise the
                 // boxes are just cleared.
-                if (p_ojbDataGrid_.RowCount > 1)
+                if (p_ojbDataGrid_.RowCount > 0)
                 {
                     string p_stNumber_ = "";
                     string p_stNowRandSelected_ = "";

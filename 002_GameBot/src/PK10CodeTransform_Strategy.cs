@@ -463,9 +463,8 @@ namespace GameBot
                 // RowIndex -1 is the column header row, so header clicks change nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer, the checkboxes are only reset and nothing is
-                    // restored.
-                    if (dgv.RowCount > 1)
+                    // With no rows, the checkboxes are only reset and nothing is restored.
+                    if (dgv.RowCount > 0)
                     {
 
                         CheckBox chkvalue;
