@@ -958,7 +958,8 @@ namespace GameBot
         public partial class K3CodeTransformSanBuTongDarePlay : iPlayGameStrategy, iCodeTransformCellClick, iDareCodeCheckedChanged
         {
             private MainForm m_oMainFormObject;
-            private CheckBox m_chkLastGutCodeNumber;
+            // Static, as the grid-click and the checkbox handlers are separate instances.
+            private static CheckBox m_chkLastGutCodeNumber;
 
             public K3CodeTransformSanBuTongDarePlay(MainForm p_oMainFormObject)
             {
@@ -1021,6 +1022,11 @@ namespace GameBot
                                         p_oSaveControl.CheckedChanged -= new System.EventHandler(MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged);
                                     }
                                     p_oSaveControl.Checked = true;
+                                    if (p_stPlayName == "chkDareFirst")
+                                    {
+                                        s_iCurrentlyCount++;
+                                        m_chkLastGutCodeNumber = p_oSaveControl;
+                                    }
                                     p_oSaveControl.CheckedChanged += new System.EventHandler(MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged);
                                 }
                             }
