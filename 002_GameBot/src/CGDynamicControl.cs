@@ -41,7 +41,7 @@ namespace GameBot
                 //移除所有控件
                 if (m_oMainFormObject.pnlProgramDetail.Controls != null)
                 {
-                    for (int i = 0; i < m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
+                    for (int i = m_oMainFormObject.pnlProgramDetail.Controls.Count - 1; i >= 0; i--)
                     {
                         Control control = m_oMainFormObject.pnlProgramDetail.Controls[i];
                         if (control != null)

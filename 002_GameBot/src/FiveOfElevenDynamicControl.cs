@@ -49,7 +49,7 @@ namespace GameBot
             if ( ! m_oMainFormObject.m_isControlsCreate )
             {
                 //-- 刪除玩法確認區塊的控件 --//
-                for ( int intRowCount = 0 ; intRowCount < m_oMainFormObject.pnlProgramDetail.Controls.Count ; intRowCount++ )
+                for ( int intRowCount = m_oMainFormObject.pnlProgramDetail.Controls.Count - 1 ; intRowCount >= 0 ; intRowCount-- )
                 {
                     Control objControl = m_oMainFormObject.pnlProgramDetail.Controls[intRowCount] ;
 

@@ -36,7 +36,7 @@ namespace GameBot
             if (!m_oMainFormObject.m_isControlsCreate)
             {
                 // 清除动态控件
-                for (int i = 0; i < m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
+                for (int i = m_oMainFormObject.pnlProgramDetail.Controls.Count - 1; i >= 0; i--)
                 {
                     Control oControl = m_oMainFormObject.pnlProgramDetail.Controls[i];
                     if (oControl != null)

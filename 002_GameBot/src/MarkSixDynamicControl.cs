@@ -38,7 +38,7 @@ namespace GameBot
             // turn on AutoScroll and rebuild the play-type menus through MarkSixComboBox.
             if (!m_oMainFormObject.m_isControlsCreate )
             {
-                for (int i = 0; i < m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
+                for (int i = m_oMainFormObject.pnlProgramDetail.Controls.Count - 1; i >= 0; i--)
                 {
                     Control ctrlControl = m_oMainFormObject.pnlProgramDetail.Controls[i];
                     if (ctrlControl != null)

@@ -36,7 +36,7 @@ namespace GameBot
             if (!m_oMainFormObject.m_isControlsCreate)
             {
                 // 清除控制項
-                for (int i = 0; i < m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
+                for (int i = m_oMainFormObject.pnlProgramDetail.Controls.Count - 1; i >= 0; i--)
                 {
                     Control control = m_oMainFormObject.pnlProgramDetail.Controls[i];
                     if (control != null)

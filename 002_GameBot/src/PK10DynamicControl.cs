@@ -38,7 +38,7 @@ namespace GameBot
                 // Every earlier control on the panel is disposed, and the panel is emptied before
                 // anything new is added. The new controls reuse the same names, and later code
                 // finds them by name across the whole form.
-                for (int i = 0; i < this.m_oMainFormObject.pnlProgramDetail.Controls.Count; i++)
+                for (int i = this.m_oMainFormObject.pnlProgramDetail.Controls.Count - 1; i >= 0; i--)
                 {
                     Control control = this.m_oMainFormObject.pnlProgramDetail.Controls[i];
 
