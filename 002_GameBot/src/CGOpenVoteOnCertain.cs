@@ -67,8 +67,8 @@ namespace GameBot
 			private MainForm m_oMainFormObject;
 
 			/// <summary>
-			/// Cell text as it was when last clicked, split on commas. Joining these pieces with
-			/// commas gives back that exact text, so an invalid edit can be reverted.
+			/// Cell text as it was when last entered, clicked or accepted, split on commas. Joining
+			/// these pieces with commas gives back that exact text, so an invalid edit can be reverted.
 			/// </summary>
 			private List<string> m_nLstOldBetNumber = new List<string>();
 
@@ -83,7 +83,7 @@ namespace GameBot
 
 			/// <summary>
 			/// Checks the edited cell. If every entry is valid, the entries are merged to one total
-			/// per side; otherwise the clicked-time text is restored and a warning shown.
+			/// per side; otherwise the saved text is restored and a warning shown.
 			/// </summary>
 			public void dgvOpenVoteBetNumberList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 			{
@@ -154,6 +154,7 @@ namespace GameBot
 						{
 							text = text.Substring(0, text.LastIndexOf(','));
 						}
+						this.m_nLstOldBetNumber = new List<string>(text.Split(new char[] { ',' }));
 						// Writing the cell raises CellValueChanged again. The merged text passes
 						// the check and merges to itself, so the second pass leaves the cell
 						// unchanged. An equal text is not written again: Mono raises the event even then.
@@ -161,7 +162,7 @@ namespace GameBot
 					}
 					else
 					{
-						// If the cell was empty when clicked, the snapshot is empty and the cell
+						// If the cell was empty when entered, the snapshot is empty and the cell
 						// is reset to an empty string.
 						for (int k = 0; k < this.m_nLstOldBetNumber.Count; k++)
 						{
@@ -212,6 +213,7 @@ namespace GameBot
 				{
 					dataGridView.CurrentCell.Style.BackColor = Color.White;
 					dataGridView.CurrentCell.Style.ForeColor = Color.Black;
+					this.dgvOpenVoteBetNumberList_CellClick(sender, e);
 				}
 			}
 
@@ -512,7 +514,7 @@ namespace GameBot
 
 			/// <summary>
 			/// All entries valid means totals are merged per symbol; any invalid entry means the
-			/// clicked-time text is restored with a warning.
+			/// saved text is restored with a warning.
 			/// </summary>
 			public void dgvOpenVoteBetNumberList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 			{
@@ -573,6 +575,7 @@ namespace GameBot
 						{
 							text = text.Substring(0, text.LastIndexOf(','));
 						}
+						this.m_nLstOldBetNumber = new List<string>(text.Split(new char[] { ',' }));
 						// Raises CellValueChanged again, and the merged text merges to itself.
 						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 					}
@@ -623,6 +626,7 @@ namespace GameBot
 				{
 					dataGridView.CurrentCell.Style.BackColor = Color.White;
 					dataGridView.CurrentCell.Style.ForeColor = Color.Black;
+					this.dgvOpenVoteBetNumberList_CellClick(sender, e);
 				}
 			}
 
@@ -712,7 +716,7 @@ namespace GameBot
 
 			/// <summary>
 			/// All entries valid means totals are merged per symbol; any invalid entry means the
-			/// clicked-time text is restored with a warning.
+			/// saved text is restored with a warning.
 			/// </summary>
 			public void dgvOpenVoteBetNumberList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 			{
@@ -773,6 +777,7 @@ namespace GameBot
 						{
 							text = text.Substring(0, text.LastIndexOf(','));
 						}
+						this.m_nLstOldBetNumber = new List<string>(text.Split(new char[] { ',' }));
 						// Raises CellValueChanged again, and the merged text merges to itself.
 						if (!text.Equals(dataGridView.CurrentCell.Value)) dataGridView.CurrentCell.Value = text;
 					}
@@ -823,6 +828,7 @@ namespace GameBot
 				{
 					dataGridView.CurrentCell.Style.BackColor = Color.White;
 					dataGridView.CurrentCell.Style.ForeColor = Color.Black;
+					this.dgvOpenVoteBetNumberList_CellClick(sender, e);
 				}
 			}
 

@@ -190,6 +190,7 @@ namespace GameBot
                             {
                                 // Distinct keeps first occurrences in their original order.
                                 lstNewBetNumber = lstNewBetNumber.Distinct().ToList();
+                                m_nLstOldBetNumber = new List<string>(lstNewBetNumber);
 
                                 for (int i = 0; i < lstNewBetNumber.Count; i++)
                                 {
@@ -207,9 +208,8 @@ namespace GameBot
                             }
                             else
                             {
-                                // Restores the text saved by CellClick. That list is filled only
-                                // on click, so a cell reached by keyboard gets the last clicked
-                                // cell's value, or an empty string.
+                                // Restores the text saved when the cell was entered, clicked or
+                                // last accepted, or an empty string.
                                 for (int i = 0; i < m_nLstOldBetNumber.Count; i++)
                                 {
                                     strResult += m_nLstOldBetNumber[i];
@@ -283,6 +283,7 @@ namespace GameBot
                             // restores the stripe colours.
                             objSender.CurrentCell.Style.BackColor = Color.White;
                             objSender.CurrentCell.Style.ForeColor = Color.Black;
+                            dgvOpenVoteBetNumberList_CellClick(sender, e);
                         }
                     }
                 }
