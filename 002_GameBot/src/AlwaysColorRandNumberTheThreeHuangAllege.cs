@@ -297,13 +297,13 @@ namespace GameBot
                 #endregion
 
 
-                // The loop runs once, so only nudRandNumber1 is shown.
-                for (int i = 1; i <= 1; i++)
+                // Only nudRandNumber1 is shown; 2 and 3 are hidden.
+                for (int i = 1; i <= 3; i++)
                 {
                     // 開啟nudRandNumber的數字欄位
                     nudRandNumber_ = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     nudRandNumber_.Location = new Point(7, 35);
-                    nudRandNumber_.Visible = true;
+                    nudRandNumber_.Visible = (i == 1);
                 }
                 // 關閉特殊碼欄位
                 for (int i = 0; i < 3; i++)
@@ -399,14 +399,14 @@ namespace GameBot
                 }
                 #endregion
 
-                // The loop runs once, so only nudRandNumber1 is shown, at the same spot as in the
-                // sum size/odd-even layout.
-                for (int i = 1; i <= 1; i++)
+                // Only nudRandNumber1 is shown, at the same spot as in the sum size/odd-even
+                // layout; 2 and 3 are hidden.
+                for (int i = 1; i <= 3; i++)
                 {
                     // 開啟nudRandNumber的數字欄位
                     nudRandNumber_ = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     nudRandNumber_.Location = new Point(7, 35);
-                    nudRandNumber_.Visible = true;
+                    nudRandNumber_.Visible = (i == 1);
                 }
                 // 開啟特殊碼欄位
                 for (int i = 0; i < 3; i++)
