@@ -89,7 +89,7 @@ namespace GameBot
                         }
                         break;
                     default:
-                        break;
+                        continue;
                 }
                 for (int j = 0; j < p_strResult.Length; j++)    // 求当前期的开奖结果的和
                 {

@@ -71,6 +71,8 @@ namespace GameBot
                         arrayCodeSplit = lstNumber.ToArray();
                         lstNumber.Clear();
                         break;
+                    default:
+                        continue;
                 }
 
                 // nValue must be zero on entry here, because it accumulates with +=.

@@ -88,7 +88,7 @@ namespace GameBot
                         listArrResult.Clear();
                         break;
                     default:
-                        break;
+                        continue;
                 }
 
                 for (int j = 0; j < arrResult.Length; j++)

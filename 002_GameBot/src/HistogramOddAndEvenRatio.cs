@@ -78,6 +78,8 @@ namespace GameBot
                         nAstCode = iListCode.ToArray();
                         iListCode.Clear();
                         break;
+                    default:
+                        continue;
                 }
 
                 // For example, the five codes 1, 2, 3, 4, 5 give "3:2".
