@@ -63,7 +63,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -87,7 +87,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -144,7 +144,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -210,7 +210,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -233,7 +233,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -254,7 +254,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
@@ -275,7 +275,7 @@ namespace GameBot
                 }
                 else
                 {
-                    SeriesDataPointClear();
+                    chartHistogram.Series[0].Points.Clear();
                 }
             }
         }
