@@ -131,6 +131,18 @@ public class AlwaysColorTests
     }
 
     [Fact]
+    public void CodeTransformClickOnTheOnlyRowLoadsItBack()
+    {
+        Play("定码轮换", "五星", "五星直选", "复式");
+        Tick("chkMillon1", "chkThousand2", "chkHundred3", "chkTen4", "chkDigits5");
+        Assert.Empty(Click("btnAddCodeRotationNumber"));
+        Assert.Equal(1, bot.Ui(() => Grid("dgvCodeRotationNumberList").RowCount));
+        Assert.Empty(Ticked());
+        ClickCell("dgvCodeRotationNumberList", 0, 1);
+        Assert.Equal(new[] { "chkMillon1", "chkThousand2", "chkHundred3", "chkTen4", "chkDigits5" }, Ticked());
+    }
+
+    [Fact]
     public void CodeTransformChecksShowTheirMessages()
     {
         Play("定码轮换", "定位胆", "定位胆", "定位胆");

@@ -379,11 +379,19 @@ public class BettingTests
         Assert.Equal(new[] { "failed" }, Order("0", "1", "ZX5", "", "", "0"));
     }
 
-    static double Win(int type, string code, string pick, string draw, double prize, string window = "")
+    [Fact]
+    public void DareBetAskingForEveryDragStillDrawsWhenTheDarePickIsAmongThem()
+    {
+        var order = System.Threading.Tasks.Task.Run(() => Order("4", "40", "K3EBTHDT", "2|1 2 3", "1|3", "2"));
+        Assert.True(order.Wait(10000));
+        Assert.Equal(new[] { "2|1%263 2 4.0000", "2 4.0000" }, order.Result);
+    }
+
+    static double Win(int type, string code, string pick, string draw, double prize, string window = "", bool back = false)
     {
         var d = BetData.Instance.P_RW_T_LOTTERY_DETAIL; string t = d.app_lotterytype;
         d.app_lotterytype = type.ToString();
-        try { return ((dynamic)new CheckWinExec().Exec((ushort)type, code, pick, draw, prize, new[] { prize.ToString() }, false, "0", window, "", null)).GetWin; }
+        try { return ((dynamic)new CheckWinExec().Exec((ushort)type, code, pick, draw, prize, new[] { prize.ToString() }, back, "0", window, "", null)).GetWin; }
         finally { d.app_lotterytype = t; }
     }
 
@@ -394,6 +402,7 @@ public class BettingTests
         Assert.Equal(new[] { 18.0, 90, 0 }, new[] { Win(0, "DWD", "1&2|3|||", "12345", 18), Win(0, "DWD", "1|2|3|4|5", "12345", 18), Win(0, "DWD", "2|1|||", "12345", 18) });
         Assert.Equal(new[] { 1800.0, 0 }, new[] { Win(0, "QZX3", "1|2|3", "12345", 1800, "前三"), Win(0, "QZX3", "1|2|4", "12345", 1800, "前三") });
         Assert.Equal(new[] { 1800.0, 36, 0 }, new[] { Win(1, "QZX3", "3|8|1", "381", 1800), Win(1, "DWD", "3||1", "381", 18), Win(1, "DWD", "8||3", "381", 18) });
+        Assert.Equal(new[] { 90.0, 20, 20 }, new[] { Win(1, "ZXHZ2", "9", "381", 90, back: true), Win(0, "WXSH", "顺子", "12345", 20), Win(0, "WXSH", "顺子", "78901", 20) });
         Assert.Equal(new[] { 11.0, 1700, 0 }, new[] { Win(2, "SDRX2", "01&02&03", "01 05 03 08 11", 11), Win(2, "SDZX3", "01|05|03", "01 05 03 08 11", 1700), Win(2, "SDZX3", "05|01|03", "01 05 03 08 11", 1700) });
         Assert.Equal(new[] { 18.0, 18, 0 }, new[] { Win(3, "LT106_OTF", "01&02||||", "02,01,03,04,05,06,07,08,09,10", 18), Win(3, "LT106_OTF", "01&02|||||||||", "02,01,03,04,05,06,07,08,09,10", 18), Win(3, "LT106_OTF", "03||||", "02,01,03,04,05,06,07,08,09,10", 18) });
         Assert.Equal(new[] { 18.0, 4.2, 0 }, new[] { Win(4, "K3HZ", "10", "136", 18), Win(4, "K3CYM", "1&2", "136", 4.2), Win(4, "K3CYM", "5", "136", 4.2) });

@@ -103,6 +103,17 @@ public class K3Tests
     }
 
     [Fact]
+    public void CodeTransformErBuTongRowClickKeepsTheOneDareLimit()
+    {
+        Open("定码轮换", "二不同号", "胆拖");
+        bot.Ui(() => Rotation.Rows.Clear());
+        Run(() => { Tick("chkDareFirst0", "chkDareSecond2"); Press("btnAddCodeRotationNumber"); Tick("chkDareFirst1", "chkDareSecond3"); Press("btnAddCodeRotationNumber"); });
+        bot.Ui(() => { Rotation.CurrentCell = Rotation.Rows[0].Cells[1]; Call(Rotation, "OnCellClick", new DataGridViewCellEventArgs(1, 0)); });
+        Run(() => Tick("chkDareFirst4"));
+        Assert.Equal("chkDareFirst4,chkDareSecond2", bot.Ui(() => Ticked()));
+    }
+
+    [Fact]
     public void CodeTransformDareLimitStartsAgainOnEachDareScreen()
     {
         Open("定码轮换", "三不同号", "胆拖");

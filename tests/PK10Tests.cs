@@ -130,6 +130,18 @@ public class PK10Tests
         Assert.Single(ui.Type(grid, 1, 3, "11"));
         Assert.Equal("02,04", ui.Column(grid, 3)[1]);
     }
+
+    [Fact]
+    public void OpenVoteGridRestoresACellReachedByKeyboard()
+    {
+        ui.Class("开某投某");
+        var grid = ui.Find<DataGridView>("dgvOpenVoteBetNumberList");
+        ui.Type(grid, 1, 3, "02,04");
+        ui.Type(grid, 2, 3, "05");
+        bot.Ui(() => grid.CurrentCell = grid.Rows[1].Cells[3]);
+        Assert.Single(ui.Alerts(() => grid.Rows[1].Cells[3].Value = "1,x"));
+        Assert.Equal("02,04", ui.Column(grid, 3)[1]);
+    }
 }
 
 /// <summary>Drives a family's plan screens as a user does: family button, lottery, a plan in edit mode; message boxes are read and closed.</summary>

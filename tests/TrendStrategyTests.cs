@@ -101,6 +101,26 @@ public class TrendStrategyTests
         Assert.Equal("大大大=1 小小大=1 小小小=1", H("1", "20", new HistogramBigAndSmallState(), d));
         Assert.Equal("质质质=1 质合质=1 质合合=1", H("1", "20", new HistogramPrimeAndCompositeState(), d));
         Assert.Equal("0:3=1 2:1=2", H("1", "20", new HistogramOddAndEvenRatio(), d));
+        Assert.Equal("合质质=1", H("1", "20", new HistogramPrimeAndCompositeState(), Draws("012")));
+    }
+
+    [Fact]
+    public void CrossHistogramsCountEveryCardAndMarkSixDraw()
+    {
+        // 红黑 cards fold to 1 13 2 3 4 6 (tail 9, span 12) and 1 13 2 3 4 7 (tail 0, span 12); 六合彩 01..10 has tail 9 and span 9.
+        Assert.Equal("21=1", H("5", "76", new HistogramCrossAndValue(), Draws("01 13 02 03 04 06")));
+        Assert.Equal("12=1", H("5", "76", new HistogramCrossLessValue(), Draws("01 13 02 03 04 07")));
+        Assert.Equal("0=1", H("6", "60", new HistogramCrossLessValue(), Draws("01 02 03 06 08 09 10")));
+    }
+
+    [Fact]
+    public void HistogramsLeftOpenForPK10DrawNoBars()
+    {
+        // The chosen histogram is redrawn after a switch to PK10, which has no histograms.
+        List<BeforeIssue> d = Draws("03,07,01,10,05,02,09,04,08,06");
+        foreach (IDrawHistogramStrategy s in new IDrawHistogramStrategy[] { new HistogramAndValue(), new HistogramAndValueLast(), new HistogramAverageValue(),
+            new HistogramCrossAndValue(), new HistogramCrossLessValue(), new HistogramFirstAndLastAndValue(), new HistogramOddAndEvenRatio() })
+            Assert.Equal("", H("3", "30", s, d));
     }
 
     [Fact]
