@@ -370,20 +370,20 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView p_stDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // Column 0 is a one-based row number taken before the row is added, column 1 is
                 // the bet string, and column 2 is the note count.
-                p_stDataGridView.Rows.Add(
-                      p_stDataGridView.RowCount + 1
+                dgvCodeRotationNumberList.Rows.Add(
+                      dgvCodeRotationNumberList.RowCount + 1
                     , p_stBetnumber
                     , p_iNoteCount
                 );
 
                 // Make the new row current, because EditBetNumber and the cell-click reload both
                 // work on CurrentRow.
-                p_stDataGridView.Rows[p_stDataGridView.RowCount - 1].Selected = true;
-                p_stDataGridView.CurrentCell = p_stDataGridView.Rows[p_stDataGridView.RowCount - 1].Cells[1];
+                dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Selected = true;
+                dgvCodeRotationNumberList.CurrentCell = dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Cells[1];
 
                 // Clearing after adding leaves the boxes empty for the next pick.
                 ClearCheckBoxValue();
@@ -396,13 +396,13 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView p_stDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                if (p_stDataGridView.RowCount > 0)
+                if (dgvCodeRotationNumberList.RowCount > 0)
                 {
                     // Only the bet and count columns change; the row number in column 0 stays.
-                    p_stDataGridView.Rows[p_stDataGridView.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    p_stDataGridView.Rows[p_stDataGridView.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
 
                     ClearCheckBoxValue();
                 }
@@ -655,16 +655,16 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView p_stDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                p_stDataGridView.Rows.Add(
-                      p_stDataGridView.RowCount + 1
+                dgvCodeRotationNumberList.Rows.Add(
+                      dgvCodeRotationNumberList.RowCount + 1
                     , p_stBetnumber
                     , p_iNoteCount
                 );
 
-                p_stDataGridView.Rows[p_stDataGridView.RowCount - 1].Selected = true;
-                p_stDataGridView.CurrentCell = p_stDataGridView.Rows[p_stDataGridView.RowCount - 1].Cells[1];
+                dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Selected = true;
+                dgvCodeRotationNumberList.CurrentCell = dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Cells[1];
 
                 ClearCheckBoxValue();
             }
@@ -676,12 +676,12 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView p_stDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                if (p_stDataGridView.RowCount > 0)
+                if (dgvCodeRotationNumberList.RowCount > 0)
                 {
-                    p_stDataGridView.Rows[p_stDataGridView.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    p_stDataGridView.Rows[p_stDataGridView.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
 
                     ClearCheckBoxValue();
                 }
@@ -1023,16 +1023,16 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView p_stDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                p_stDataGridView.Rows.Add(
-                      p_stDataGridView.RowCount + 1
+                dgvCodeRotationNumberList.Rows.Add(
+                      dgvCodeRotationNumberList.RowCount + 1
                     , p_stBetnumber
                     , p_iNoteCount
                 );
 
-                p_stDataGridView.Rows[p_stDataGridView.RowCount - 1].Selected = true;
-                p_stDataGridView.CurrentCell = p_stDataGridView.Rows[p_stDataGridView.RowCount - 1].Cells[1];
+                dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Selected = true;
+                dgvCodeRotationNumberList.CurrentCell = dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Cells[1];
 
                 ClearCheckBoxValue();
             }
@@ -1044,12 +1044,12 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView p_stDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                if (p_stDataGridView.RowCount > 0)
+                if (dgvCodeRotationNumberList.RowCount > 0)
                 {
-                    p_stDataGridView.Rows[p_stDataGridView.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    p_stDataGridView.Rows[p_stDataGridView.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
 
                     ClearCheckBoxValue();
                 }

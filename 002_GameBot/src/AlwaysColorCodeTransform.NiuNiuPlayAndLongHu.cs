@@ -315,12 +315,12 @@ namespace GameBot
             /// </summary>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgv_Codepanel_oductionNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 // The number column is read before the add. With 2 rows the new row is numbered 3.
-                dgv_Codepanel_oductionNumberList.Rows.Add(new object[] { dgv_Codepanel_oductionNumberList.RowCount + 1, p_stBetnumber, p_iNoteCount });
+                dgvCodeRotationNumberList.Rows.Add(new object[] { dgvCodeRotationNumberList.RowCount + 1, p_stBetnumber, p_iNoteCount });
                 // The new row becomes current so that a following edit or CellClick targets it.
-                dgv_Codepanel_oductionNumberList.Rows[dgv_Codepanel_oductionNumberList.RowCount - 1].Selected = true;
-                dgv_Codepanel_oductionNumberList.CurrentCell = dgv_Codepanel_oductionNumberList.Rows[dgv_Codepanel_oductionNumberList.RowCount - 1].Cells[1];
+                dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Selected = true;
+                dgvCodeRotationNumberList.CurrentCell = dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.RowCount - 1].Cells[1];
                 ClearCheckBoxValue();
             }
 
@@ -331,12 +331,12 @@ namespace GameBot
             /// <param name="p_iNoteCount"></param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgv_Codepanel_oductionNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
-                if (dgv_Codepanel_oductionNumberList.RowCount > 0)
+                DataGridView dgvCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                if (dgvCodeRotationNumberList.RowCount > 0)
                 {
                     // The edit overwrites the current row, that is, the one last added or clicked.
-                    dgv_Codepanel_oductionNumberList.Rows[dgv_Codepanel_oductionNumberList.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    dgv_Codepanel_oductionNumberList.Rows[dgv_Codepanel_oductionNumberList.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    dgvCodeRotationNumberList.Rows[dgvCodeRotationNumberList.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
                     ClearCheckBoxValue();
                 }
             }
