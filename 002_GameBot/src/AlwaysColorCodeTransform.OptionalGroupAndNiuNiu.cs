@@ -112,7 +112,7 @@ namespace GameBot
             /// <param name="e">EventArgs</param>
             public void Execute(object sender, EventArgs e)
             {
-                DataGridView m_oDataGridVIew = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView m_oDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 ComboBox m_oComboBox = m_oMainFormObject.Controls.Find("cboPlayDenomination", true).FirstOrDefault() as ComboBox;
                 Button m_oButton = sender as Button;
                 List<string[]> m_nLstUserSelectedNumber;
@@ -147,7 +147,7 @@ namespace GameBot
                     if (CheckNumberOfBits())
                     {
                         // Editing needs an existing row to overwrite.
-                        if (m_oDataGridVIew.RowCount < 1 && m_oButton.Text == "修改")
+                        if (m_oDataGridView.RowCount < 1 && m_oButton.Text == "修改")
                         {
                             m_oMainFormObject.Alert("请先添加一组号码。");
                             return;
@@ -165,7 +165,7 @@ namespace GameBot
                         {
                             case "添加":
                                 // Keeps the list at no more than 30 rows.
-                                if (m_oDataGridVIew.RowCount < 30)
+                                if (m_oDataGridView.RowCount < 30)
                                 {
                                     AddBetNumber(m_stBetNumber, m_iNoteCount);
                                 }
@@ -204,12 +204,12 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView m_oDataGridVIew = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView m_oDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 // The first column is a 1-based serial number. The new row becomes current so that
                 // a following edit or cell click targets it.
-                m_oDataGridVIew.Rows.Add(m_oDataGridVIew.RowCount + 1, p_stBetnumber, p_iNoteCount);
-                m_oDataGridVIew.Rows[m_oDataGridVIew.RowCount - 1].Selected = true;
-                m_oDataGridVIew.CurrentCell = m_oDataGridVIew.Rows[m_oDataGridVIew.RowCount - 1].Cells[1];
+                m_oDataGridView.Rows.Add(m_oDataGridView.RowCount + 1, p_stBetnumber, p_iNoteCount);
+                m_oDataGridView.Rows[m_oDataGridView.RowCount - 1].Selected = true;
+                m_oDataGridView.CurrentCell = m_oDataGridView.Rows[m_oDataGridView.RowCount - 1].Cells[1];
                 // ClearCheckBoxValue leaves the position boxes alone, so they are still ticked
                 // when AddNumberOfBits reads them next.
                 ClearCheckBoxValue();
@@ -298,17 +298,17 @@ namespace GameBot
             /// <param name="p_iNoteCount">注数</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView m_oDataGridVIew = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView m_oDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                if (m_oDataGridVIew.RowCount > 0)
+                if (m_oDataGridView.RowCount > 0)
                 {
                     string datas = "";
                     datas = NumberOfBitsString();
                     // Overwrites the position entry and the bet cells of the current row in place,
                     // keeping the serial number in column 0.
-                    m_oMainFormObject.m_nLstOptionalNumberOfBits[m_oDataGridVIew.CurrentRow.Index] = datas;
-                    m_oDataGridVIew.Rows[m_oDataGridVIew.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    m_oDataGridVIew.Rows[m_oDataGridVIew.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    m_oMainFormObject.m_nLstOptionalNumberOfBits[m_oDataGridView.CurrentRow.Index] = datas;
+                    m_oDataGridView.Rows[m_oDataGridView.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    m_oDataGridView.Rows[m_oDataGridView.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
                     ClearCheckBoxValue();
                 }
             }

@@ -40,13 +40,13 @@ namespace GameBot
             /// <param name="e"></param>
             public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
             {
-                DataGridView dataGirdView = sender as DataGridView;
+                DataGridView dataGridView = sender as DataGridView;
 
                 // Header clicks (row -1) are ignored. The entry is read from CurrentRow, not
                 // e.RowIndex, and with no rows the form is cleared instead of reloaded.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dataGirdView.RowCount > 0)
+                    if (dataGridView.RowCount > 0)
                     {
                         string stCodeData = "";
                         string stPrefix = "";
@@ -54,7 +54,7 @@ namespace GameBot
                         List<string[]> nLnAstSaveBallData = new List<string[]>();
                         CheckBox oCheckBox;
 
-                        stCodeData = dataGirdView.CurrentRow.Cells[1].Value.ToString();
+                        stCodeData = dataGridView.CurrentRow.Cells[1].Value.ToString();
                         nLnAstSaveBallData.Add(stCodeData.Split('|'));
 
                         // Clearing first keeps ticks from the previous selection from mixing with
@@ -110,7 +110,7 @@ namespace GameBot
             /// <param name="e"></param>
             public void Execute(object sender, EventArgs e)
             {
-                DataGridView dataGirdView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 Button button = sender as Button;
                 List<string[]> nLnAstSelectedNumber, nLstRepeatList;
                 List<string> lstPlayCode = new List<string>();
@@ -122,7 +122,7 @@ namespace GameBot
                 if (nLnAstSelectedNumber[0].Length >= 2 && nLnAstSelectedNumber[1].Length >= 1)
                 {
                     // Editing needs an existing entry, while adding has no such guard.
-                    if (dataGirdView.RowCount < 1 && button.Text == "修改")
+                    if (dataGridView.RowCount < 1 && button.Text == "修改")
                     { m_oMainFormObject.Alert("请先添加一组号码。"); }
                     else
                     {
@@ -143,7 +143,7 @@ namespace GameBot
                                 switch (button.Text)
                                 {
                                     case "添加":
-                                        if (dataGirdView.RowCount < 30)
+                                        if (dataGridView.RowCount < 30)
                                         { AddBetNumber(stBetNumber, lstPlayCode.Count); }
                                         else
                                         { m_oMainFormObject.Alert("投注号码不能超过30笔。"); }
@@ -167,15 +167,15 @@ namespace GameBot
             /// <param name="p_stBetnumber"></param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dataGirdView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // Column 0 gets a 1-based sequence number taken before the row is added, so with 4
                 // rows the new one is numbered 5.
-                dataGirdView.Rows.Add(dataGirdView.RowCount + 1, p_stBetnumber, p_iNoteCount);
+                dataGridView.Rows.Add(dataGridView.RowCount + 1, p_stBetnumber, p_iNoteCount);
 
                 // Selecting the new row and making it current lets a following edit target it.
-                dataGirdView.Rows[dataGirdView.RowCount - 1].Selected = true;
-                dataGirdView.CurrentCell = dataGirdView.Rows[dataGirdView.RowCount - 1].Cells[1];
+                dataGridView.Rows[dataGridView.RowCount - 1].Selected = true;
+                dataGridView.CurrentCell = dataGridView.Rows[dataGridView.RowCount - 1].Cells[1];
 
                 ClearCheckBoxValue();
             }
@@ -186,14 +186,14 @@ namespace GameBot
             /// <param name="p_stBetnumber"></param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dataGirdView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
-                if (dataGirdView.RowCount > 0)
+                if (dataGridView.RowCount > 0)
                 {
                     // Only columns 1 and 2 are replaced, and the sequence number stays. A current
                     // row is required whenever the grid has rows.
-                    dataGirdView.Rows[dataGirdView.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
-                    dataGirdView.Rows[dataGirdView.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
+                    dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[1].Value = p_stBetnumber;
+                    dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[2].Value = p_iNoteCount;
 
                     ClearCheckBoxValue();
                 }
