@@ -180,8 +180,8 @@ namespace GameBot
                         else
                         {
                             // Restores the snapshot taken when the cell was entered, clicked or last
-                            // accepted in column 2 or 3. If
-                            // that snapshot is empty, the cell becomes an empty string.
+                            // accepted in column 2 or 3. If that snapshot is empty, the cell becomes an
+                            // empty string.
                             for (int i = 0; i < m_nLstOldBetNumber.Count; i++)
                             {
                                 key += m_nLstOldBetNumber[i];
