@@ -209,7 +209,8 @@ public class TrendTests
     public void FunTrendShowsTheSmoothSailingFigures()
     {
         Lobby();
-        List<string> rows = Reference("1", DateTime.Today, 5);
-        Assert.Equal(Site("1", DateTime.Today, "Five").Select(r => "Five " + r).Concat(Site("1", DateTime.Today, "Fun")), rows);
+        DateTime day = DateTime.Today.AddDays(-1);
+        List<string> rows = Reference("1", day, 5);
+        Assert.Equal(Site("1", day, "Five").Select(r => "Five " + r).Concat(Site("1", day, "Fun")), rows);
     }
 }
