@@ -112,6 +112,8 @@ public class CGTests
         string side = ui.Cell(grid, 1, 1);
         Assert.StartsWith("请输入第一个单字为", ui.Type(grid, 3, 1, side + "3"));
         Assert.Equal(before, ui.Cell(grid, 3, 1));
+        Assert.StartsWith("请输入第一个单字为", ui.Type(grid, 3, 1, side + "2 " + side + "4"));
+        Assert.Equal(before, ui.Cell(grid, 3, 1));
         ui.Quit();
     }
 }

@@ -240,9 +240,10 @@ namespace GameBot
 			}
 
 			/// <summary>
-			/// True only if every space-separated piece is a known side symbol followed by a
+			/// True only if every comma-separated piece is a known side symbol followed by a
 			/// positive even integer. Any exception, such as an empty piece or a non-numeric or too
-			/// large amount, makes it false.
+			/// large amount, makes it false. A space between two entries leaves it inside the
+			/// amount, so "庄10 闲4" fails here as the merge could not read it.
 			/// </summary>
 			private bool IsMatchBetNumber(string p_stNumber)
 			{
@@ -251,7 +252,7 @@ namespace GameBot
 				{
 					string[] array = p_stNumber.Split(new char[]
 					{
-						' '
+						','
 					});
 					for (int i = 0; i < array.Length; i++)
 					{
@@ -661,7 +662,7 @@ namespace GameBot
 				{
 					string[] array = p_stNumber.Split(new char[]
 					{
-						' '
+						','
 					});
 					for (int i = 0; i < array.Length; i++)
 					{
@@ -863,7 +864,7 @@ namespace GameBot
 				{
 					string[] array = p_stNumber.Split(new char[]
 					{
-						' '
+						','
 					});
 					for (int i = 0; i < array.Length; i++)
 					{
