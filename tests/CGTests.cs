@@ -92,6 +92,7 @@ public class CGTests
             ui.Edit("btnCG", l[0], "开某投某");
             Assert.Equal(l[1], ui.Text("cboPlayHeader"));
             DataGridView grid = ui.C<DataGridView>("dgvOpenVoteBetNumberList");
+            Assert.Equal(10F, grid.DefaultCellStyle.Font.Size);
             Assert.Equal(l.Skip(2), Enumerable.Range(0, l.Length - 2).Select(r => ui.Cell(grid, 1, r)));
             Assert.DoesNotContain(l[2], ui.Cell(grid, 3, 0));
             Assert.Equal("", ui.Type(grid, 2, 0, l[2] + "2, " + l[3] + "8," + l[2] + "2"));

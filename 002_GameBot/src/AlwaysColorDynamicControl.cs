@@ -356,7 +356,7 @@ namespace GameBot
             //資料列樣式
             dgvOpenVoteBetNumberList_DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dgvOpenVoteBetNumberList_DefaultCellStyle.BackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2"];
-            dgvOpenVoteBetNumberList_DefaultCellStyle.Font = new Font("微软雅黑", 2.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
+            dgvOpenVoteBetNumberList_DefaultCellStyle.Font = new Font("微软雅黑", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
             dgvOpenVoteBetNumberList_DefaultCellStyle.ForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];
             dgvOpenVoteBetNumberList_DefaultCellStyle.SelectionBackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2_Selection"];
             dgvOpenVoteBetNumberList_DefaultCellStyle.SelectionForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];

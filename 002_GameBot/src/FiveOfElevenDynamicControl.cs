@@ -275,7 +275,7 @@ namespace GameBot
             dgvOpenVoteBetNumberList.Columns.AddRange( new DataGridViewColumn[] { dgvChkOpenVoteDareCode , dgvTxtColOpenVoteOpenNumber , dgvTxtColOpenVotePositiveNumber , dgvTxtColOpenVoteReverseNumber } ) ;
             dataGridViewCellStyle2.Alignment                                                  = DataGridViewContentAlignment.MiddleLeft ;
             dataGridViewCellStyle2.BackColor                                                  = UserData.Instance.P_R_D_ST_ALLCOLOR[ "dataGridViewCellStyle2" ] ;
-            dataGridViewCellStyle2.Font                                                       = new System.Drawing.Font( "新細明體" , 2.25F , System.Drawing.FontStyle.Regular , System.Drawing.GraphicsUnit.Point , ( (byte) ( 136 ) ) ) ;
+            dataGridViewCellStyle2.Font                                                       = new System.Drawing.Font( "新細明體" , 10F , System.Drawing.FontStyle.Regular , System.Drawing.GraphicsUnit.Point , ( (byte) ( 136 ) ) ) ;
             dataGridViewCellStyle2.ForeColor                                                  = UserData.Instance.P_R_D_ST_ALLCOLOR[ "contextlab" ] ;
             dataGridViewCellStyle2.SelectionBackColor                                         = UserData.Instance.P_R_D_ST_ALLCOLOR [ "dataGridViewCellStyle2" ] ;
             dataGridViewCellStyle2.SelectionForeColor                                         = UserData.Instance.P_R_D_ST_ALLCOLOR[ "contextlab" ] ;

@@ -267,7 +267,7 @@ namespace GameBot
 
             dgvDefault.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dgvDefault.BackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2"];
-            dgvDefault.Font = new Font("微软雅黑", 2.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
+            dgvDefault.Font = new Font("微软雅黑", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
             dgvDefault.ForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];
             dgvDefault.SelectionBackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2"];
             dgvDefault.SelectionForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];

@@ -245,7 +245,7 @@ namespace GameBot
             dgvOpenVoteBetNumberList.Columns.AddRange(new DataGridViewColumn[] {dgvChkOpenVoteBetNumberIsExecute, dgvTxtOpenVoteOpenNumber, dgvTxtOpenVotePositiveBetNumber, dgvTxtOpenVoteCounterBetNumber });
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2"];
-            dataGridViewCellStyle2.Font = new Font("微软雅黑", 2.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
+            dataGridViewCellStyle2.Font = new Font("微软雅黑", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
             dataGridViewCellStyle2.ForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];
             dataGridViewCellStyle2.SelectionBackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2_Selection"];
             dataGridViewCellStyle2.SelectionForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];

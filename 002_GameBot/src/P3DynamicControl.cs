@@ -298,7 +298,7 @@ namespace GameBot
             dgvTxtOpenVoteCounterBetNumber});
             dgvOVDefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgvOVDefaultCellStyle.BackColor = UserData.Instance.P_R_D_ST_ALLCOLOR["dataGridViewCellStyle2"];
-            dgvOVDefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 2.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            dgvOVDefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             dgvOVDefaultCellStyle.ForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR["contextlab"];
             // Selection colours equal the normal back and fore colours, so a selected cell looks
             // the same as an unselected one.
