@@ -17,6 +17,7 @@ public class InstallerTests : IDisposable
     readonly Desktop desktop = new Desktop();
     HttpListener mirror;
     Process installer;
+    int cut; // bytes the mirror leaves off the zip's end
 
     public InstallerTests()
     {
@@ -55,6 +56,7 @@ public class InstallerTests : IDisposable
                 zip.Write(data, 0, data.Length);
             }
         byte[] bytes = ms.ToArray();
+        bytes = bytes.Take(bytes.Length - cut).ToArray();
         mirror = new HttpListener();
         mirror.Prefixes.Add("http://localhost:8081/wine/");
         mirror.Start();
@@ -107,6 +109,21 @@ public class InstallerTests : IDisposable
         Assert.True(desktop.ClickOKUntilExit(installer));
         Assert.True(File.Exists(Path.Combine(app, "readme.txt")));
         Assert.False(File.Exists(Path.Combine(app, "ZenviLin2.zip")));
+        Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.lnk")));
+    }
+
+    [Fact]
+    public void ACutOffZipShowsErrorAndStartsNothing()
+    {
+        string manager = Path.Combine(root, "Manager.exe"), other = Path.Combine(root, "data.bin");
+        File.WriteAllText(manager, "");
+        byte[] noise = new byte[8000];
+        new Random(1).NextBytes(noise);
+        File.WriteAllBytes(other, noise);
+        cut = 4000;
+        Serve(manager, other);
+        RunInstaller();
+        Assert.True(desktop.ClickOKUntilExit(installer));
         Assert.False(File.Exists(Path.Combine(parent, "ZenviLinAI.lnk")));
     }
 

@@ -300,4 +300,17 @@ public class UpdateTests : IDisposable
         Assert.Contains("GameBot 9.9.9.9 update applied", UpdateWithYes());
         Assert.NotNull(Window((zip.Length / 1024d / 1024d).ToString("0.00") + " MB's"));
     }
+
+    [Fact]
+    public void ABrokenUpdateArchiveIsReportedAsAFailedUpdate()
+    {
+        byte[] zip = new WebClient().DownloadData(cloud + "3nclient_update_9_9_9_9.zip");
+        byte[] head = zip.Take(zip.Length / 2).ToArray();
+        head[head.Length - 1] ^= 0xFF;
+        File.WriteAllBytes(Path.Combine(app, "update.zip"), head);
+        program = desktop.Start("mono", "--debug GameBot.exe");
+        Xdo("mousemove --window " + Window("是") + " 10 10 click 1");
+        Assert.NotNull(Window("OK"));
+        Assert.False(File.Exists(Path.Combine(app, "update.zip")));
+    }
 }

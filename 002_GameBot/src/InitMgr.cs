@@ -420,10 +420,26 @@ namespace GameBot
                 //刪除原壓縮解壓縮檔
                 stUtilExec.deletefile(@".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME.Replace(".zip", ""));
 
-                zipExec.UnZipFiles(@".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME, @".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME.Replace(".zip", "") + @"\", null);
-                Debug.Log("filename:" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME);
-                //刪除壓縮檔
-                stUtilExec.deletefile(@".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME);
+                try
+                {
+                    zipExec.UnZipFiles(@".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME, @".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME.Replace(".zip", "") + @"\", null);
+                }
+                catch (Exception e1)
+                {
+                    // A broken archive is reported as a failed download (infoContent null), and
+                    // nothing from it is run.
+                    Debug.Log("UnZipFile錯誤!!!!!" + e1.ToString());
+                    m_param.infoContent = null;
+                    return;
+                }
+                finally
+                {
+                    // The archive is deleted even when it cannot be unpacked, so the next start
+                    // downloads it again instead of resuming a broken file.
+                    Debug.Log("filename:" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME);
+                    //刪除壓縮檔
+                    stUtilExec.deletefile(@".\" + UserData.Instance.P_RW_ST_UPDATE_FILE_NAME);
+                }
 
                 System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
  
@@ -446,10 +462,22 @@ namespace GameBot
                 UtilExec stUtilExec = new UtilExec();
                 //刪除原壓縮解壓縮檔
                 stUtilExec.deletefile(@".\" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE.Replace(".zip", ""));
-                zipExec.UnZipFiles(@".\" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE, @".\",null);
-                Debug.Log("filename:" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE);
-                //刪除壓縮檔
-                stUtilExec.deletefile(@".\" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE);
+                try
+                {
+                    zipExec.UnZipFiles(@".\" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE, @".\",null);
+                }
+                catch (Exception e1)
+                {
+                    Debug.Log("UnZipFile錯誤!!!!!" + e1.ToString());
+                    m_param.infoContent = null;
+                    return;
+                }
+                finally
+                {
+                    Debug.Log("filename:" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE);
+                    //刪除壓縮檔
+                    stUtilExec.deletefile(@".\" + UserData.Instance.P_RW_ST_BROWSER_PACKAGE);
+                }
             }
         }
         /// <summary>

@@ -15,7 +15,8 @@ namespace GameBot
         /// <param name="password">解压密码（可选）</param>
         public void UnZipFiles(string file, string outpath, string password)
         {
-            // Any failure ends extraction quietly; files already written stay in place.
+            // Any failure ends extraction and is passed on to the caller; files already written
+            // stay in place.
             ZipInputStream zis = null;
             FileStream fileWriter = null;
             try
@@ -74,7 +75,7 @@ namespace GameBot
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 if (fileWriter != null)
