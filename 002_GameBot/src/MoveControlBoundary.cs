@@ -104,7 +104,9 @@ namespace GameBot
             m_iMoveYpoint = p_iMoveYpoint;
             m_oTimerObject.Interval = p_iInterval;
             // Removing before adding keeps a single subscription, so repeated calls still move by
-            // one step per tick instead of several.
+            // one step per tick instead of several. Removing the opposite handler stops an
+            // earlier top-to-bottom move from undoing this one on the same ticks.
+            m_oTimerObject.Tick -= new EventHandler(ChangeTopToBottom);
             m_oTimerObject.Tick -= new EventHandler(ChangeBottomToTop);
             m_oTimerObject.Tick += new EventHandler(ChangeBottomToTop);
             m_oTimerObject.Start();
@@ -131,7 +133,9 @@ namespace GameBot
             m_iMoveYpoint = p_iMoveYpoint;
             m_oTimerObject.Interval = p_iInterval;
             // Removing before adding keeps a single subscription, so repeated calls still move by
-            // one step per tick instead of several.
+            // one step per tick instead of several. Removing the opposite handler stops an
+            // earlier bottom-to-top move from undoing this one on the same ticks.
+            m_oTimerObject.Tick -= new EventHandler(ChangeBottomToTop);
             m_oTimerObject.Tick -= new EventHandler(ChangeTopToBottom);
             m_oTimerObject.Tick += new EventHandler(ChangeTopToBottom);
             m_oTimerObject.Start();
