@@ -50,9 +50,11 @@ namespace GameBot
             m_iMinLimitValue = p_iMininLimtValue;
             m_iMoveXpoint = p_iMoveXpoint;
             m_oTimerObject.Interval = p_iInterval;
-            // Unsubscribing the opposite handler stops an earlier left-to-right move from undoing
-            // this one on the same ticks.
+            // Removing before adding keeps a single subscription, so repeated calls still move by
+            // one step per tick instead of several. Removing the opposite handler stops an
+            // earlier left-to-right move from undoing this one on the same ticks.
             m_oTimerObject.Tick -= new EventHandler(ChangeLeftToRight);
+            m_oTimerObject.Tick -= new EventHandler(ChangeRightToLeft);
             m_oTimerObject.Tick += new EventHandler(ChangeRightToLeft);
             m_oTimerObject.Start();
         }
@@ -76,9 +78,11 @@ namespace GameBot
             m_iMaxLimitValue = p_iMaxLimtValue;
             m_iMoveXpoint = p_iMoveXpoint;
             m_oTimerObject.Interval = p_iInterval;
-            // Unsubscribing the opposite handler stops an earlier right-to-left move from undoing
-            // this one on the same ticks.
+            // Removing before adding keeps a single subscription, so repeated calls still move by
+            // one step per tick instead of several. Removing the opposite handler stops an
+            // earlier right-to-left move from undoing this one on the same ticks.
             m_oTimerObject.Tick -= new EventHandler(ChangeRightToLeft);
+            m_oTimerObject.Tick -= new EventHandler(ChangeLeftToRight);
             m_oTimerObject.Tick += new EventHandler(ChangeLeftToRight);
             m_oTimerObject.Start();
         }
