@@ -491,8 +491,9 @@ namespace GameBot
                     cboPlayDenomination.Items.Clear();
                     cboPlayDenomination.Items.AddRange(playTapeType);
                     cboPlayDenomination.SelectedIndexChanged -= StartLayout;
-                    // Detaching first keeps StartLayout attached only once, even if another
-                    // instance was built on the same combo box.
+                    // Detaching first keeps this instance's StartLayout attached only once. Each
+                    // header change builds a new combo box before this class is made, so no other
+                    // instance's handler is on it.
                     cboPlayDenomination.SelectedIndexChanged += StartLayout;
                     // After Items.Clear the index is -1, so setting 0 raises SelectedIndexChanged
                     // and runs StartLayout right here. The handler must be attached before this
